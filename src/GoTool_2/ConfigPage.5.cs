@@ -14,15 +14,9 @@ using System.Management;
 using System.Linq;
 
 using Microsoft.Win32;
-using Microsoft.VisualBasic.PowerPacks.Printing;
 
 using QLabelSDK;
 using QLabelSDK.Component;
-using QLabelSDK.Emulator;
-using QLabelSDK.ZPL;
-using QLabelSDK.Utility;
-using QLabelSDK.Printer;
-using QLabelSDK.Printer.IO;
 using System.Text.RegularExpressions;
 
 namespace GoTool_2

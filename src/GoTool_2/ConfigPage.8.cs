@@ -2,14 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
-using CommonTransctionSDK.Framework;
-using SerialportLibrary;
 using QLabelSDK.Component;
-using QLabelSDK.Enum;
-using CommonTransctionSDK;
-using CommonTransctionSDK.NBPMessage;
-using CommonTransctionSDK.ABPMessage;
-using XMLTool;
 using GoTool_2;
 
 namespace GoTool_2

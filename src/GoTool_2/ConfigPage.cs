@@ -13,9 +13,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Collections.Concurrent;
 using DeviceCtrl;
-using CommMgr;
 using QLabelSDK;
-using GoTools_II;
 using QLabelSDK.Component;
 
 namespace GoTool_2
