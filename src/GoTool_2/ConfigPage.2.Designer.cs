@@ -93,9 +93,6 @@ namespace GoTool_2
             this.Tab_MainPortSetting.Controls.Add(this.TabC_Port_Setting);
             this.Tab_MainPortSetting.Controls.Add(this.Btn_Port_Set);
             this.Tab_MainPortSetting.Controls.Add(this.Btn_Port_Get);
-            this.errorProvider1.SetError(this.Tab_MainPortSetting, resources.GetString("Tab_MainPortSetting.Error"));
-            this.errorProvider1.SetIconAlignment(this.Tab_MainPortSetting, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("Tab_MainPortSetting.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.Tab_MainPortSetting, ((int)(resources.GetObject("Tab_MainPortSetting.IconPadding"))));
             this.Tab_MainPortSetting.Name = "Tab_MainPortSetting";
             this.toolTip1.SetToolTip(this.Tab_MainPortSetting, resources.GetString("Tab_MainPortSetting.ToolTip"));
             resources.ApplyResources(this.TabC_Port_Setting, "TabC_Port_Setting");
@@ -116,9 +113,6 @@ namespace GoTool_2
             this.Tab_LanIP.Controls.Add(this.Rb_Port_IPbyStatic);
             this.Tab_LanIP.Controls.Add(this.Rb_Port_IPbyDHCP);
             this.Tab_LanIP.Controls.Add(this.tableLayoutPanel4);
-            this.errorProvider1.SetError(this.Tab_LanIP, resources.GetString("Tab_LanIP.Error"));
-            this.errorProvider1.SetIconAlignment(this.Tab_LanIP, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("Tab_LanIP.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.Tab_LanIP, ((int)(resources.GetObject("Tab_LanIP.IconPadding"))));
             this.Tab_LanIP.Name = "Tab_LanIP";
             this.toolTip1.SetToolTip(this.Tab_LanIP, resources.GetString("Tab_LanIP.ToolTip"));
             resources.ApplyResources(this.Table_Port_StaticIP, "Table_Port_StaticIP");
@@ -251,9 +245,6 @@ namespace GoTool_2
             this.toolTip1.SetToolTip(this.Tb_Port_Port, resources.GetString("Tb_Port_Port.ToolTip"));
             resources.ApplyResources(this.Tab_Lan8021X, "Tab_Lan8021X");
             this.Tab_Lan8021X.Controls.Add(this.FlowPnl_8021X);
-            this.errorProvider1.SetError(this.Tab_Lan8021X, resources.GetString("Tab_Lan8021X.Error"));
-            this.errorProvider1.SetIconAlignment(this.Tab_Lan8021X, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("Tab_Lan8021X.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.Tab_Lan8021X, ((int)(resources.GetObject("Tab_Lan8021X.IconPadding"))));
             this.Tab_Lan8021X.Name = "Tab_Lan8021X";
             this.toolTip1.SetToolTip(this.Tab_Lan8021X, resources.GetString("Tab_Lan8021X.ToolTip"));
             this.Tab_Lan8021X.UseVisualStyleBackColor = true;

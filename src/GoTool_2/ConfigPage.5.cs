@@ -357,9 +357,9 @@ namespace GoTool_2
             if (rootDir[rootDir.Length - 1] == '\\') rootDir = rootDir.Substring(0, rootDir.Length - 1);
             rootDir += "\\LABELDIR\\";
 
-            // Free space comes from the drive named by the first character and is shown in whole
-            // MB, rounded down.
-            System.IO.DriveInfo driveInfo = new System.IO.DriveInfo(rootDir.Substring(0, 1));
+            // Free space comes from the drive (or mount point) holding the folder, the longest one
+            // its full path starts with, and is shown in whole MB, rounded down.
+            System.IO.DriveInfo driveInfo = System.IO.DriveInfo.GetDrives().Where(d => Path.GetFullPath(rootDir).StartsWith(d.Name, StringComparison.OrdinalIgnoreCase)).OrderBy(d => d.Name.Length).Last();
             long tempSize = driveInfo.AvailableFreeSpace / 1024 / 1024;
 
             // The node at index type_Num comes after the category nodes and carries the drive's

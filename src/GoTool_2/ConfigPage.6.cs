@@ -383,9 +383,6 @@ namespace GoTool_2
             this.Tab_MainStatus.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(203)))), ((int)(((byte)(203)))), ((int)(((byte)(203)))));
             this.Tab_MainStatus.Controls.Add(this.Pnl_StatusButtons);
             this.Tab_MainStatus.Controls.Add(this.Pnl_Terminal);
-            this.errorProvider1.SetError(this.Tab_MainStatus, resources.GetString("Tab_MainStatus.Error"));
-            this.errorProvider1.SetIconAlignment(this.Tab_MainStatus, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("Tab_MainStatus.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.Tab_MainStatus, ((int)(resources.GetObject("Tab_MainStatus.IconPadding"))));
             this.Tab_MainStatus.Name = "Tab_MainStatus";
             this.toolTip1.SetToolTip(this.Tab_MainStatus, resources.GetString("Tab_MainStatus.ToolTip"));
             // 
@@ -420,9 +417,6 @@ namespace GoTool_2
             resources.ApplyResources(this.Tab_Status_BasicCommands, "Tab_Status_BasicCommands");
             this.Tab_Status_BasicCommands.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(203)))), ((int)(((byte)(203)))), ((int)(((byte)(203)))));
             this.Tab_Status_BasicCommands.Controls.Add(this.flowLayoutPanel1);
-            this.errorProvider1.SetError(this.Tab_Status_BasicCommands, resources.GetString("Tab_Status_BasicCommands.Error"));
-            this.errorProvider1.SetIconAlignment(this.Tab_Status_BasicCommands, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("Tab_Status_BasicCommands.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.Tab_Status_BasicCommands, ((int)(resources.GetObject("Tab_Status_BasicCommands.IconPadding"))));
             this.Tab_Status_BasicCommands.Name = "Tab_Status_BasicCommands";
             this.toolTip1.SetToolTip(this.Tab_Status_BasicCommands, resources.GetString("Tab_Status_BasicCommands.ToolTip"));
             // 
@@ -683,9 +677,6 @@ namespace GoTool_2
             resources.ApplyResources(this.Tab_Status_Customize, "Tab_Status_Customize");
             this.Tab_Status_Customize.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(203)))), ((int)(((byte)(203)))), ((int)(((byte)(203)))));
             this.Tab_Status_Customize.Controls.Add(this.flowLayoutPanel2);
-            this.errorProvider1.SetError(this.Tab_Status_Customize, resources.GetString("Tab_Status_Customize.Error"));
-            this.errorProvider1.SetIconAlignment(this.Tab_Status_Customize, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("Tab_Status_Customize.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.Tab_Status_Customize, ((int)(resources.GetObject("Tab_Status_Customize.IconPadding"))));
             this.Tab_Status_Customize.Name = "Tab_Status_Customize";
             this.toolTip1.SetToolTip(this.Tab_Status_Customize, resources.GetString("Tab_Status_Customize.ToolTip"));
             // 
@@ -717,9 +708,6 @@ namespace GoTool_2
             resources.ApplyResources(this.Tab_Status_FromFile, "Tab_Status_FromFile");
             this.Tab_Status_FromFile.Controls.Add(this.Grid_Status_CommandFile);
             this.Tab_Status_FromFile.Controls.Add(this.panel2);
-            this.errorProvider1.SetError(this.Tab_Status_FromFile, resources.GetString("Tab_Status_FromFile.Error"));
-            this.errorProvider1.SetIconAlignment(this.Tab_Status_FromFile, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("Tab_Status_FromFile.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.Tab_Status_FromFile, ((int)(resources.GetObject("Tab_Status_FromFile.IconPadding"))));
             this.Tab_Status_FromFile.Name = "Tab_Status_FromFile";
             this.toolTip1.SetToolTip(this.Tab_Status_FromFile, resources.GetString("Tab_Status_FromFile.ToolTip"));
             this.Tab_Status_FromFile.UseVisualStyleBackColor = true;

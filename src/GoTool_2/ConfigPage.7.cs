@@ -26,9 +26,6 @@ namespace GoTool_2
 			resources.ApplyResources(this.Tab_COMPort, "Tab_COMPort");
 			this.Tab_COMPort.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(203)))), ((int)(((byte)(203)))), ((int)(((byte)(203)))));
 			this.Tab_COMPort.Controls.Add(this.GB_Port_COMPort);
-			this.errorProvider1.SetError(this.Tab_COMPort, resources.GetString("Tab_COMPort.Error"));
-			this.errorProvider1.SetIconAlignment(this.Tab_COMPort, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("Tab_COMPort.IconAlignment"))));
-			this.errorProvider1.SetIconPadding(this.Tab_COMPort, ((int)(resources.GetObject("Tab_COMPort.IconPadding"))));
 			this.Tab_COMPort.Name = "Tab_COMPort";
 			this.toolTip1.SetToolTip(this.Tab_COMPort, resources.GetString("Tab_COMPort.ToolTip"));
 			resources.ApplyResources(this.GB_Port_COMPort, "GB_Port_COMPort");
@@ -134,9 +131,6 @@ namespace GoTool_2
 			resources.ApplyResources(this.Tab_BT, "Tab_BT");
 			this.Tab_BT.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(203)))), ((int)(((byte)(203)))), ((int)(((byte)(203)))));
 			this.Tab_BT.Controls.Add(this.GB_Port_BluetoothClassic);
-			this.errorProvider1.SetError(this.Tab_BT, resources.GetString("Tab_BT.Error"));
-			this.errorProvider1.SetIconAlignment(this.Tab_BT, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("Tab_BT.IconAlignment"))));
-			this.errorProvider1.SetIconPadding(this.Tab_BT, ((int)(resources.GetObject("Tab_BT.IconPadding"))));
 			this.Tab_BT.Name = "Tab_BT";
 			this.toolTip1.SetToolTip(this.Tab_BT, resources.GetString("Tab_BT.ToolTip"));
 			resources.ApplyResources(this.GB_Port_BluetoothClassic, "GB_Port_BluetoothClassic");
@@ -202,9 +196,6 @@ namespace GoTool_2
 			this.Tab_MainWifiSetting.Controls.Add(this.Lbl_Wifi_ModuleType);
 			this.Tab_MainWifiSetting.Controls.Add(this.Btn_Wifi_Advanced);
 			this.Tab_MainWifiSetting.Controls.Add(this.Btn_Wifi_SearchAP);
-			this.errorProvider1.SetError(this.Tab_MainWifiSetting, resources.GetString("Tab_MainWifiSetting.Error"));
-			this.errorProvider1.SetIconAlignment(this.Tab_MainWifiSetting, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("Tab_MainWifiSetting.IconAlignment"))));
-			this.errorProvider1.SetIconPadding(this.Tab_MainWifiSetting, ((int)(resources.GetObject("Tab_MainWifiSetting.IconPadding"))));
 			this.Tab_MainWifiSetting.Name = "Tab_MainWifiSetting";
 			this.toolTip1.SetToolTip(this.Tab_MainWifiSetting, resources.GetString("Tab_MainWifiSetting.ToolTip"));
 			resources.ApplyResources(this.Grid_Wifi_APList, "Grid_Wifi_APList");
@@ -329,9 +320,6 @@ namespace GoTool_2
 			this.Tab_MainDownloads.Controls.Add(this.Btn_Download_DownloadFile);
 			this.Tab_MainDownloads.Controls.Add(this.Btn_Download_Refresh);
 			this.Tab_MainDownloads.Controls.Add(this.Btn_Download_Delete);
-			this.errorProvider1.SetError(this.Tab_MainDownloads, resources.GetString("Tab_MainDownloads.Error"));
-			this.errorProvider1.SetIconAlignment(this.Tab_MainDownloads, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("Tab_MainDownloads.IconAlignment"))));
-			this.errorProvider1.SetIconPadding(this.Tab_MainDownloads, ((int)(resources.GetObject("Tab_MainDownloads.IconPadding"))));
 			this.Tab_MainDownloads.Name = "Tab_MainDownloads";
 			this.toolTip1.SetToolTip(this.Tab_MainDownloads, resources.GetString("Tab_MainDownloads.ToolTip"));
 			resources.ApplyResources(this.TreeView_Download_FileList, "TreeView_Download_FileList");
@@ -477,9 +465,6 @@ namespace GoTool_2
 			resources.ApplyResources(this.Tab_MainUpdate, "Tab_MainUpdate");
 			this.Tab_MainUpdate.BackColor = System.Drawing.Color.White;
 			this.Tab_MainUpdate.Controls.Add(this.Group_Update_Firmware);
-			this.errorProvider1.SetError(this.Tab_MainUpdate, resources.GetString("Tab_MainUpdate.Error"));
-			this.errorProvider1.SetIconAlignment(this.Tab_MainUpdate, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("Tab_MainUpdate.IconAlignment"))));
-			this.errorProvider1.SetIconPadding(this.Tab_MainUpdate, ((int)(resources.GetObject("Tab_MainUpdate.IconPadding"))));
 			this.Tab_MainUpdate.Name = "Tab_MainUpdate";
 			this.toolTip1.SetToolTip(this.Tab_MainUpdate, resources.GetString("Tab_MainUpdate.ToolTip"));
 			resources.ApplyResources(this.Group_Update_Firmware, "Group_Update_Firmware");

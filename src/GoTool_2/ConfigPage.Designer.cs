@@ -110,9 +110,6 @@ namespace GoTool_2
             this.Tab_MainBasicSetting.Controls.Add(this.tableLayoutPanel1);
             this.Tab_MainBasicSetting.Controls.Add(this.Btn_Basic_Set);
             this.Tab_MainBasicSetting.Controls.Add(this.Btn_Basic_Get);
-            this.errorProvider1.SetError(this.Tab_MainBasicSetting, resources.GetString("Tab_MainBasicSetting.Error"));
-            this.errorProvider1.SetIconAlignment(this.Tab_MainBasicSetting, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("Tab_MainBasicSetting.IconAlignment"))));
-            this.errorProvider1.SetIconPadding(this.Tab_MainBasicSetting, ((int)(resources.GetObject("Tab_MainBasicSetting.IconPadding"))));
             this.Tab_MainBasicSetting.Name = "Tab_MainBasicSetting";
             this.toolTip1.SetToolTip(this.Tab_MainBasicSetting, resources.GetString("Tab_MainBasicSetting.ToolTip"));
             // 

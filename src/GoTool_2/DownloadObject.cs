@@ -8,7 +8,6 @@ using System.IO;
 using System.Drawing.Imaging;
 using System.Threading;
 using System.Text;
-using GlobalForm;
 
 namespace GoTool_2
 {
@@ -50,6 +49,37 @@ namespace GoTool_2
         public static ResourceManager rm = null;
 
         private delegate void UpdateGrid_CallBack(DataGridView mGrid, DownloadFile mInfo);
+
+        /// <summary>
+        /// Both the download tree and the rows of the download list use this enum. LBL_FILE to
+        /// TXT_FILE are the indexes of the tree's category nodes and type_Num the index of the
+        /// memory node after them; AnyFile to Label are the kinds of a list row, stored by name.
+        /// </summary>
+        public enum FileType
+        {
+            LBL_FILE = 0,
+            IMG_FILE = 1,
+            FONT_FILE = 2,
+            DBF_FILE = 3,
+            TXT_FILE = 4,
+            type_Num = 5,
+            AnyFile,
+            IMG,
+            TextFile,
+            Font,
+            Database,
+            Label
+        }
+
+        /// <summary>
+        /// Image indexes of the tree nodes in ConfigPage's imageList1 (label, graphic, font).
+        /// </summary>
+        public enum FolderOrImage
+        {
+            File = 0,
+            Image = 1,
+            Font = 2
+        }
 
         /// <summary>
         /// u selects USB mode and usbPath pre-fills the drive path. The temp folder is created here
@@ -181,8 +211,9 @@ namespace GoTool_2
                     if (fontDlg.ShowDialog() == DialogResult.OK)
                     {
                         QlabelDlg.LOGFONT logFont = new QlabelDlg.LOGFONT();
-                        logFont.lfFaceName = "Arial";
-                        fontDlg.Font.ToLogFont(logFont);
+                        object boxedLogFont = logFont;
+                        fontDlg.Font.ToLogFont(boxedLogFont);
+                        logFont = (QlabelDlg.LOGFONT)boxedLogFont;
                         IntPtr hFont = fontDlg.Font.ToHfont();
 
                         fontID = "V" + select.fontID;
@@ -191,11 +222,11 @@ namespace GoTool_2
                         {
                             // The native wrapper must match the process bitness. Both branches
                             // must make the same call.
-                            QlabelDlg.FontFile_64.CreateDownloadFontFile(Pnl_USBDrive.Handle, path.ToCharArray(), hFont, logFont.lfCharSet, select.fontID[0]);
+                            QlabelDlg.FontFile_64.CreateDownloadFontFile(Pnl_USBDrive.Handle, (path + "\0").ToCharArray(), hFont, logFont.lfCharSet, select.fontID[0]);
                         }
                         else
                         {
-                            QlabelDlg.FontFile.CreateDownloadFontFile(Pnl_USBDrive.Handle, path.ToCharArray(), hFont, logFont.lfCharSet, select.fontID[0]);
+                            QlabelDlg.FontFile.CreateDownloadFontFile(Pnl_USBDrive.Handle, (path + "\0").ToCharArray(), hFont, logFont.lfCharSet, select.fontID[0]);
                         }
                     }
                     break;
@@ -203,12 +234,12 @@ namespace GoTool_2
                     {
                         string fontName = "細明體";
                         QlabelDlg.LOGFONT logFont = new QlabelDlg.LOGFONT();
-                        if (QlabelDlg.m_logFont != null)
+                        if (QlabelDlg.TTFFontSelect.m_logFont != null)
                         {
-                            fontName = QlabelDlg.m_logFont.Name;
+                            fontName = QlabelDlg.TTFFontSelect.m_logFont.Name;
                             // An "@" prefix is the GDI naming convention for the vertical variant
                             // of a font.
-                            if (QlabelDlg.m_logFont.GdiVerticalFont)
+                            if (QlabelDlg.TTFFontSelect.m_logFont.GdiVerticalFont)
                                 fontName = "@" + fontName;
                         }
 
@@ -221,11 +252,11 @@ namespace GoTool_2
                         //136 is CHINESEBIG5_CHARSET
                         if (Environment.Is64BitProcess)
                         {
-                            QlabelDlg.FontFile_64.CreateCTFontFile(Pnl_USBDrive.Handle, path.ToCharArray(), fontName.ToCharArray(), CustomFontName.ToCharArray(), 136, pointSize, ref logFont, select.fontID[0]);
+                            QlabelDlg.FontFile_64.CreateCTFontFile(Pnl_USBDrive.Handle, (path + "\0").ToCharArray(), (fontName + "\0").ToCharArray(), (CustomFontName + "\0").ToCharArray(), 136, pointSize, ref logFont, select.fontID[0]);
                         }
                         else
                         {
-                            QlabelDlg.FontFile.CreateCTFontFile(Pnl_USBDrive.Handle, path.ToCharArray(), fontName.ToCharArray(), CustomFontName.ToCharArray(), 136, pointSize, ref logFont, select.fontID[0]);
+                            QlabelDlg.FontFile.CreateCTFontFile(Pnl_USBDrive.Handle, (path + "\0").ToCharArray(), (fontName + "\0").ToCharArray(), (CustomFontName + "\0").ToCharArray(), 136, pointSize, ref logFont, select.fontID[0]);
 
                         }
                     }
@@ -242,11 +273,11 @@ namespace GoTool_2
                         //134 is GB2312_CHARSET
                         if (Environment.Is64BitProcess)
                         {
-                            QlabelDlg.FontFile_64.CreateCNFontFile(Pnl_USBDrive.Handle, path.ToCharArray(), fontName.ToCharArray(), CustomFontName.ToCharArray(), 134, pointSize, ref logFont, select.fontID[0]);
+                            QlabelDlg.FontFile_64.CreateCNFontFile(Pnl_USBDrive.Handle, (path + "\0").ToCharArray(), (fontName + "\0").ToCharArray(), (CustomFontName + "\0").ToCharArray(), 134, pointSize, ref logFont, select.fontID[0]);
                         }
                         else
                         {
-                            QlabelDlg.FontFile.CreateCNFontFile(Pnl_USBDrive.Handle, path.ToCharArray(), fontName.ToCharArray(), CustomFontName.ToCharArray(), 134, pointSize, ref logFont, select.fontID[0]);
+                            QlabelDlg.FontFile.CreateCNFontFile(Pnl_USBDrive.Handle, (path + "\0").ToCharArray(), (fontName + "\0").ToCharArray(), (CustomFontName + "\0").ToCharArray(), 134, pointSize, ref logFont, select.fontID[0]);
                         }
                     }
                     break;
@@ -263,11 +294,11 @@ namespace GoTool_2
                         //128 is SHIFTJIS_CHARSET
                         if (Environment.Is64BitProcess)
                         {
-                            QlabelDlg.FontFile_64.CreateJPFontFile(Pnl_USBDrive.Handle, path.ToCharArray(), fontName.ToCharArray(), CustomFontName.ToCharArray(), 128, pointSize, ref logFont, select.fontID[0]);
+                            QlabelDlg.FontFile_64.CreateJPFontFile(Pnl_USBDrive.Handle, (path + "\0").ToCharArray(), (fontName + "\0").ToCharArray(), (CustomFontName + "\0").ToCharArray(), 128, pointSize, ref logFont, select.fontID[0]);
                         }
                         else
                         {
-                            QlabelDlg.FontFile.CreateJPFontFile(Pnl_USBDrive.Handle, path.ToCharArray(), fontName.ToCharArray(), CustomFontName.ToCharArray(), 128, pointSize, ref logFont, select.fontID[0]);
+                            QlabelDlg.FontFile.CreateJPFontFile(Pnl_USBDrive.Handle, (path + "\0").ToCharArray(), (fontName + "\0").ToCharArray(), (CustomFontName + "\0").ToCharArray(), 128, pointSize, ref logFont, select.fontID[0]);
                         }
                     }
                     break;
@@ -284,15 +315,17 @@ namespace GoTool_2
                         //129 is HANGUL_CHARSET
                         if (Environment.Is64BitProcess)
                         {
-                            QlabelDlg.FontFile_64.CreateKOFontFile(Pnl_USBDrive.Handle, path.ToCharArray(), fontName.ToCharArray(), CustomFontName.ToCharArray(), 129, pointSize, ref logFont, select.fontID[0]);
+                            QlabelDlg.FontFile_64.CreateKOFontFile(Pnl_USBDrive.Handle, (path + "\0").ToCharArray(), (fontName + "\0").ToCharArray(), (CustomFontName + "\0").ToCharArray(), 129, pointSize, ref logFont, select.fontID[0]);
                         }
                         else
                         {
-                            QlabelDlg.FontFile.CreateKOFontFile(Pnl_USBDrive.Handle, path.ToCharArray(), fontName.ToCharArray(), CustomFontName.ToCharArray(), 129, pointSize, ref logFont, select.fontID[0]);
+                            QlabelDlg.FontFile.CreateKOFontFile(Pnl_USBDrive.Handle, (path + "\0").ToCharArray(), (fontName + "\0").ToCharArray(), (CustomFontName + "\0").ToCharArray(), 129, pointSize, ref logFont, select.fontID[0]);
                         }
                     }
                     break;
 
+                // TTF from file takes the same list, whose entries are the font files.
+                case FontType.TTFFile:
                 case FontType.TTF:
                     {
                         QlabelDlg.TTFFontSelect ttfSelect = new QlabelDlg.TTFFontSelect();
@@ -449,7 +482,7 @@ namespace GoTool_2
                 else if (ext == ".CSV")
                 {
                     var csv = "";
-                    var sch = new GlobalForm.IniFile(Path.GetDirectoryName(filename[i]) + "\\schema.ini");
+                    var sch = new clsIniFile(Path.GetDirectoryName(filename[i]) + "\\schema.ini");
                     var delimiter = sch.ReadString(Path.GetFileName(filename[i]), "Format", csv);
                     // The Format key is read from schema.ini in the CSV's own folder, in the
                     // section named after the file. "Delimited(;)" has ';' at index 10, which is
@@ -599,10 +632,10 @@ namespace GoTool_2
                     try
                     {
                         var file = Grid_Download_FileList.Rows[row].Cells[2].Value.ToString();
-                        // Deletion is limited to files whose folder is contained in the temp
-                        // folder path, where font and database rows point. Graphic, text and
-                        // any-file rows point at the user's own files.
-                        if (File.Exists(file) && Path.GetFullPath(CommonUtils.TempFolderpath).Contains(Path.GetDirectoryName(Path.GetFullPath(file))))
+                        // Deletion is limited to files inside the temp folder, where font and
+                        // database rows point. Graphic, text and any-file rows point at the
+                        // user's own files.
+                        if (File.Exists(file) && Path.GetFullPath(file).StartsWith(Path.GetFullPath(CommonUtils.TempFolderpath), StringComparison.OrdinalIgnoreCase))
                             File.Delete(Grid_Download_FileList.Rows[row].Cells[2].Value.ToString());
                     }
                     catch (Exception)
@@ -630,7 +663,7 @@ namespace GoTool_2
             if (!Directory.Exists(Tb_USBPath.Text))
                 return;
 
-            if (!GlobalForm.GlobalInfo.UDisk.UDiskFunc_CreateDir(Tb_USBPath.Text))
+            if (!GlobalInfo.UDisk.UDiskFunc_CreateDir(Tb_USBPath.Text))
                 return;
 
             string path = Tb_USBPath.Text;
@@ -766,7 +799,7 @@ namespace GoTool_2
                             // AnyFile needs no case here because its button is disabled in USB
                             // mode.
                             case FileType.TextFile:
-                                String filename = file.Substring(file.LastIndexOf('\\') + 1);
+                                String filename = Path.GetFileName(file);
                                 File.Copy(file, path + "TEXT\\" + filename);
                                 break;
                             case FileType.Label:
@@ -788,6 +821,8 @@ namespace GoTool_2
 
                 Thread.Sleep(100);
 
+                // The download succeeds only when every row is sent.
+                success = true;
                 foreach (DataGridViewRow row in Grid_Download_FileList.Rows)
                 {
                     FileType type = (FileType)Enum.Parse(typeof(FileType), row.Cells[0].Value as String);
@@ -812,7 +847,7 @@ namespace GoTool_2
                                 System.Array.Copy(cmd, 0, p, 0, cmd.Length);
                                 System.Array.Copy(png, 0, p, cmd.Length, png.Length);
                                 System.Array.Copy(Encoding.ASCII.GetBytes("\r\n"), 0, p, cmd.Length + png.Length, Encoding.ASCII.GetBytes("\r\n").Length);
-                                success = configPage.sendBytesWithoutResult(p);
+                                success &= configPage.sendBytesWithoutResult(p);
                             }
                             break;
                         case FileType.Font:
@@ -823,7 +858,7 @@ namespace GoTool_2
                                 // commands, so they are sent as they are. Any-file rows are sent
                                 // exactly as the user picked them.
                                 Byte[] p = File.ReadAllBytes(file);
-                                success = configPage.sendBytesWithoutResult(p);
+                                success &= configPage.sendBytesWithoutResult(p);
                             }
                             break;
                         case FileType.TextFile:
@@ -838,7 +873,7 @@ namespace GoTool_2
                                 System.Array.Copy(cmd, 0, p, 0, cmd.Length);
                                 System.Array.Copy(data, 0, p, cmd.Length, data.Length);
                                 System.Array.Copy(Encoding.ASCII.GetBytes("\r\n"), 0, p, cmd.Length + data.Length, Encoding.ASCII.GetBytes("\r\n").Length);
-                                success = configPage.sendBytesWithoutResult(p);
+                                success &= configPage.sendBytesWithoutResult(p);
                             }
                             break;
                         case FileType.Label:
@@ -903,7 +938,7 @@ namespace GoTool_2
 
                 String[] tempstr = msgs[i].Split(split2, StringSplitOptions.RemoveEmptyEntries);
 
-                if (tempstr.Length > 1)
+                if (tempstr.Length > 2)
                 {
                     int tLen = tempstr.Length;
                     string id = "";

@@ -131,7 +131,7 @@ namespace GoTool_2
 
 	internal class DownloadFile
 	{
-		public FileType Type;
+		public DownloadObject.FileType Type;
 
 		public string Name;
 
@@ -139,7 +139,7 @@ namespace GoTool_2
 
 		public int Size;
 
-		public DownloadFile(FileType type, string name, string filePath, int size)
+		public DownloadFile(DownloadObject.FileType type, string name, string filePath, int size)
 		{
 			Type = type;
 			Name = name;

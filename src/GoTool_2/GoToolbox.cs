@@ -36,6 +36,7 @@ namespace GoTool_2
         private object PrinterSearchLock = new object();
 
         private List<CommunicationType> ComportList = new List<CommunicationType>();
+        private System.Threading.Timer StatusTimer;
 
         public string PrinterModelPath { get; set; }
 
@@ -96,6 +97,11 @@ namespace GoTool_2
             FindPrinter_USB();
 
             Cbo_SearchCOMBaudrate.SelectedItem = CommonUtils.COMBaudrate_Search;
+            // A saved rate that is not in the list leaves no selection: fall back to 9600.
+            if (Cbo_SearchCOMBaudrate.SelectedIndex < 0)
+            {
+                Cbo_SearchCOMBaudrate.SelectedIndex = 1;
+            }
             FindPrinter_COM_LPT();
             FindPrinter_Network();
             timer1.Enabled = true;
@@ -132,8 +138,16 @@ namespace GoTool_2
 				Cbo_ManualCOM.SelectedIndex = -1;
 			}
 			Cbo_ManualCOMBaudrate.SelectedItem = mCRecord.Baud_Rate;
+			// An unknown saved rate keeps 9600, and a port outside the control's range keeps 9100.
+			if (Cbo_ManualCOMBaudrate.SelectedIndex < 0)
+			{
+				Cbo_ManualCOMBaudrate.SelectedIndex = 1;
+			}
 			Tb_ManualIP.Text = mCRecord.IP;
-			Num_ManualPort.Value = mCRecord.Port;
+			if (mCRecord.Port >= Num_ManualPort.Minimum && mCRecord.Port <= Num_ManualPort.Maximum)
+			{
+				Num_ManualPort.Value = mCRecord.Port;
+			}
         }
 
         private void ScanPrinter_FormClosing(object sender, FormClosingEventArgs e)
@@ -430,6 +444,12 @@ namespace GoTool_2
                 {
                     printjob1.CommunicationType = ComportList[commTypeIndex];
                 }
+                else
+                {
+                    // No port to probe: signal at once, so the next tick shows completion.
+                    m_ResetEvent.Set();
+                    return;
+                }
                 // ComportList has one entry per ValidCOM item, so commTypeIndex, read before the
                 // increment below, also indexes ValidCOM.
                 if (printjob1.CommunicationType == CommunicationType.COM)
@@ -595,11 +615,14 @@ namespace GoTool_2
             try
             {
                 // Probe threads call this. With CheckForIllegalCrossThreadCalls on, touching the
-                // grid off the UI thread throws, so the call is marshalled with Invoke.
-                if (this.InvokeRequired)
+                // grid off the UI thread throws, so the call is marshalled with Invoke. The grid is
+                // asked, not the form: under Mono a reply during Load finds the form's
+                // InvokeRequired still false while the grid's handle already belongs to the UI
+                // thread.
+                if (mGrid.InvokeRequired)
                 {
                     UpdateGrid_CallBack d = new UpdateGrid_CallBack(this.PrinterGrid_AddRow);
-                    this.Invoke(d, new object[]
+                    mGrid.Invoke(d, new object[]
                     {
                         mGrid,
                         mInfo
@@ -762,10 +785,19 @@ namespace GoTool_2
                     {
                         ScanningPort = "Scan Complete";
                     }
-                    statusLabel.Text = ScanningPort;
+                    // Runs on a pool thread: the label is set on the UI thread. A form closed
+                    // meanwhile makes BeginInvoke throw, which is ignored.
+                    try
+                    {
+                        this.BeginInvoke(new MethodInvoker(() => statusLabel.Text = ScanningPort));
+                    }
+                    catch (Exception)
+                    {
+                    }
                 };
-                // One-shot: the status changes after 5000 ms, and period -1 disables repeats.
-                new System.Threading.Timer(StatusUpdate, null, 5000, -1);
+                // One-shot: the status changes after 5000 ms, and period -1 disables repeats. The
+                // field keeps the timer from being collected before it fires.
+                StatusTimer = new System.Threading.Timer(StatusUpdate, null, 5000, -1);
             }
             else if (Cbo_SearchType.SelectedIndex == 3)
             {

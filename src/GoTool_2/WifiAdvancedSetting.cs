@@ -825,6 +825,7 @@ namespace GoTool_2
             configPage.settingValue.wifiSetting.IP = Tb_Wifi_IP.Text;
             configPage.settingValue.wifiSetting.SubnetMask = Tb_Wifi_SubnetMask.Text;
             configPage.settingValue.wifiSetting.DefaultGateway = Tb_Wifi_DefaultGateway.Text;
+            configPage.settingValue.wifiSetting.OperatingMode = Cbo_Wifi_Type.SelectedItem == Item_Wifi_Type_APMode ? 1 : (Cbo_Wifi_Type.SelectedItem == Item_Wifi_Type_AdHoc ? 2 : 0);
         }
 
         void Wifi_Basic_SettingValue2UI()
@@ -1876,6 +1877,7 @@ namespace GoTool_2
             configPage.SetValue_Combo(Cbo_Wifi_WepKeybits3, configPage.settingValue.wifiSetting.WepKeybits3);
             configPage.SetValue_Combo(Cbo_Wifi_WepInputType3, configPage.settingValue.wifiSetting.WepInputType3);
             configPage.SetValue_Combo(Cbo_Wifi_WepKeybits4, configPage.settingValue.wifiSetting.WepKeybits4);
+            configPage.SetValue_Combo(Cbo_Wifi_WepInputType4, configPage.settingValue.wifiSetting.WepInputType4);
             Cbo_Wifi_PSKEncryption.SelectedItem = configPage.settingValue.wifiSetting.PSKEncryption;
             Cbo_Wifi_EAPMethod.SelectedItem = configPage.settingValue.wifiSetting.EAPMethod;
 

@@ -11,20 +11,25 @@ namespace QlabelDlg
     {
         /// <summary>
         /// Opens a new socket bound to the given local address for each datagram and sends it to
-        /// the limited broadcast address 255.255.255.255. Every exception is swallowed, so an
-        /// unparsable address or a local port already in use just drops the packet.
+        /// the address of the setup file's [Search] BroadcastIP (by default the limited broadcast
+        /// address 255.255.255.255). A loopback address there is sent from 127.0.0.1 instead of
+        /// the adapter. Every exception is swallowed, so an unparsable address or a local port
+        /// already in use just drops the packet.
         /// </summary>
         private static void Send(byte[] ByteData, string NetworkCard_IP, int RemotePort, int LocalPort = 0)
         {
             try
             {
+                IPAddress Destination = IPAddress.Parse(new GoTool_2.clsIniFile(GoTool_2.CommonUtils.DefaultSetupFile).ReadString("Search", "BroadcastIP", "255.255.255.255"));
+                if (IPAddress.IsLoopback(Destination))
+                { NetworkCard_IP = IPAddress.Loopback.ToString(); }
                 IPEndPoint EP;
                 // An empty address binds to IPAddress.Any and lets the OS choose the adapter.
                 if (true == string.IsNullOrEmpty(NetworkCard_IP))
                 { EP = new IPEndPoint(IPAddress.Any, LocalPort); }
                 else
                 { EP = new IPEndPoint(IPAddress.Parse(NetworkCard_IP), LocalPort); }
-                IPEndPoint RemoteIpEndPoint = new IPEndPoint(IPAddress.Broadcast, RemotePort);
+                IPEndPoint RemoteIpEndPoint = new IPEndPoint(Destination, RemotePort);
                 var udpc = new UdpClient(EP);
                 udpc.Send(ByteData, ByteData.Length, RemoteIpEndPoint);
 

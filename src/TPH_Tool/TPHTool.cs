@@ -18,6 +18,8 @@ namespace TPH_Tool
     public partial class TPHTool : Form
     {
         public static ResourceManager rm = new ResourceManager(typeof(TPH_Tool.TPHTool));
+        delegate void TextChange_CallBack(Control mControl, string mData);
+        delegate void ColorChange_CallBack(Control mControl, Color mColor);
 
         private IDev mPrinter { get; set; }
         private static bool bLedFlash = true;
