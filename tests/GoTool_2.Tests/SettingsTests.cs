@@ -1,3 +1,6 @@
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 namespace GoTool_2.Tests
@@ -25,6 +28,54 @@ namespace GoTool_2.Tests
 			CommonUtils.LanguageID = -1;
 			CommonUtils.LoadLanguageFromFile();
 			Assert.Equal((int)LangID.RU, CommonUtils.LanguageID);
+		}
+
+		[Fact]
+		public void DownloadPathSurvivesARestartOfTheSettings()
+		{
+			SettingValue saved = new SettingValue();
+			saved.download.USBDrivePath = "/tmp/usb drive";
+			saved.SaveToFile();
+
+			SettingValue loaded = new SettingValue();
+			loaded.LoadFromFile();
+			Assert.Equal("/tmp/usb drive", loaded.download.USBDrivePath);
+		}
+
+		[Fact]
+		public void StartTabSurvivesARestartOfTheMainWindow()
+		{
+			Ui.Run(() =>
+			{
+				using (ConfigPage first = new ConfigPage())
+				{
+					Ui.Field<TabControl>(first, "tabControl1").SelectedIndex = 2;
+					typeof(ConfigPage).GetMethod("SaveStartTabToFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, null);
+				}
+				using (ConfigPage second = new ConfigPage())
+				{
+					Assert.Equal(2, Ui.Field<TabControl>(second, "tabControl1").SelectedIndex);
+				}
+			});
+		}
+
+		[Fact]
+		public void FirmwareCrcIsTheModbusCrc16()
+		{
+			MethodInfo crc = typeof(ConfigPage).GetMethod("CalculateCRC", BindingFlags.Instance | BindingFlags.NonPublic);
+			ushort value = 0xFFFF;
+			Ui.Run(() =>
+			{
+				using (ConfigPage page = new ConfigPage())
+				{
+					foreach (byte b in Encoding.ASCII.GetBytes("123456789"))
+					{
+						value = (ushort)crc.Invoke(page, new object[] { value, b });
+					}
+				}
+			});
+			// The check value 0x4B37, held with its bytes in the order they are sent (low byte first).
+			Assert.Equal(0x374B, value);
 		}
 	}
 }
