@@ -732,6 +732,7 @@ namespace GoTool_2
             }
             bSendbyteSuccess = false;
             BackgroundWorker_SendByte.RunWorkerAsync(b);
+            loading.Dispose();
             loading = new Loading();
             loading.ShowDialog();
             PrinterClose();
@@ -809,7 +810,6 @@ namespace GoTool_2
                 loading.SetProgressBar(j / progress);
                 j += Size;
             }
-            Application.DoEvents();
             Thread.Sleep(100);
             // Replies that came in during the send are dropped, since this path does not read
             // them.
@@ -875,6 +875,7 @@ namespace GoTool_2
 
 
             // Blocks until the worker's completion handler closes the loading form.
+            loading.Dispose();
             loading = new Loading();
             loading.ShowDialog();
             /*
@@ -947,7 +948,6 @@ namespace GoTool_2
                 {
                     if (sendBytesList == null || sendBytesList.Count == 0)
                     {
-                        Application.DoEvents();
                         Thread.Sleep(Delayms);
                         break;
                     }
@@ -1104,6 +1104,7 @@ namespace GoTool_2
             BackgroundWorker_StatusCheck.RunWorkerAsync(sendBytesList);
 
 
+            loading.Dispose();
             loading = new Loading();
             loading.ShowDialog();
             /*
@@ -1185,7 +1186,6 @@ namespace GoTool_2
                 {
                     if (sendBytesList == null || sendBytesList.Count == 0)
                     {
-                        Application.DoEvents();
                         Thread.Sleep(Delayms);
                         break;
                     }
@@ -1299,7 +1299,6 @@ namespace GoTool_2
                 {
                     if (sendBytesList == null || sendBytesList.Count == 0)
                     {
-                        Application.DoEvents();
                         Thread.Sleep(Delayms);
                         break;
                     }
