@@ -2,7 +2,7 @@
 // on all links at once from one PrinterState. Links: TCP 127.0.0.1:<port> (a new connection per
 // exchange), the USB link (loopback TCP port used by the stand-in USB driver stubs/native/trace.c),
 // the serial link (a socat pty linked as /dev/ttyS_COM7, relayed to a loopback TCP port) and UDP
-// discovery on port 8888 (the reply goes to a loopback address only).
+// discovery on 127.0.0.1:8888, its own address as for TCP (the reply goes to a loopback address only).
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -77,7 +77,7 @@ namespace StandInPrinter
                 // Shared, so that several stand-ins (e.g. parallel tests) can all hear the query.
                 var udp = new UdpClient();
                 udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-                udp.Client.Bind(new IPEndPoint(IPAddress.Any, 8888));
+                udp.Client.Bind(new IPEndPoint(IPAddress.Loopback, 8888));
                 new Thread(() => Discovery(udp, reply)) { IsBackground = true }.Start();
             }
             catch (SocketException e)
