@@ -27,6 +27,7 @@ namespace GoTool_2.Tests
 					{
 						page.Show();
 						Ui.PumpUntil(() => page.bPrinterConnected);
+						Ui.Field<TabControl>(page, "tabControl1").SelectedIndex = 0;
 						Ui.Field<ToolStripMenuItem>(page, "languageToolStripMenuItem").DropDownItems[(int)LangID.CN].PerformClick();
 						Assert.Equal("读取配置", Ui.Field<Button>(page, "Btn_Status_GetConfig").Text);
 

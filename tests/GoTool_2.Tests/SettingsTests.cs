@@ -23,10 +23,13 @@ namespace GoTool_2.Tests
 		[Fact]
 		public void LanguageSurvivesARestartOfTheSettings()
 		{
+			// The choice is put back after, so later windows of the run keep their language.
+			string saved = new clsIniFile(CommonUtils.DefaultSetupFile).ReadString("Main", "Language", "");
 			CommonUtils.LanguageID = (int)LangID.RU;
 			CommonUtils.SaveLanguageToFile();
 			CommonUtils.LanguageID = -1;
 			CommonUtils.LoadLanguageFromFile();
+			new clsIniFile(CommonUtils.DefaultSetupFile).WriteString("Main", "Language", saved);
 			Assert.Equal((int)LangID.RU, CommonUtils.LanguageID);
 		}
 
