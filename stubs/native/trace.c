@@ -73,8 +73,8 @@ static int ask_model(int port, char *model, size_t size)
     p.fd = s;
     p.events = POLLIN;
     reply[0] = 0;
-    /* Until a whole F/W line has arrived, at most ~1 s. */
-    while (n < (int)sizeof reply - 1 && poll(&p, 1, 1000) > 0 && (r = recv(s, reply + n, sizeof reply - 1 - n, 0)) > 0)
+    /* Until a whole F/W line has arrived, at most ~3 s between chunks. */
+    while (n < (int)sizeof reply - 1 && poll(&p, 1, 3000) > 0 && (r = recv(s, reply + n, sizeof reply - 1 - n, 0)) > 0)
     {
         reply[n += r] = 0;
         if ((fw = strstr(reply, "F/W : ")) && strchr(fw, '\n')) break;
