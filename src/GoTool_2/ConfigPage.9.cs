@@ -397,6 +397,11 @@ namespace GoTool_2
 
         private void InitialDownloadValue()
         {
+            // Mono's TreeNode deserializer drops the Name that ConfigPage.resx gives the category
+            // nodes, and every lookup is keyed by Name, so they are named here as the resources do.
+            string[] rootNames = { "Node_LBL", "Node_IMG", "Node_FONT", "Node_DBF", "Node_TXT", "Node_Memory" };
+            for (int i = 0; i < rootNames.Length && i < TreeView_Download_FileList.Nodes.Count; i++)
+                TreeView_Download_FileList.Nodes[i].Name = rootNames[i];
             Hash_FileType.Clear();
             Hash_FileName.Clear();
             Hash_FileSize.Clear();
