@@ -494,7 +494,7 @@ namespace GoTool_2
                     {
                         string[] temp = Str[i].Split(tempLineSplit, StringSplitOptions.RemoveEmptyEntries);
 
-                        if (temp.Length > 1)
+                        if (temp.Length > 2)
                         {
                             int lastIndex = temp.Length;
                             String FileName = "";
