@@ -358,8 +358,8 @@ namespace GoTool_2
                             int temp1, temp2;
 
                             // For "C:\x\TTF_Table\big5.bin", strTemp is "big5", the name between
-                            // the last backslash and the last dot.
-                            temp1 = dlg.FileName.LastIndexOf('\\');
+                            // the last path separator and the last dot.
+                            temp1 = dlg.FileName.LastIndexOf(Path.DirectorySeparatorChar);
                             temp2 = dlg.FileName.LastIndexOf('.');
 
                             string strTemp = dlg.FileName.Substring(temp1 + 1, temp2 - 1 - temp1);
