@@ -158,8 +158,7 @@ namespace GoTool_2.Tests
 		/// </summary>
 		private bool StartDownload(DownloadObject df)
 		{
-			string shown = null;
-			Ui.AnswerNextDialog(DialogResult.OK, f => shown = f.Controls.Cast<Control>().Aggregate("", (s, c) => s + c.Text), df);
+			Ui.AnswerNextDialog(DialogResult.OK, null, df);
 			Click(df, "Btn_Download_StartDownload");
 			return Ui.Field<DataGridView>(df, "Grid_Download_FileList").RowCount == 0;
 		}
@@ -240,6 +239,21 @@ namespace GoTool_2.Tests
 			Assert.Contains("Text Files/|seed|3 B", rows);
 			Assert.Contains("Label Files||", rows);
 			Assert.Matches(@"^Memory\|\|\d+ KB$", rows.Last());
+		}
+
+		[Fact]
+		public void CategoryRowsShowNoSizeAfterALanguageSwitch()
+		{
+			List<string> rows = Ui.Run(() =>
+			{
+				ToolStripMenuItem menu = Ui.Field<ToolStripMenuItem>(page, "languageToolStripMenuItem");
+				int current = Math.Max(0, CommonUtils.LanguageID);
+				menu.DropDownItems[current == 1 ? 0 : 1].PerformClick();
+				menu.DropDownItems[current].PerformClick();
+				return Refresh();
+			});
+
+			Assert.All(rows.Where(r => !r.Contains("/")).Take(5), r => Assert.EndsWith("||", r));
 		}
 
 		[Fact]
@@ -410,11 +424,11 @@ namespace GoTool_2.Tests
 				Click(page, "Btn_Download_USBDrivePath");
 				InDownloadDialog(df =>
 				{
-					Ui.AnswerNextDialog(DialogResult.OK, Files(png));
+					PickFiles(png);
 					Click(df, "Btn_Download_Graphic");
-					Ui.AnswerNextDialog(DialogResult.OK, Files(txt));
+					PickFiles(txt);
 					Click(df, "Btn_Download_TextFile");
-					Ui.AnswerNextDialog(DialogResult.OK, Files(dbf));
+					PickFiles(dbf);
 					Click(df, "Btn_Download_DBFCSV");
 					Click(df, "Btn_AutoFileCopy_Enable");
 					Assert.True(StartDownload(df));
@@ -477,9 +491,9 @@ namespace GoTool_2.Tests
 			{
 				Ui.Run(() => InDownloadDialog(df =>
 				{
-					Ui.AnswerNextDialog(DialogResult.OK, Files(user));
+					PickFiles(user);
 					Click(df, "Btn_Download_Graphic");
-					Ui.AnswerNextDialog(DialogResult.OK, Files(dbf));
+					PickFiles(dbf);
 					Click(df, "Btn_Download_DBFCSV");
 					DataGridView grid = Ui.Field<DataGridView>(df, "Grid_Download_FileList");
 					string temp = (string)grid.Rows[1].Cells[2].Value;
