@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -70,33 +71,42 @@ namespace GoTool_2.Tests
 		}
 
 		/// <summary>
+		/// A private field of o, declared by its class or a base class (Mono's dialogs).
+		/// </summary>
+		private static object Get(object o, string name)
+		{
+			for (Type t = o.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (f != null)
+					return f.GetValue(o);
+			}
+			throw new MissingFieldException(o.GetType().Name, name);
+		}
+
+		/// <summary>
 		/// The dialog object behind a common dialog's form (the file, font or folder dialog).
 		/// </summary>
 		private static T Owner<T>(Form form)
 		{
-			for (Type t = form.GetType(); t != null; t = t.BaseType)
-			{
-				FieldInfo f = t.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-				if (f != null)
-					return (T)f.GetValue(form);
-			}
-			throw new InvalidOperationException(form.GetType() + " is not a common dialog");
+			return (T)Get(form, "owner");
 		}
 
 		/// <summary>
 		/// Answers a file dialog as a user: types the files' names (quoted when several) and
-		/// presses Open. It waits for the dialog to list its folder first, since Mono's lister
-		/// thread fails when the dialog is gone before it ends.
+		/// presses Open. It waits until the dialog has listed its folder, since Mono's lister
+		/// thread fails (and ends the process) when the dialog is gone before it ends.
 		/// </summary>
 		private static Action<Form> Files(params string[] files)
 		{
 			return f =>
 			{
-				Ui.Pump(400);
 				FileDialog dlg = Owner<FileDialog>(f);
-				Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg);
-				((ComboBox)field("fileNameComboBox")).Text = files.Length == 1 ? files[0] : "\"" + string.Join("\" \"", files) + "\"";
-				((Button)field("openSaveButton")).PerformClick();
+				object lister = Get(Get(dlg, "mwfFileView"), "vfs");
+				Ui.PumpUntil(() => { Thread t = (Thread)Get(lister, "worker"); return t == null || !t.IsAlive; }, 10000);
+				Ui.Pump(50);
+				((ComboBox)Get(dlg, "fileNameComboBox")).Text = files.Length == 1 ? files[0] : "\"" + string.Join("\" \"", files) + "\"";
+				((Button)Get(dlg, "openSaveButton")).PerformClick();
 			};
 		}
 
@@ -419,7 +429,7 @@ namespace GoTool_2.Tests
 				{
 					FolderBrowserDialog fb = Owner<FolderBrowserDialog>(f);
 					fb.SelectedPath = usb;
-					((Button)typeof(FolderBrowserDialog).GetField("okButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fb)).PerformClick();
+					((Button)Get(fb, "okButton")).PerformClick();
 				});
 				Click(page, "Btn_Download_USBDrivePath");
 				InDownloadDialog(df =>
