@@ -254,14 +254,16 @@ namespace GoTool_2.Tests
 		[Fact]
 		public void CategoryRowsShowNoSizeAfterALanguageSwitch()
 		{
+			// To Chinese and back to English; the saved choice is put back after.
+			string saved = new clsIniFile(CommonUtils.DefaultSetupFile).ReadString("Main", "Language", "");
 			List<string> rows = Ui.Run(() =>
 			{
 				ToolStripMenuItem menu = Ui.Field<ToolStripMenuItem>(page, "languageToolStripMenuItem");
-				int current = Math.Max(0, CommonUtils.LanguageID);
-				menu.DropDownItems[current == 1 ? 0 : 1].PerformClick();
-				menu.DropDownItems[current].PerformClick();
+				menu.DropDownItems[(int)LangID.TW].PerformClick();
+				menu.DropDownItems[(int)LangID.English].PerformClick();
 				return Refresh();
 			});
+			new clsIniFile(CommonUtils.DefaultSetupFile).WriteString("Main", "Language", saved);
 
 			Assert.All(rows.Where(r => !r.Contains("/")).Take(5), r => Assert.EndsWith("||", r));
 		}
