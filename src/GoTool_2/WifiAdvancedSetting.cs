@@ -687,6 +687,7 @@ namespace GoTool_2
                 else if (Cbo_Wifi_Type.SelectedItem == Item_Wifi_Type_APMode)
                 {
                     Cbo_Wifi_Security.Items.Clear();
+                    Cbo_Wifi_Security.Items.Add(Item_Wifi_Security_None);
                 }
 
                 Cbo_Wifi_Authentication.Items.Clear();
@@ -848,6 +849,7 @@ namespace GoTool_2
             configPage.SetValue_Int(Num_Wifi_Port, configPage.settingValue.wifiSetting.Port);
 
             Rb_Wifi_IPbyDHCP.Checked = configPage.settingValue.wifiSetting.DHCP;
+            Rb_Wifi_IPbyStatic.Checked = !configPage.settingValue.wifiSetting.DHCP;
 
             configPage.SetText(Tb_Wifi_IP, configPage.settingValue.wifiSetting.IP);
             configPage.SetText(Tb_Wifi_SubnetMask, configPage.settingValue.wifiSetting.SubnetMask);
