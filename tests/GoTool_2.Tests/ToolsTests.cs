@@ -92,7 +92,9 @@ namespace GoTool_2.Tests
 				Ui.Run(() =>
 				{
 					ConfigPage page = ConnectedAndUnlocked();
-					TPHTool tool = new TPHTool(page);
+					// On screen as a whole, as the menu's dialog centred on the main window is: the
+					// tool saves a screenshot of its own area.
+					TPHTool tool = new TPHTool(page) { StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(0, 0) };
 					try
 					{
 						tool.Show();
