@@ -34,8 +34,7 @@ namespace GoTool_2
                 // not close the port again or reset the menu.
                 if (_bPrinterConnected != value)
                 {
-                    _bPrinterConnected = value;
-                    if (!_bPrinterConnected)
+                    if (!value)
                     {
                         string strDisconnectedText = rm.GetString(printerToolStripMenuItem.Name + ".Text");
                         if (!string.IsNullOrEmpty(strDisconnectedText))
@@ -45,7 +44,7 @@ namespace GoTool_2
 
                         // Debug logging is turned off on disconnect. The bDebugLogMode setter
                         // sends ~S,DUMP0 through the still-open printJob, so this has to come
-                        // before closeport().
+                        // before closeport() and before the connected flag is cleared.
                         bDebugLogMode = false;
 
                         // The old job's port is closed before it is replaced, so the next
@@ -68,6 +67,7 @@ namespace GoTool_2
                         bReadDownload = false;
                         SetMenuBColor(printerToolStripMenuItem, languageToolStripMenuItem.BackColor);
                     }
+                    _bPrinterConnected = value;
                 }
             }
         }
