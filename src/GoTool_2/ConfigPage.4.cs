@@ -182,7 +182,7 @@ namespace GoTool_2
                     }
                 }
 
-                if (!String.IsNullOrEmpty(NUM_Basic_LabelPerCut.Text))
+                if (!String.IsNullOrEmpty(NUM_Basic_PaperWidth.Text))
                     command.Append("^W").Append(settingValue.basicSetting.PaperWidth).Append("\r\n");
                 
                 if (!String.IsNullOrEmpty(CBO_Basic_PaperType.Text) && !String.IsNullOrEmpty(NUM_Basic_PaperHeight.Text)) {
@@ -298,11 +298,11 @@ namespace GoTool_2
                                 if (yRet.Length > 4) {
                                     settingValue.basicSetting.HorizentalOffset = Int32.Parse(yRet[1]);
                                     settingValue.basicSetting.VerticalOffset = Int32.Parse(yRet[2]);
-                                    // The language index is capped at 10 and the keyboard index at
-                                    // 15, so a larger value from the printer still maps to an
-                                    // entry in the combo boxes.
-                                    settingValue.basicSetting.LCDLanguage = Math.Min(Int32.Parse(yRet[3]), 10);
-                                    settingValue.basicSetting.Keyboard = Math.Min(Int32.Parse(yRet[4]), 15);
+                                    // The language index is capped at 9 and the keyboard index at
+                                    // 14, the last items of their combo boxes, so a larger value
+                                    // from the printer still maps to an entry in them.
+                                    settingValue.basicSetting.LCDLanguage = Math.Min(Int32.Parse(yRet[3]), 9);
+                                    settingValue.basicSetting.Keyboard = Math.Min(Int32.Parse(yRet[4]), 14);
                                 }
                                 continue;
                             case 'Q':
