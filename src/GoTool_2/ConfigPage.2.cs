@@ -41,12 +41,12 @@ namespace GoTool_2
 
 
 
-            if (!File.Exists(Application.StartupPath + "\\xml\\commandFiles.xml"))
+            if (!File.Exists(CommonUtils.XmlFolderpath + "commandFiles.xml"))
             {
                 return;
             }
 
-            using (var saveFile = new FileStream(Application.StartupPath + "\\xml\\commandFiles.xml", FileMode.Open))
+            using (var saveFile = new FileStream(CommonUtils.XmlFolderpath + "commandFiles.xml", FileMode.Open))
             {
                 List<CommandFile> tempCommandFileList = (List<CommandFile>)serializer.Deserialize(saveFile);
 
@@ -69,7 +69,7 @@ namespace GoTool_2
         {
             XmlSerializer serializer = new XmlSerializer(typeof(List<CustomButton>));
 
-            using (var saveFile = new FileStream(Application.StartupPath + "\\xml\\customButton.xml", FileMode.Create))
+            using (var saveFile = new FileStream(CommonUtils.XmlFolderpath + "customButton.xml", FileMode.Create))
             {
                 serializer.Serialize(saveFile, customButtonList);
                 saveFile.Close();
@@ -84,11 +84,11 @@ namespace GoTool_2
         {
             XmlSerializer serializer = new XmlSerializer(typeof(List<CustomButton>));
 
-            if (!File.Exists(Application.StartupPath + "\\xml\\customButton.xml"))
+            if (!File.Exists(CommonUtils.XmlFolderpath + "customButton.xml"))
             {
                 return;
             }
-            using (var saveFile = new FileStream(Application.StartupPath + "\\xml\\customButton.xml", FileMode.Open))
+            using (var saveFile = new FileStream(CommonUtils.XmlFolderpath + "customButton.xml", FileMode.Open))
             {
                 List<CustomButton> tempCustomButtonList = (List<CustomButton>)serializer.Deserialize(saveFile);
                 // Cleared only after deserialization succeeds, so a broken file throws before the
@@ -891,7 +891,6 @@ namespace GoTool_2
 
             lock (ReadLock)
             {
-                if (SavedStringDataList.Count == 0) return "";
                 foreach (string temp_c in SavedStringDataList)
                 {
                     sb.Append(temp_c);
