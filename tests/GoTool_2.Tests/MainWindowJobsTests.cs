@@ -1,0 +1,847 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using QLabelSDK;
+using Xunit;
+
+namespace GoTool_2.Tests
+{
+	/// <summary>
+	/// The main window's jobs as a user runs them: the real buttons and menus, checked through what
+	/// the window shows and what a later read from the printer gives. The printer is a stand-in of
+	/// this class's own (found over USB), so its settings are changed here only.
+	/// </summary>
+	public class MainWindowJobsTests : IClassFixture<MainWindowJobsTests.Printer>
+	{
+		/// <summary>
+		/// The stand-in of these tests (USB link 9220), and the setup and list files kept aside
+		/// while they run.
+		/// </summary>
+		public sealed class Printer : IDisposable
+		{
+			public readonly StandIn StandIn;
+			private readonly string usbPort = Environment.GetEnvironmentVariable("STANDIN_USB_PORT");
+			private readonly Dictionary<string, byte[]> kept = new Dictionary<string, byte[]>();
+
+			public Printer()
+			{
+				foreach (string file in Files)
+				{
+					if (File.Exists(file))
+					{
+						kept[file] = File.ReadAllBytes(file);
+						File.Delete(file);
+					}
+				}
+				StandIn = new StandIn("--port", "9120", "--usb-port", "9220", "--serial-port", "9320", "--serial-link", "/dev/ttyS_COM620");
+				Environment.SetEnvironmentVariable("STANDIN_USB_PORT", "9220");
+			}
+
+			public static string[] Files
+			{
+				get { return new[] { CommonUtils.DefaultSetupFile, CommonUtils.XmlFolderpath + "commandFiles.xml", CommonUtils.XmlFolderpath + "customButton.xml" }; }
+			}
+
+			public void Dispose()
+			{
+				Environment.SetEnvironmentVariable("STANDIN_USB_PORT", usbPort);
+				StandIn.Dispose();
+				foreach (string file in Files)
+				{
+					File.Delete(file);
+					if (kept.ContainsKey(file))
+					{
+						File.WriteAllBytes(file, kept[file]);
+					}
+				}
+			}
+		}
+
+		private readonly StandIn printer;
+
+		public MainWindowJobsTests(Printer fixture)
+		{
+			printer = fixture.StandIn;
+		}
+
+		#region Helpers
+		public static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+		}
+
+		/// <summary>
+		/// Raises a protected On... event method, as the control does on a user's click or key.
+		/// </summary>
+		internal static void Raise(object control, string method, EventArgs e)
+		{
+			control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+		}
+
+		/// <summary>
+		/// Opens the main window as the program does; it connects to the first USB printer on Shown.
+		/// </summary>
+		private static ConfigPage Open()
+		{
+			Watch();
+			ConfigPage page = new ConfigPage();
+			ToolStripMenuItem menu = Field<ToolStripMenuItem>(page, "printerToolStripMenuItem");
+			// Not connected, Shown opens the printer search: cancelled, and the test fails below.
+			using (new Boxes(DialogResult.Cancel, "GoToolbox"))
+			{
+				page.Show();
+				Assert.True(Ui.PumpUntil(() => page.bPrinterConnected && menu.Text.Contains("[USB]")), menu.Text);
+			}
+			return page;
+		}
+
+		/// <summary>
+		/// Texts of the boxes no test expected, closed after 8 s so that a fault fails the test
+		/// instead of hanging the run.
+		/// </summary>
+		private static readonly List<string> unexpected = new List<string>();
+		private static System.Windows.Forms.Timer watchdog;
+
+		private static void Watch()
+		{
+			if (watchdog != null)
+			{
+				return;
+			}
+			Form seen = null;
+			DateTime since = DateTime.Now;
+			watchdog = new System.Windows.Forms.Timer { Interval = 500 };
+			watchdog.Tick += (s, e) =>
+			{
+				Form top = Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
+				if (top == null || !top.Modal || top != seen)
+				{
+					seen = top;
+					since = DateTime.Now;
+				}
+				else if ((DateTime.Now - since).TotalSeconds > 8 && top.DialogResult == DialogResult.None)
+				{
+					FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+					unexpected.Add(text != null ? (string)text.GetValue(top) : top.GetType().Name);
+					top.DialogResult = DialogResult.Cancel;
+				}
+			};
+			watchdog.Start();
+		}
+
+		private static void Done(ConfigPage page)
+		{
+			page.Hide();
+			page.Dispose();
+			string[] boxes = unexpected.ToArray();
+			unexpected.Clear();
+			Assert.Empty(boxes);
+		}
+
+		private static void Click(ConfigPage page, string button)
+		{
+			Field<Button>(page, button).PerformClick();
+		}
+
+		/// <summary>
+		/// Clears the terminal, clicks the button and returns what the terminal then shows.
+		/// </summary>
+		private static string Terminal(ConfigPage page, string button)
+		{
+			Click(page, "Btn_Status_ClearTerminal");
+			Click(page, button);
+			return Field<TextBox>(page, "Tb_Status_Terminal").Text;
+		}
+
+		private static void Tab(ConfigPage page, string tabControl, int index)
+		{
+			Field<TabControl>(page, tabControl).SelectedIndex = index;
+			Ui.Pump(50);
+		}
+
+		/// <summary>
+		/// Answers the open-file dialog with these files, as typed into its name box, once it has
+		/// listed its folder (Mono's lister thread hangs when the dialog closes under it).
+		/// </summary>
+		private static void PickFiles(Form dialog, params string[] paths)
+		{
+			Ui.Pump(500);
+			object owner = Field<object>(dialog, "owner");
+			ComboBox name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+			Button open = (Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+			name.Text = paths.Length == 1 ? paths[0] : "\"" + string.Join("\" \"", paths) + "\"";
+			open.PerformClick();
+		}
+
+		/// <summary>
+		/// Answers every message box and modal dialog (or those of type only) with result while it
+		/// lives, keeping the texts.
+		/// </summary>
+		private sealed class Boxes : IDisposable
+		{
+			public readonly List<string> Texts = new List<string>();
+			private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+			public Boxes(DialogResult result = DialogResult.OK, string only = null)
+			{
+				timer.Tick += (s, e) =>
+				{
+					Form top = Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
+					if (top != null && top.Modal && top.GetType().Name != "Loading" && (only == null || top.GetType().Name == only) && top.DialogResult == DialogResult.None)
+					{
+						FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+						Texts.Add(text != null ? (string)text.GetValue(top) : top.GetType().Name);
+						top.DialogResult = result;
+					}
+				};
+				timer.Start();
+			}
+
+			public void Dispose()
+			{
+				timer.Dispose();
+			}
+		}
+
+		private static string Ini(string section, string key)
+		{
+			return new clsIniFile(CommonUtils.DefaultSetupFile).ReadString(section, key, "");
+		}
+		#endregion
+
+		[Fact]
+		public void StatusButtonsSendTheirCommandsAndShowTheReplies()
+		{
+			Ui.Run(() =>
+			{
+				ConfigPage page = Open();
+				try
+				{
+					Assert.StartsWith("SIM-420 ", Field<ToolStripMenuItem>(page, "BtoolStripMenuItem").Text);
+					Click(page, "Btn_GetPrinterStatus");
+					Assert.Equal("00\r\nReady", Field<TextBox>(page, "Tb_PrinterStatus").Text);
+					Assert.Contains("Model: SIM-420\r\n", Terminal(page, "Btn_Status_GetConfig"));
+					Assert.StartsWith("TPH mileage: ", Terminal(page, "Btn_Status_TPHMileage"));
+					Assert.Equal("00 (Ready)\r\n", Terminal(page, "Btn_Status_PrinterStatus"));
+
+					// The buzzer test has no reply; the link is closed all the same.
+					printer.Mark();
+					Assert.Equal("", Terminal(page, "Btn_Status_BuzzerTest"));
+					Assert.True(printer.WaitLog("] ^XSET,BEEP,1", 3000));
+					Assert.Null(Field<object>(page, "mPrinter"));
+
+					Assert.Contains("[Cutter Test OK]", Terminal(page, "Btn_Status_CutterTest"));
+					Assert.Equal(5, Regex.Matches(Terminal(page, "Btn_Status_CommuniTest"), "：OK").Count);
+					Click(page, "Btn_Status_CancelError");
+					Click(page, "Btn_Status_Reprint");
+					Assert.True(printer.WaitLog("] ~S,CANCEL", 3000) && printer.WaitLog("] ~P1", 3000));
+					Assert.Contains("Cuts: 1\r\n", Terminal(page, "Btn_Status_GetConfig") + "\r\n");
+				}
+				finally
+				{
+					Done(page);
+				}
+			});
+		}
+
+		[Fact]
+		public void DumpModeLocksTheWindowAndFactoryDefaultAndRestartAskFirst()
+		{
+			Ui.Run(() =>
+			{
+				ConfigPage page = Open();
+				try
+				{
+					printer.Mark();
+					Click(page, "Btn_Status_DumpMode");
+					Assert.True(printer.WaitLog("] ~S,DUMP", 3000));
+					Assert.EndsWith("(ON)", Field<Button>(page, "Btn_Status_DumpMode").Text);
+					Assert.False(Field<Button>(page, "Btn_Status_GetConfig").Enabled);
+					Tab(page, "tabControl1", 1);
+					Assert.Equal(0, Field<TabControl>(page, "tabControl1").SelectedIndex);
+					Click(page, "Btn_Status_DumpMode");
+					Assert.True(printer.WaitLog("] ~S,FEED", 3000));
+					Assert.EndsWith("(OFF)", Field<Button>(page, "Btn_Status_DumpMode").Text);
+					Assert.True(Field<Button>(page, "Btn_Status_GetConfig").Enabled);
+
+					// Debug log mode on (Advanced menu), then a factory default that is first
+					// refused, then agreed: the printer's debug output is switched off before the
+					// window lets the printer go.
+					Ui.AnswerNextDialog(DialogResult.OK, f =>
+					{
+						Field<CheckBox>(f, "Chk_DebugLogMode").Checked = true;
+						Field<Button>(f, "Btn_OK").PerformClick();
+					});
+					Field<ToolStripMenuItem>(page, "debugLogModeToolStripMenuItem").PerformClick();
+					Assert.True(page.bDebugLogMode && printer.WaitLog("] ~S,DUMP1", 3000));
+					using (new Boxes(DialogResult.Cancel))
+					{
+						Click(page, "Btn_Status_FactoryDefault");
+					}
+					Assert.False(printer.WaitLog("] ^Z", 500));
+					Assert.True(page.bPrinterConnected);
+					using (new Boxes())
+					{
+						Click(page, "Btn_Status_FactoryDefault");
+					}
+					Assert.True(printer.WaitLog("] ^Z", 3000) && printer.WaitLog("] ~S,DUMP0", 3000));
+					Assert.False(page.bPrinterConnected || page.bDebugLogMode);
+					Assert.DoesNotContain("[USB]", Field<ToolStripMenuItem>(page, "printerToolStripMenuItem").Text);
+				}
+				finally
+				{
+					Done(page);
+				}
+				page = Open();
+				try
+				{
+					Assert.Equal("SIM-420 V1.25", Field<ToolStripMenuItem>(page, "BtoolStripMenuItem").Text);
+					using (new Boxes())
+					{
+						Click(page, "Btn_Status_RestartPrinter");
+					}
+					Assert.True(printer.WaitLog("] ~Z", 3000));
+					Assert.False(page.bPrinterConnected);
+				}
+				finally
+				{
+					Done(page);
+				}
+			});
+		}
+
+		[Fact]
+		public void AutoSensingReportsThePaperFound()
+		{
+			Ui.Run(() =>
+			{
+				ConfigPage page = Open();
+				try
+				{
+					string report = Terminal(page, "Btn_Status_AutoCalibration");
+					Assert.Contains(" Label With Gaps\r\n Label Length = 76 mm\r\n Gap Length = 3 mm\r\n", report);
+					Assert.EndsWith("See-Through Sensing Mode\r\n", report);
+					report = Terminal(page, "Btn_Status_SeeThroughSensing");
+					Assert.Contains(" Label With Gaps\r\n", report);
+					Assert.EndsWith("See-Through Sensing Mode\r\n", report);
+					// Gap labels seen by the reflective sensor show no mark: continuous paper.
+					report = Terminal(page, "Btn_Status_ReflectiveSensing");
+					Assert.Contains(" Continuous Paper\r\n", report);
+					Assert.EndsWith("Reflective Sensing Mode\r\n", report);
+				}
+				finally
+				{
+					Done(page);
+				}
+			});
+		}
+
+		[Fact]
+		public void TerminalSendsATypedCommandAndAFileAndClears()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "mainjobs-alias.txt");
+			File.WriteAllText(file, "^XSET,ALIAS,FromFile\r\n");
+			Ui.Run(() =>
+			{
+				ConfigPage page = Open();
+				try
+				{
+					Click(page, "Btn_Status_CommandPrompt");
+					Assert.True(Field<Panel>(page, "Pnl_Status_SendCommand").Visible);
+					Ui.AnswerNextDialog(DialogResult.OK, f => PickFiles(f, file));
+					Click(page, "Btn_Status_SendFile0");
+					Field<TextBox>(page, "Tb_Status_Command").Text = "^XSET,ALIAS";
+					Assert.Equal("FromFile\r\n", Terminal(page, "Btn_Status_SendCommand"));
+					Click(page, "Btn_Status_ClearTerminal");
+					Assert.Equal("", Field<TextBox>(page, "Tb_Status_Terminal").Text);
+				}
+				finally
+				{
+					Done(page);
+					File.Delete(file);
+				}
+			});
+		}
+
+		[Fact]
+		public void CustomButtonsAppearSendTheirCommandAndSurviveARestart()
+		{
+			Ui.Run(() =>
+			{
+				ConfigPage page = Open();
+				try
+				{
+					Tab(page, "TabC_Status_Functions", 1);
+					Ui.AnswerNextDialog(DialogResult.OK, f =>
+					{
+						Field<DataGridView>(f, "Grid_Buttons").Rows.Add("Boot info", "~B");
+						Field<Button>(f, "Btn_OK").PerformClick();
+					});
+					Click(page, "Btn_Status_Custom_Set");
+					Assert.True(File.Exists(CommonUtils.XmlFolderpath + "customButton.xml"));
+				}
+				finally
+				{
+					Done(page);
+				}
+				page = Open();
+				try
+				{
+					Tab(page, "TabC_Status_Functions", 1);
+					// Only the buttons: Mono's error provider keeps a window of its own in the panel.
+					Button[] buttons = Field<FlowLayoutPanel>(page, "flowLayoutPanel2").Controls.OfType<Button>().ToArray();
+					Assert.Equal(2, buttons.Length);
+					Assert.Equal("Boot info", buttons[0].Text);
+					Assert.Same(Field<Button>(page, "Btn_Status_Custom_Set"), buttons[1]);
+					Click(page, "Btn_Status_ClearTerminal");
+					buttons[0].PerformClick();
+					Assert.Contains("F/W : SIM-420 ", Field<TextBox>(page, "Tb_Status_Terminal").Text);
+				}
+				finally
+				{
+					Done(page);
+					File.Delete(CommonUtils.XmlFolderpath + "customButton.xml");
+				}
+			});
+		}
+
+		[Fact]
+		public void CommandFilesAreAddedTickedSentRemovedAndRemembered()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "mainjobs-files");
+			Directory.CreateDirectory(folder);
+			string file = Path.Combine(folder, "alias.txt"), empty = Path.Combine(folder, "empty.txt"), bin = Path.Combine(folder, "image.bin");
+			File.WriteAllText(file, "^XSET,ALIAS,FromList\r\n");
+			File.WriteAllText(empty, "");
+			File.WriteAllText(bin, "^H1\r\n");
+			Ui.Run(() =>
+			{
+				ConfigPage page = Open();
+				DataGridView grid;
+				try
+				{
+					Tab(page, "TabC_Status_Functions", 2);
+					List<string> messages = new List<string>();
+					Ui.AnswerNextDialog(DialogResult.OK, f =>
+					{
+						Ui.AnswerNextDialog(DialogResult.OK, box => messages.Add(Field<string>(box, "msgbox_text")), f);
+						PickFiles(f, file, empty, bin);
+					});
+					Click(page, "Btn_Status_AddFile");
+					Assert.Equal(new[] { "empty.txt File Size is Zero, Skip This File ..." }, messages);
+					Assert.Equal(1, Field<DataGridView>(page, "Grid_Status_CommandFile").RowCount);
+				}
+				finally
+				{
+					Done(page);
+				}
+				page = Open();
+				try
+				{
+					Tab(page, "TabC_Status_Functions", 2);
+					grid = Field<DataGridView>(page, "Grid_Status_CommandFile");
+					Assert.Equal(1, grid.RowCount);
+					Assert.Equal("alias.txt", grid.Rows[0].Cells["Col_Status_FileName"].Value);
+					printer.Mark();
+					Click(page, "Btn_Status_SendFile");
+					Assert.False(printer.WaitLog("]", 1000));
+					Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(1, 0));
+					Assert.Equal(true, grid.Rows[0].Cells["Col_Status_Checked"].Value);
+					Click(page, "Btn_Status_SendFile");
+					Assert.True(printer.WaitLog("] ^XSET,ALIAS,FromList", 3000));
+					Click(page, "Btn_Status_RemoveFile");
+					Assert.Equal(0, grid.RowCount);
+				}
+				finally
+				{
+					Done(page);
+				}
+				page = Open();
+				try
+				{
+					Assert.Equal(0, Field<DataGridView>(page, "Grid_Status_CommandFile").RowCount);
+				}
+				finally
+				{
+					Done(page);
+					Directory.Delete(folder, true);
+				}
+			});
+		}
+
+		/// <summary>
+		/// Values other than the stand-in's defaults for every control of the Basic tab.
+		/// </summary>
+		private static readonly Dictionary<string, int> BasicValues = new Dictionary<string, int>
+		{
+			{ "NUM_Basic_Darkness", 15 }, { "NUM_Basic_Speed", 6 }, { "CBO_Basic_Stripper", 1 }, { "NUM_Basic_LabelPerCut", 3 },
+			{ "CBO_Basic_PrintingMode", 1 }, { "NUM_Basic_TearOffPos", 7 }, { "CBO_Basic_AutoSensorMode", 2 },
+			{ "CBO_Basic_CodepageSetup", 5 }, { "NUM_Basic_HorizontalOffset", -12 }, { "NUM_Basic_VerticalOffset", 34 },
+			{ "CBO_Basic_LCDLanguage", 3 }, { "CBO_Basic_KeyboardSetting", 4 }, { "CBO_Basic_Buzzer", 0 },
+			{ "CBO_Basic_SmartBackfeed", 1 }, { "Cbo_Basic_TopOfForm", 2 }, { "CBO_Basic_PLSimulation", 2 },
+			{ "NUM_Basic_PaperWidth", 80 }, { "NUM_Basic_PaperHeight", 50 }, { "CBO_Basic_PaperType", 2 },
+		};
+
+		private static int Value(ConfigPage page, string name)
+		{
+			object control = Field<object>(page, name);
+			NumericUpDown number = control as NumericUpDown;
+			return number != null ? (int)number.Value : ((ComboBox)control).SelectedIndex;
+		}
+
+		[Fact]
+		public void BasicSettingsSetEveryValueAndTheClockAndAGetShowsThem()
+		{
+			Ui.Run(() =>
+			{
+				ConfigPage page = Open();
+				try
+				{
+					page.sendCmdWithoutResult("^Z");
+					Tab(page, "tabControl1", 1);
+					Assert.Equal("SIM-420", Field<TextBox>(page, "Tb_Basic_Model").Text);
+					Assert.Equal("203", Field<TextBox>(page, "Tb_Basic_DPI").Text);
+					foreach (KeyValuePair<string, int> v in BasicValues)
+					{
+						Assert.NotEqual(v.Value, Value(page, v.Key));
+						object control = Field<object>(page, v.Key);
+						if (control is NumericUpDown)
+							((NumericUpDown)control).Value = v.Value;
+						else
+							((ComboBox)control).SelectedIndex = v.Value;
+					}
+					Field<CheckBox>(page, "Chk_Basic_RTC").Checked = true;
+					Field<RadioButton>(page, "Rb_Basic_RTCbyUser").Checked = true;
+					Field<DateTimePicker>(page, "DTP_Basic_RTCDate").Value = new DateTime(2030, 1, 2);
+					Field<DateTimePicker>(page, "DTP_Basic_RTCTime").Value = new DateTime(2000, 1, 1, 3, 4, 5);
+					using (Boxes boxes = new Boxes())
+					{
+						Click(page, "Btn_Basic_Set");
+						Assert.Single(boxes.Texts);
+					}
+				}
+				finally
+				{
+					Done(page);
+				}
+				page = Open();
+				try
+				{
+					Tab(page, "tabControl1", 1);
+					foreach (KeyValuePair<string, int> v in BasicValues)
+					{
+						Assert.True(v.Value == Value(page, v.Key), v.Key + " shows " + Value(page, v.Key));
+					}
+					Tab(page, "tabControl1", 0);
+					Assert.Contains("Clock: 2030/01/02 03:04:", Terminal(page, "Btn_Status_GetConfig"));
+					using (new Boxes())
+					{
+						Click(page, "Btn_Status_FactoryDefault");
+					}
+				}
+				finally
+				{
+					Done(page);
+				}
+			});
+		}
+
+		[Fact]
+		public void BasicGetShowsTheLastItemForLargerCodesAndSetSendsTheWidthWithoutLabelsPerCut()
+		{
+			Ui.Run(() =>
+			{
+				ConfigPage page = Open();
+				try
+				{
+					page.sendCmdWithoutResult("^XSET,LANGUAGE,12\r\n^XSET,KEYBOARD,20\r\n^Q60,3");
+					using (Boxes boxes = new Boxes())
+					{
+						Tab(page, "tabControl1", 1);
+						Assert.Empty(boxes.Texts);
+						Assert.Equal(9, Value(page, "CBO_Basic_LCDLanguage"));
+						Assert.Equal(14, Value(page, "CBO_Basic_KeyboardSetting"));
+						Assert.Equal(60, Value(page, "NUM_Basic_PaperHeight"));
+
+						Field<NumericUpDown>(page, "NUM_Basic_LabelPerCut").Text = "";
+						Field<NumericUpDown>(page, "NUM_Basic_PaperWidth").Value = 90;
+						Click(page, "Btn_Basic_Set");
+						Field<NumericUpDown>(page, "NUM_Basic_PaperWidth").Value = 2;
+						Click(page, "Btn_Basic_Get");
+						Assert.Equal(90, Value(page, "NUM_Basic_PaperWidth"));
+						Assert.Single(boxes.Texts);
+					}
+				}
+				finally
+				{
+					Done(page);
+				}
+			});
+		}
+
+		[Fact]
+		public void SetupAutoSensingMenuSendsEachChoice()
+		{
+			Ui.Run(() =>
+			{
+				ConfigPage page = Open();
+				try
+				{
+					ToolStripMenuItem menu = Field<ToolStripMenuItem>(page, "setupAutoSensingToolStripMenuItem");
+					for (int i = 3; i >= 0; i--)
+					{
+						menu.DropDownItems[i].PerformClick();
+						Assert.Contains("Auto sensing: " + i + "\r\n", Terminal(page, "Btn_Status_GetConfig"));
+					}
+				}
+				finally
+				{
+					Done(page);
+				}
+			});
+		}
+
+		[Fact]
+		public void LanguageChoiceSwitchesTheTextsAndIsRemembered()
+		{
+			CultureInfo russian = new CultureInfo("ru");
+			ResourceManager texts = new ResourceManager(typeof(ConfigPage));
+			ResourceManager messages = new ResourceManager("GoTool_2.Messages", typeof(ConfigPage).Assembly);
+			Ui.Run(() =>
+			{
+				ConfigPage page = Open();
+				try
+				{
+					ToolStripMenuItem language = Field<ToolStripMenuItem>(page, "languageToolStripMenuItem");
+					language.DropDownItems[3].PerformClick();
+					Assert.Equal("ru", Thread.CurrentThread.CurrentUICulture.Name);
+					Assert.Equal("3", Ini("Main", "Language"));
+					Assert.Equal(new[] { false, false, false, true }, new[] { 0, 1, 2, 3 }.Select(i => ((ToolStripMenuItem)language.DropDownItems[i]).Checked));
+					Assert.Equal(texts.GetString("Btn_Status_GetConfig.Text", russian), Field<Button>(page, "Btn_Status_GetConfig").Text);
+					using (Boxes boxes = new Boxes(DialogResult.Cancel))
+					{
+						Click(page, "Btn_Status_RestartPrinter");
+						Assert.Equal(new[] { messages.GetString("RestartMessage", russian) }, boxes.Texts);
+					}
+				}
+				finally
+				{
+					Done(page);
+				}
+				page = Open();
+				try
+				{
+					ToolStripMenuItem language = Field<ToolStripMenuItem>(page, "languageToolStripMenuItem");
+					Assert.True(((ToolStripMenuItem)language.DropDownItems[3]).Checked);
+					Assert.Equal(texts.GetString("Tab_MainBasicSetting.Text", russian), Field<TabPage>(page, "Tab_MainBasicSetting").Text);
+					language.DropDownItems[0].PerformClick();
+					Assert.Equal("0", Ini("Main", "Language"));
+					Assert.Equal(texts.GetString("Btn_Status_GetConfig.Text", CultureInfo.InvariantCulture), Field<Button>(page, "Btn_Status_GetConfig").Text);
+				}
+				finally
+				{
+					Done(page);
+					Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+				}
+			});
+		}
+
+		[Fact]
+		public void PassphraseTypedOnTheWindowAddsTheUpdateTabAndHiddenMenuItemsOnce()
+		{
+			// The phrase is read from the key handler itself, the first string it holds.
+			MethodInfo handler = typeof(ConfigPage).GetMethod("ConfigPage_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+			byte[] il = handler.GetMethodBody().GetILAsByteArray();
+			string phrase = null;
+			for (int i = 0; phrase == null && i + 4 < il.Length; i++)
+			{
+				if (il[i] == 0x72 && il[i + 4] == 0x70)
+				{
+					phrase = handler.Module.ResolveString(BitConverter.ToInt32(il, i + 1));
+				}
+			}
+			Ui.Run(() =>
+			{
+				ConfigPage page = Open();
+				try
+				{
+					TabControl tabs = Field<TabControl>(page, "tabControl1");
+					Action<string> type = keys => { foreach (char c in keys) Raise(page, "OnKeyPress", new KeyPressEventArgs(c)); };
+					type(phrase.Substring(0, phrase.Length - 1) + "x" + phrase.Substring(phrase.Length - 1));
+					Assert.Equal(5, tabs.TabPages.Count);
+					type(phrase);
+					type(phrase);
+					Assert.Equal(6, tabs.TabPages.Count);
+					Assert.Same(Field<TabPage>(page, "Tab_MainUpdate"), tabs.TabPages[5]);
+					Assert.Equal(3, Field<ToolStripMenuItem>(page, "toolsToolStripMenuItem").DropDownItems.Count);
+					Assert.Contains(Field<ToolStripMenuItem>(page, "DLModeToolStripMenuItem"), Field<ToolStripMenuItem>(page, "advancedToolStripMenuItem").DropDownItems.Cast<ToolStripItem>());
+				}
+				finally
+				{
+					Done(page);
+				}
+			});
+		}
+
+		[Fact]
+		public void PrinterMenuConnectsToANetworkOrSerialPrinterAndShowsAnErrorStatusInRed()
+		{
+			using (StandIn other = new StandIn("--port", "9130", "--usb-port", "9230", "--serial-port", "9330", "--serial-link", "/dev/ttyS_COM630", "--status", "03", "--paper", "mark"))
+			{
+				Ui.Run(() =>
+				{
+					ConfigPage page = Open();
+					try
+					{
+						ToolStripMenuItem menu = Field<ToolStripMenuItem>(page, "printerToolStripMenuItem");
+						Ui.AnswerNextDialog(DialogResult.OK, f =>
+						{
+							PrintJob job = ((GoToolbox)f).printjob1;
+							job.CommunicationType = CommunicationType.Network;
+							job.USBName = "127.0.0.1";
+							job.NetworkPort = 9130;
+						});
+						menu.PerformClick();
+						Assert.Equal("SIM-420 V1.25 [Network] 127.0.0.1", menu.Text);
+						Click(page, "Btn_GetPrinterStatus");
+						TextBox status = Field<TextBox>(page, "Tb_PrinterStatus");
+						Assert.Equal("03\r\nRibbon Empty", status.Text);
+						Assert.Equal(Color.Crimson, status.BackColor);
+						string report = Terminal(page, "Btn_Status_AutoCalibration");
+						Assert.Contains(" Label With Marks\r\n", report);
+						Assert.Contains(" The position is outside the black mark\r\n", report);
+						Assert.EndsWith("Reflective Sensing Mode\r\n", report);
+
+						Ui.AnswerNextDialog(DialogResult.OK, f =>
+						{
+							PrintJob job = ((GoToolbox)f).printjob1;
+							job.CommunicationType = CommunicationType.COM;
+							job.COMName = "/dev/ttyS_COM630";
+						});
+						menu.PerformClick();
+						Assert.Equal("SIM-420 V1.25 [/dev/ttyS_COM630] ", menu.Text);
+						other.Mark();
+						Assert.Contains("Model: SIM-420\r\n", Terminal(page, "Btn_Status_GetConfig"));
+						Assert.True(other.WaitLog("[serial] ^XGET,CONFIG", 1000));
+					}
+					finally
+					{
+						Done(page);
+					}
+				});
+			}
+		}
+
+		[Fact]
+		public void WithNoPrinterTheSearchOpensAndGetReadsNothing()
+		{
+			Environment.SetEnvironmentVariable("STANDIN_USB_PORT", "9299");
+			try
+			{
+				Ui.Run(() =>
+				{
+					bool shown = false;
+					Ui.AnswerNextDialog(DialogResult.Cancel);
+					ConfigPage page = new ConfigPage();
+					page.Shown += (s, e) => shown = true;
+					try
+					{
+						page.Show();
+						Assert.True(Ui.PumpUntil(() => shown));
+						Assert.False(page.bPrinterConnected);
+						printer.Mark();
+						using (Boxes boxes = new Boxes())
+						{
+							Tab(page, "tabControl1", 1);
+							Click(page, "Btn_Basic_Get");
+							Assert.Empty(boxes.Texts);
+						}
+						Assert.True(page.Enabled);
+						Assert.Equal("", Field<TextBox>(page, "Tb_Basic_Model").Text);
+						Assert.Equal("00\r\nReady", Field<TextBox>(page, "Tb_PrinterStatus").Text);
+						Assert.False(printer.WaitLog("]", 500));
+					}
+					finally
+					{
+						Done(page);
+					}
+				});
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("STANDIN_USB_PORT", "9220");
+			}
+		}
+
+		[Fact]
+		public void ClosingSavesTheStartTabSettingsAndListAndEndsTheProcess()
+		{
+			string list = CommonUtils.XmlFolderpath + "commandFiles.xml";
+			string drive = Path.Combine(Path.GetTempPath(), "mainjobs-drive");
+			using (FileStream stream = new FileStream(list, FileMode.Create))
+			{
+				new XmlSerializer(typeof(List<CommandFile>)).Serialize(stream, new List<CommandFile> { new CommandFile("a.txt", "/tmp/a.txt", 3) });
+			}
+			new clsIniFile(CommonUtils.DefaultSetupFile).WriteString("Main", "StartTab", "0");
+			ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + typeof(MainWindowJobsTests).Assembly.Location + "\" 1 " + drive)
+			{
+				UseShellExecute = false,
+				RedirectStandardOutput = true,
+			};
+			try
+			{
+				using (Process child = Process.Start(start))
+				{
+					child.OutputDataReceived += (s, e) => { };
+					child.BeginOutputReadLine();
+					Assert.True(child.WaitForExit(60000));
+					Assert.Equal(0, child.ExitCode);
+				}
+				Assert.Equal("1", Ini("Main", "StartTab"));
+				Assert.Equal(drive, Ini("Download", "USBDrivePath"));
+				using (FileStream stream = new FileStream(list, FileMode.Open))
+				{
+					Assert.True(((List<CommandFile>)new XmlSerializer(typeof(List<CommandFile>)).Deserialize(stream))[0].Checked);
+				}
+			}
+			finally
+			{
+				File.Delete(list);
+				File.Delete(CommonUtils.DefaultSetupFile);
+			}
+		}
+	}
+
+	/// <summary>
+	/// The test assembly run as a program (mono GoTool_2.Tests.dll TAB PATH), for the closing test:
+	/// opens the main window, ticks the first command file, types PATH as the USB drive path,
+	/// chooses tab TAB and closes the window; the window's closing ends the process.
+	/// </summary>
+	public static class Harness
+	{
+		[STAThread]
+		public static int Main(string[] args)
+		{
+			ConfigPage page = new ConfigPage();
+			page.Shown += (s, e) => page.BeginInvoke((Action)(() =>
+			{
+				MainWindowJobsTests.Raise(MainWindowJobsTests.Field<DataGridView>(page, "Grid_Status_CommandFile"), "OnCellClick", new DataGridViewCellEventArgs(1, 0));
+				MainWindowJobsTests.Field<TextBox>(page, "Tb_Download_USBDrivePath").Text = args[1];
+				MainWindowJobsTests.Field<TabControl>(page, "tabControl1").SelectedIndex = int.Parse(args[0]);
+				page.Close();
+			}));
+			Application.Run(page);
+			return 1;
+		}
+	}
+}
