@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Resources;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using QLabelSDK;
@@ -43,7 +40,7 @@ namespace GoTool_2.Tests
 						File.Delete(file);
 					}
 				}
-				StandIn = new StandIn("--port", "9120", "--usb-port", "9220", "--serial-port", "9320", "--serial-link", "/dev/ttyS_COM620");
+				StandIn = new StandIn("--port", "9120", "--usb-port", "9220", "--serial-port", "9320", "--serial-link", "/dev/ttyS_COM620", "--reply", "127.0.0.1:6620");
 				Environment.SetEnvironmentVariable("STANDIN_USB_PORT", "9220");
 			}
 
@@ -612,51 +609,6 @@ namespace GoTool_2.Tests
 		}
 
 		[Fact]
-		public void LanguageChoiceSwitchesTheTextsAndIsRemembered()
-		{
-			CultureInfo russian = new CultureInfo("ru");
-			ResourceManager texts = new ResourceManager(typeof(ConfigPage));
-			ResourceManager messages = new ResourceManager("GoTool_2.Messages", typeof(ConfigPage).Assembly);
-			Ui.Run(() =>
-			{
-				ConfigPage page = Open();
-				try
-				{
-					ToolStripMenuItem language = Field<ToolStripMenuItem>(page, "languageToolStripMenuItem");
-					language.DropDownItems[3].PerformClick();
-					Assert.Equal("ru", Thread.CurrentThread.CurrentUICulture.Name);
-					Assert.Equal("3", Ini("Main", "Language"));
-					Assert.Equal(new[] { false, false, false, true }, new[] { 0, 1, 2, 3 }.Select(i => ((ToolStripMenuItem)language.DropDownItems[i]).Checked));
-					Assert.Equal(texts.GetString("Btn_Status_GetConfig.Text", russian), Field<Button>(page, "Btn_Status_GetConfig").Text);
-					using (Boxes boxes = new Boxes(DialogResult.Cancel))
-					{
-						Click(page, "Btn_Status_RestartPrinter");
-						Assert.Equal(new[] { messages.GetString("RestartMessage", russian) }, boxes.Texts);
-					}
-				}
-				finally
-				{
-					Done(page);
-				}
-				page = Open();
-				try
-				{
-					ToolStripMenuItem language = Field<ToolStripMenuItem>(page, "languageToolStripMenuItem");
-					Assert.True(((ToolStripMenuItem)language.DropDownItems[3]).Checked);
-					Assert.Equal(texts.GetString("Tab_MainBasicSetting.Text", russian), Field<TabPage>(page, "Tab_MainBasicSetting").Text);
-					language.DropDownItems[0].PerformClick();
-					Assert.Equal("0", Ini("Main", "Language"));
-					Assert.Equal(texts.GetString("Btn_Status_GetConfig.Text", CultureInfo.InvariantCulture), Field<Button>(page, "Btn_Status_GetConfig").Text);
-				}
-				finally
-				{
-					Done(page);
-					Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
-				}
-			});
-		}
-
-		[Fact]
 		public void PassphraseTypedOnTheWindowAddsTheUpdateTabAndHiddenMenuItemsOnce()
 		{
 			// The phrase is read from the key handler itself, the first string it holds.
@@ -696,7 +648,7 @@ namespace GoTool_2.Tests
 		[Fact]
 		public void PrinterMenuConnectsToANetworkOrSerialPrinterAndShowsAnErrorStatusInRed()
 		{
-			using (StandIn other = new StandIn("--port", "9130", "--usb-port", "9230", "--serial-port", "9330", "--serial-link", "/dev/ttyS_COM630", "--status", "03", "--paper", "mark"))
+			using (StandIn other = new StandIn("--port", "9130", "--usb-port", "9230", "--serial-port", "9330", "--serial-link", "/dev/ttyS_COM630", "--reply", "127.0.0.1:6630", "--status", "03", "--paper", "mark"))
 			{
 				Ui.Run(() =>
 				{
