@@ -6,8 +6,10 @@ cd "$(dirname "$0")/.."
 dotnet build tests/GoTool_2.Tests/GoTool_2.Tests.csproj -nologo -v q || exit 1
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all
-# The tests start from the program's default settings.
-rm -f bin/TestResults.xml bin/Setup.ini
+# The tests start from the program's default settings, with the network search pointed at this
+# machine, where the stand-in printers answer.
+rm -f bin/TestResults.xml
+printf '[Search]\nBroadcastIP=127.0.0.1\n' > bin/Setup.ini
 xvfb-run -a -s "-screen 0 1280x1024x24" env LD_PRELOAD="$PWD/bin/SDK/libptyshim.so" mono "$runner" bin/GoTool_2.Tests.dll -noshadow -parallel none -xml bin/TestResults.xml "$@"
 rc=$?
 python3 - <<'PY'

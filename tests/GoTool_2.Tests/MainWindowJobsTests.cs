@@ -40,8 +40,17 @@ namespace GoTool_2.Tests
 						File.Delete(file);
 					}
 				}
+				SearchHere();
 				StandIn = new StandIn("--port", "9120", "--usb-port", "9220", "--serial-port", "9320", "--serial-link", "/dev/ttyS_COM620", "--reply", "127.0.0.1:6620");
 				Environment.SetEnvironmentVariable("STANDIN_USB_PORT", "9220");
+			}
+
+			/// <summary>
+			/// A fresh setup file keeps the network search on this machine.
+			/// </summary>
+			public static void SearchHere()
+			{
+				new clsIniFile(CommonUtils.DefaultSetupFile).WriteString("Search", "BroadcastIP", "127.0.0.1");
 			}
 
 			public static string[] Files
@@ -770,6 +779,7 @@ namespace GoTool_2.Tests
 			{
 				File.Delete(list);
 				File.Delete(CommonUtils.DefaultSetupFile);
+				Printer.SearchHere();
 			}
 		}
 	}
