@@ -617,20 +617,28 @@ namespace GoTool_2.Tests
 			});
 		}
 
-		[Fact]
-		public void PassphraseTypedOnTheWindowAddsTheUpdateTabAndHiddenMenuItemsOnce()
+		/// <summary>
+		/// The advanced-function passphrase, read from the key handler itself (the first string it
+		/// holds), so that no test file spells it.
+		/// </summary>
+		public static string Passphrase()
 		{
-			// The phrase is read from the key handler itself, the first string it holds.
 			MethodInfo handler = typeof(ConfigPage).GetMethod("ConfigPage_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
 			byte[] il = handler.GetMethodBody().GetILAsByteArray();
-			string phrase = null;
-			for (int i = 0; phrase == null && i + 4 < il.Length; i++)
+			for (int i = 0; i + 4 < il.Length; i++)
 			{
 				if (il[i] == 0x72 && il[i + 4] == 0x70)
 				{
-					phrase = handler.Module.ResolveString(BitConverter.ToInt32(il, i + 1));
+					return handler.Module.ResolveString(BitConverter.ToInt32(il, i + 1));
 				}
 			}
+			return null;
+		}
+
+		[Fact]
+		public void PassphraseTypedOnTheWindowAddsTheUpdateTabAndHiddenMenuItemsOnce()
+		{
+			string phrase = Passphrase();
 			Ui.Run(() =>
 			{
 				ConfigPage page = Open();

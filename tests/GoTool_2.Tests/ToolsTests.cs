@@ -58,7 +58,7 @@ namespace GoTool_2.Tests
 			page.Show();
 			Assert.True(Ui.PumpUntil(() => page.bPrinterConnected && Ui.Field<ToolStripMenuItem>(page, "printerToolStripMenuItem").Text.Contains("[USB]")));
 			MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
-			foreach (char c in "godexfae")
+			foreach (char c in MainWindowJobsTests.Passphrase())
 			{
 				keyPress.Invoke(page, new object[] { new KeyPressEventArgs(c) });
 			}
