@@ -29,9 +29,7 @@ namespace GoTool_2.Tests
 			Directory.CreateDirectory(work);
 			page = Ui.Run(() =>
 			{
-				ConfigPage p = new ConfigPage();
-				p.Show();
-				Assert.True(Ui.PumpUntil(() => p.bPrinterConnected));
+				ConfigPage p = Ui.OpenConnected();
 				Ui.Field<TabControl>(p, "tabControl1").SelectedIndex = 4;
 				Ui.Pump(100);
 				return p;
@@ -40,7 +38,7 @@ namespace GoTool_2.Tests
 
 		public void Dispose()
 		{
-			Ui.Run(() => { page.Hide(); page.Dispose(); });
+			Ui.Run(() => Ui.Done(page));
 			Directory.Delete(work, true);
 		}
 
@@ -71,43 +69,16 @@ namespace GoTool_2.Tests
 		}
 
 		/// <summary>
-		/// A private field of o, declared by its class or a base class (Mono's dialogs).
-		/// </summary>
-		private static object Get(object o, string name)
-		{
-			for (Type t = o.GetType(); t != null; t = t.BaseType)
-			{
-				FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (f != null)
-					return f.GetValue(o);
-			}
-			throw new MissingFieldException(o.GetType().Name, name);
-		}
-
-		/// <summary>
 		/// The dialog object behind a common dialog's form (the file, font or folder dialog).
 		/// </summary>
 		private static T Owner<T>(Form form)
 		{
-			return (T)Get(form, "owner");
+			return (T)Ui.Get(form, "owner");
 		}
 
-		/// <summary>
-		/// Answers a file dialog as a user: types the files' names (quoted when several) and
-		/// presses Open. It waits until the dialog has listed its folder, since Mono's lister
-		/// thread fails (and ends the process) when the dialog is gone before it ends.
-		/// </summary>
 		private static Action<Form> Files(params string[] files)
 		{
-			return f =>
-			{
-				FileDialog dlg = Owner<FileDialog>(f);
-				object lister = Get(Get(dlg, "mwfFileView"), "vfs");
-				Ui.PumpUntil(() => { Thread t = (Thread)Get(lister, "worker"); return t == null || !t.IsAlive; }, 10000);
-				Ui.Pump(50);
-				((ComboBox)Get(dlg, "fileNameComboBox")).Text = files.Length == 1 ? files[0] : "\"" + string.Join("\" \"", files) + "\"";
-				((Button)Get(dlg, "openSaveButton")).PerformClick();
-			};
+			return f => Ui.PickFiles(f, files);
 		}
 
 		private static void PickFiles(params string[] files)
@@ -431,7 +402,7 @@ namespace GoTool_2.Tests
 				{
 					FolderBrowserDialog fb = Owner<FolderBrowserDialog>(f);
 					fb.SelectedPath = usb;
-					((Button)Get(fb, "okButton")).PerformClick();
+					((Button)Ui.Get(fb, "okButton")).PerformClick();
 				});
 				Click(page, "Btn_Download_USBDrivePath");
 				InDownloadDialog(df =>

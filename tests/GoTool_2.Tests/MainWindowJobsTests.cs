@@ -81,11 +81,6 @@ namespace GoTool_2.Tests
 		}
 
 		#region Helpers
-		public static T Field<T>(object owner, string name)
-		{
-			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-		}
-
 		/// <summary>
 		/// Raises a protected On... event method, as the control does on a user's click or key.
 		/// </summary>
@@ -100,15 +95,11 @@ namespace GoTool_2.Tests
 		private static ConfigPage Open()
 		{
 			Watch();
-			ConfigPage page = new ConfigPage();
-			ToolStripMenuItem menu = Field<ToolStripMenuItem>(page, "printerToolStripMenuItem");
-			// Not connected, Shown opens the printer search: cancelled, and the test fails below.
+			// Not connected, Shown opens the printer search: cancelled, and the test fails.
 			using (new Boxes(DialogResult.Cancel, "GoToolbox"))
 			{
-				page.Show();
-				Assert.True(Ui.PumpUntil(() => page.bPrinterConnected && menu.Text.Contains("[USB]")), menu.Text);
+				return Ui.OpenConnected();
 			}
-			return page;
 		}
 
 		/// <summary>
@@ -147,8 +138,7 @@ namespace GoTool_2.Tests
 
 		private static void Done(ConfigPage page)
 		{
-			page.Hide();
-			page.Dispose();
+			Ui.Done(page);
 			string[] boxes = unexpected.ToArray();
 			unexpected.Clear();
 			Assert.Empty(boxes);
@@ -156,7 +146,7 @@ namespace GoTool_2.Tests
 
 		private static void Click(ConfigPage page, string button)
 		{
-			Field<Button>(page, button).PerformClick();
+			Ui.Field<Button>(page, button).PerformClick();
 		}
 
 		/// <summary>
@@ -166,27 +156,13 @@ namespace GoTool_2.Tests
 		{
 			Click(page, "Btn_Status_ClearTerminal");
 			Click(page, button);
-			return Field<TextBox>(page, "Tb_Status_Terminal").Text;
+			return Ui.Field<TextBox>(page, "Tb_Status_Terminal").Text;
 		}
 
 		private static void Tab(ConfigPage page, string tabControl, int index)
 		{
-			Field<TabControl>(page, tabControl).SelectedIndex = index;
+			Ui.Field<TabControl>(page, tabControl).SelectedIndex = index;
 			Ui.Pump(50);
-		}
-
-		/// <summary>
-		/// Answers the open-file dialog with these files, as typed into its name box, once it has
-		/// listed its folder (Mono's lister thread hangs when the dialog closes under it).
-		/// </summary>
-		private static void PickFiles(Form dialog, params string[] paths)
-		{
-			Ui.Pump(500);
-			object owner = Field<object>(dialog, "owner");
-			ComboBox name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-			Button open = (Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-			name.Text = paths.Length == 1 ? paths[0] : "\"" + string.Join("\" \"", paths) + "\"";
-			open.PerformClick();
 		}
 
 		/// <summary>
@@ -233,9 +209,9 @@ namespace GoTool_2.Tests
 				ConfigPage page = Open();
 				try
 				{
-					Assert.StartsWith("SIM-420 ", Field<ToolStripMenuItem>(page, "BtoolStripMenuItem").Text);
+					Assert.StartsWith("SIM-420 ", Ui.Field<ToolStripMenuItem>(page, "BtoolStripMenuItem").Text);
 					Click(page, "Btn_GetPrinterStatus");
-					Assert.Equal("00\r\nReady", Field<TextBox>(page, "Tb_PrinterStatus").Text);
+					Assert.Equal("00\r\nReady", Ui.Field<TextBox>(page, "Tb_PrinterStatus").Text);
 					Assert.Contains("Model: SIM-420\r\n", Terminal(page, "Btn_Status_GetConfig"));
 					Assert.StartsWith("TPH mileage: ", Terminal(page, "Btn_Status_TPHMileage"));
 					Assert.Equal("00 (Ready)\r\n", Terminal(page, "Btn_Status_PrinterStatus"));
@@ -244,7 +220,7 @@ namespace GoTool_2.Tests
 					printer.Mark();
 					Assert.Equal("", Terminal(page, "Btn_Status_BuzzerTest"));
 					Assert.True(printer.WaitLog("] ^XSET,BEEP,1", 3000));
-					Assert.Null(Field<object>(page, "mPrinter"));
+					Assert.Null(Ui.Field<object>(page, "mPrinter"));
 
 					Assert.Contains("[Cutter Test OK]", Terminal(page, "Btn_Status_CutterTest"));
 					Assert.Equal(5, Regex.Matches(Terminal(page, "Btn_Status_CommuniTest"), "：OK").Count);
@@ -271,24 +247,24 @@ namespace GoTool_2.Tests
 					printer.Mark();
 					Click(page, "Btn_Status_DumpMode");
 					Assert.True(printer.WaitLog("] ~S,DUMP", 3000));
-					Assert.EndsWith("(ON)", Field<Button>(page, "Btn_Status_DumpMode").Text);
-					Assert.False(Field<Button>(page, "Btn_Status_GetConfig").Enabled);
+					Assert.EndsWith("(ON)", Ui.Field<Button>(page, "Btn_Status_DumpMode").Text);
+					Assert.False(Ui.Field<Button>(page, "Btn_Status_GetConfig").Enabled);
 					Tab(page, "tabControl1", 1);
-					Assert.Equal(0, Field<TabControl>(page, "tabControl1").SelectedIndex);
+					Assert.Equal(0, Ui.Field<TabControl>(page, "tabControl1").SelectedIndex);
 					Click(page, "Btn_Status_DumpMode");
 					Assert.True(printer.WaitLog("] ~S,FEED", 3000));
-					Assert.EndsWith("(OFF)", Field<Button>(page, "Btn_Status_DumpMode").Text);
-					Assert.True(Field<Button>(page, "Btn_Status_GetConfig").Enabled);
+					Assert.EndsWith("(OFF)", Ui.Field<Button>(page, "Btn_Status_DumpMode").Text);
+					Assert.True(Ui.Field<Button>(page, "Btn_Status_GetConfig").Enabled);
 
 					// Debug log mode on (Advanced menu), then a factory default that is first
 					// refused, then agreed: the printer's debug output is switched off before the
 					// window lets the printer go.
 					Ui.AnswerNextDialog(DialogResult.OK, f =>
 					{
-						Field<CheckBox>(f, "Chk_DebugLogMode").Checked = true;
-						Field<Button>(f, "Btn_OK").PerformClick();
+						Ui.Field<CheckBox>(f, "Chk_DebugLogMode").Checked = true;
+						Ui.Field<Button>(f, "Btn_OK").PerformClick();
 					});
-					Field<ToolStripMenuItem>(page, "debugLogModeToolStripMenuItem").PerformClick();
+					Ui.Field<ToolStripMenuItem>(page, "debugLogModeToolStripMenuItem").PerformClick();
 					Assert.True(page.bDebugLogMode && printer.WaitLog("] ~S,DUMP1", 3000));
 					using (new Boxes(DialogResult.Cancel))
 					{
@@ -302,7 +278,7 @@ namespace GoTool_2.Tests
 					}
 					Assert.True(printer.WaitLog("] ^Z", 3000) && printer.WaitLog("] ~S,DUMP0", 3000));
 					Assert.False(page.bPrinterConnected || page.bDebugLogMode);
-					Assert.DoesNotContain("[USB]", Field<ToolStripMenuItem>(page, "printerToolStripMenuItem").Text);
+					Assert.DoesNotContain("[USB]", Ui.Field<ToolStripMenuItem>(page, "printerToolStripMenuItem").Text);
 				}
 				finally
 				{
@@ -311,7 +287,7 @@ namespace GoTool_2.Tests
 				page = Open();
 				try
 				{
-					Assert.Equal("SIM-420 V1.25", Field<ToolStripMenuItem>(page, "BtoolStripMenuItem").Text);
+					Assert.Equal("SIM-420 V1.25", Ui.Field<ToolStripMenuItem>(page, "BtoolStripMenuItem").Text);
 					using (new Boxes())
 					{
 						Click(page, "Btn_Status_RestartPrinter");
@@ -363,13 +339,13 @@ namespace GoTool_2.Tests
 				try
 				{
 					Click(page, "Btn_Status_CommandPrompt");
-					Assert.True(Field<Panel>(page, "Pnl_Status_SendCommand").Visible);
-					Ui.AnswerNextDialog(DialogResult.OK, f => PickFiles(f, file));
+					Assert.True(Ui.Field<Panel>(page, "Pnl_Status_SendCommand").Visible);
+					Ui.AnswerNextDialog(DialogResult.OK, f => Ui.PickFiles(f, file));
 					Click(page, "Btn_Status_SendFile0");
-					Field<TextBox>(page, "Tb_Status_Command").Text = "^XSET,ALIAS";
+					Ui.Field<TextBox>(page, "Tb_Status_Command").Text = "^XSET,ALIAS";
 					Assert.Equal("FromFile\r\n", Terminal(page, "Btn_Status_SendCommand"));
 					Click(page, "Btn_Status_ClearTerminal");
-					Assert.Equal("", Field<TextBox>(page, "Tb_Status_Terminal").Text);
+					Assert.Equal("", Ui.Field<TextBox>(page, "Tb_Status_Terminal").Text);
 				}
 				finally
 				{
@@ -390,8 +366,8 @@ namespace GoTool_2.Tests
 					Tab(page, "TabC_Status_Functions", 1);
 					Ui.AnswerNextDialog(DialogResult.OK, f =>
 					{
-						Field<DataGridView>(f, "Grid_Buttons").Rows.Add("Boot info", "~B");
-						Field<Button>(f, "Btn_OK").PerformClick();
+						Ui.Field<DataGridView>(f, "Grid_Buttons").Rows.Add("Boot info", "~B");
+						Ui.Field<Button>(f, "Btn_OK").PerformClick();
 					});
 					Click(page, "Btn_Status_Custom_Set");
 					Assert.True(File.Exists(CommonUtils.XmlFolderpath + "customButton.xml"));
@@ -405,13 +381,13 @@ namespace GoTool_2.Tests
 				{
 					Tab(page, "TabC_Status_Functions", 1);
 					// Only the buttons: Mono's error provider keeps a window of its own in the panel.
-					Button[] buttons = Field<FlowLayoutPanel>(page, "flowLayoutPanel2").Controls.OfType<Button>().ToArray();
+					Button[] buttons = Ui.Field<FlowLayoutPanel>(page, "flowLayoutPanel2").Controls.OfType<Button>().ToArray();
 					Assert.Equal(2, buttons.Length);
 					Assert.Equal("Boot info", buttons[0].Text);
-					Assert.Same(Field<Button>(page, "Btn_Status_Custom_Set"), buttons[1]);
+					Assert.Same(Ui.Field<Button>(page, "Btn_Status_Custom_Set"), buttons[1]);
 					Click(page, "Btn_Status_ClearTerminal");
 					buttons[0].PerformClick();
-					Assert.Contains("F/W : SIM-420 ", Field<TextBox>(page, "Tb_Status_Terminal").Text);
+					Assert.Contains("F/W : SIM-420 ", Ui.Field<TextBox>(page, "Tb_Status_Terminal").Text);
 				}
 				finally
 				{
@@ -440,12 +416,12 @@ namespace GoTool_2.Tests
 					List<string> messages = new List<string>();
 					Ui.AnswerNextDialog(DialogResult.OK, f =>
 					{
-						Ui.AnswerNextDialog(DialogResult.OK, box => messages.Add(Field<string>(box, "msgbox_text")), f);
-						PickFiles(f, file, empty, bin);
+						Ui.AnswerNextDialog(DialogResult.OK, box => messages.Add(Ui.MessageText(box)), f);
+						Ui.PickFiles(f, file, empty, bin);
 					});
 					Click(page, "Btn_Status_AddFile");
 					Assert.Equal(new[] { "empty.txt File Size is Zero, Skip This File ..." }, messages);
-					Assert.Equal(1, Field<DataGridView>(page, "Grid_Status_CommandFile").RowCount);
+					Assert.Equal(1, Ui.Field<DataGridView>(page, "Grid_Status_CommandFile").RowCount);
 				}
 				finally
 				{
@@ -455,7 +431,7 @@ namespace GoTool_2.Tests
 				try
 				{
 					Tab(page, "TabC_Status_Functions", 2);
-					grid = Field<DataGridView>(page, "Grid_Status_CommandFile");
+					grid = Ui.Field<DataGridView>(page, "Grid_Status_CommandFile");
 					Assert.Equal(1, grid.RowCount);
 					Assert.Equal("alias.txt", grid.Rows[0].Cells["Col_Status_FileName"].Value);
 					printer.Mark();
@@ -475,7 +451,7 @@ namespace GoTool_2.Tests
 				page = Open();
 				try
 				{
-					Assert.Equal(0, Field<DataGridView>(page, "Grid_Status_CommandFile").RowCount);
+					Assert.Equal(0, Ui.Field<DataGridView>(page, "Grid_Status_CommandFile").RowCount);
 				}
 				finally
 				{
@@ -500,7 +476,7 @@ namespace GoTool_2.Tests
 
 		private static int Value(ConfigPage page, string name)
 		{
-			object control = Field<object>(page, name);
+			object control = Ui.Field<object>(page, name);
 			NumericUpDown number = control as NumericUpDown;
 			return number != null ? (int)number.Value : ((ComboBox)control).SelectedIndex;
 		}
@@ -515,21 +491,21 @@ namespace GoTool_2.Tests
 				{
 					page.sendCmdWithoutResult("^Z");
 					Tab(page, "tabControl1", 1);
-					Assert.Equal("SIM-420", Field<TextBox>(page, "Tb_Basic_Model").Text);
-					Assert.Equal("203", Field<TextBox>(page, "Tb_Basic_DPI").Text);
+					Assert.Equal("SIM-420", Ui.Field<TextBox>(page, "Tb_Basic_Model").Text);
+					Assert.Equal("203", Ui.Field<TextBox>(page, "Tb_Basic_DPI").Text);
 					foreach (KeyValuePair<string, int> v in BasicValues)
 					{
 						Assert.NotEqual(v.Value, Value(page, v.Key));
-						object control = Field<object>(page, v.Key);
+						object control = Ui.Field<object>(page, v.Key);
 						if (control is NumericUpDown)
 							((NumericUpDown)control).Value = v.Value;
 						else
 							((ComboBox)control).SelectedIndex = v.Value;
 					}
-					Field<CheckBox>(page, "Chk_Basic_RTC").Checked = true;
-					Field<RadioButton>(page, "Rb_Basic_RTCbyUser").Checked = true;
-					Field<DateTimePicker>(page, "DTP_Basic_RTCDate").Value = new DateTime(2030, 1, 2);
-					Field<DateTimePicker>(page, "DTP_Basic_RTCTime").Value = new DateTime(2000, 1, 1, 3, 4, 5);
+					Ui.Field<CheckBox>(page, "Chk_Basic_RTC").Checked = true;
+					Ui.Field<RadioButton>(page, "Rb_Basic_RTCbyUser").Checked = true;
+					Ui.Field<DateTimePicker>(page, "DTP_Basic_RTCDate").Value = new DateTime(2030, 1, 2);
+					Ui.Field<DateTimePicker>(page, "DTP_Basic_RTCTime").Value = new DateTime(2000, 1, 1, 3, 4, 5);
 					using (Boxes boxes = new Boxes())
 					{
 						Click(page, "Btn_Basic_Set");
@@ -579,10 +555,10 @@ namespace GoTool_2.Tests
 						Assert.Equal(14, Value(page, "CBO_Basic_KeyboardSetting"));
 						Assert.Equal(60, Value(page, "NUM_Basic_PaperHeight"));
 
-						Field<NumericUpDown>(page, "NUM_Basic_LabelPerCut").Text = "";
-						Field<NumericUpDown>(page, "NUM_Basic_PaperWidth").Value = 90;
+						Ui.Field<NumericUpDown>(page, "NUM_Basic_LabelPerCut").Text = "";
+						Ui.Field<NumericUpDown>(page, "NUM_Basic_PaperWidth").Value = 90;
 						Click(page, "Btn_Basic_Set");
-						Field<NumericUpDown>(page, "NUM_Basic_PaperWidth").Value = 2;
+						Ui.Field<NumericUpDown>(page, "NUM_Basic_PaperWidth").Value = 2;
 						Click(page, "Btn_Basic_Get");
 						Assert.Equal(90, Value(page, "NUM_Basic_PaperWidth"));
 						Assert.Single(boxes.Texts);
@@ -603,7 +579,7 @@ namespace GoTool_2.Tests
 				ConfigPage page = Open();
 				try
 				{
-					ToolStripMenuItem menu = Field<ToolStripMenuItem>(page, "setupAutoSensingToolStripMenuItem");
+					ToolStripMenuItem menu = Ui.Field<ToolStripMenuItem>(page, "setupAutoSensingToolStripMenuItem");
 					for (int i = 3; i >= 0; i--)
 					{
 						menu.DropDownItems[i].PerformClick();
@@ -644,16 +620,16 @@ namespace GoTool_2.Tests
 				ConfigPage page = Open();
 				try
 				{
-					TabControl tabs = Field<TabControl>(page, "tabControl1");
+					TabControl tabs = Ui.Field<TabControl>(page, "tabControl1");
 					Action<string> type = keys => { foreach (char c in keys) Raise(page, "OnKeyPress", new KeyPressEventArgs(c)); };
 					type(phrase.Substring(0, phrase.Length - 1) + "x" + phrase.Substring(phrase.Length - 1));
 					Assert.Equal(5, tabs.TabPages.Count);
 					type(phrase);
 					type(phrase);
 					Assert.Equal(6, tabs.TabPages.Count);
-					Assert.Same(Field<TabPage>(page, "Tab_MainUpdate"), tabs.TabPages[5]);
-					Assert.Equal(3, Field<ToolStripMenuItem>(page, "toolsToolStripMenuItem").DropDownItems.Count);
-					Assert.Contains(Field<ToolStripMenuItem>(page, "DLModeToolStripMenuItem"), Field<ToolStripMenuItem>(page, "advancedToolStripMenuItem").DropDownItems.Cast<ToolStripItem>());
+					Assert.Same(Ui.Field<TabPage>(page, "Tab_MainUpdate"), tabs.TabPages[5]);
+					Assert.Equal(3, Ui.Field<ToolStripMenuItem>(page, "toolsToolStripMenuItem").DropDownItems.Count);
+					Assert.Contains(Ui.Field<ToolStripMenuItem>(page, "DLModeToolStripMenuItem"), Ui.Field<ToolStripMenuItem>(page, "advancedToolStripMenuItem").DropDownItems.Cast<ToolStripItem>());
 				}
 				finally
 				{
@@ -672,7 +648,7 @@ namespace GoTool_2.Tests
 					ConfigPage page = Open();
 					try
 					{
-						ToolStripMenuItem menu = Field<ToolStripMenuItem>(page, "printerToolStripMenuItem");
+						ToolStripMenuItem menu = Ui.Field<ToolStripMenuItem>(page, "printerToolStripMenuItem");
 						Ui.AnswerNextDialog(DialogResult.OK, f =>
 						{
 							PrintJob job = ((GoToolbox)f).printjob1;
@@ -683,7 +659,7 @@ namespace GoTool_2.Tests
 						menu.PerformClick();
 						Assert.Equal("SIM-420 V1.25 [Network] 127.0.0.1", menu.Text);
 						Click(page, "Btn_GetPrinterStatus");
-						TextBox status = Field<TextBox>(page, "Tb_PrinterStatus");
+						TextBox status = Ui.Field<TextBox>(page, "Tb_PrinterStatus");
 						Assert.Equal("03\r\nRibbon Empty", status.Text);
 						Assert.Equal(Color.Crimson, status.BackColor);
 						string report = Terminal(page, "Btn_Status_AutoCalibration");
@@ -736,8 +712,8 @@ namespace GoTool_2.Tests
 							Assert.Empty(boxes.Texts);
 						}
 						Assert.True(page.Enabled);
-						Assert.Equal("", Field<TextBox>(page, "Tb_Basic_Model").Text);
-						Assert.Equal("00\r\nReady", Field<TextBox>(page, "Tb_PrinterStatus").Text);
+						Assert.Equal("", Ui.Field<TextBox>(page, "Tb_Basic_Model").Text);
+						Assert.Equal("00\r\nReady", Ui.Field<TextBox>(page, "Tb_PrinterStatus").Text);
 						Assert.False(printer.WaitLog("]", 500));
 					}
 					finally
@@ -805,9 +781,9 @@ namespace GoTool_2.Tests
 			ConfigPage page = new ConfigPage();
 			page.Shown += (s, e) => page.BeginInvoke((Action)(() =>
 			{
-				MainWindowJobsTests.Raise(MainWindowJobsTests.Field<DataGridView>(page, "Grid_Status_CommandFile"), "OnCellClick", new DataGridViewCellEventArgs(1, 0));
-				MainWindowJobsTests.Field<TextBox>(page, "Tb_Download_USBDrivePath").Text = args[1];
-				MainWindowJobsTests.Field<TabControl>(page, "tabControl1").SelectedIndex = int.Parse(args[0]);
+				MainWindowJobsTests.Raise(Ui.Field<DataGridView>(page, "Grid_Status_CommandFile"), "OnCellClick", new DataGridViewCellEventArgs(1, 0));
+				Ui.Field<TextBox>(page, "Tb_Download_USBDrivePath").Text = args[1];
+				Ui.Field<TabControl>(page, "tabControl1").SelectedIndex = int.Parse(args[0]);
 				page.Close();
 			}));
 			Application.Run(page);

@@ -14,15 +14,16 @@ namespace GoTool_2.Tests
 			StandIn printer = StandIn.Shared;
 			Ui.Run(() =>
 			{
-				using (ConfigPage page = new ConfigPage())
+				ConfigPage page = Ui.OpenConnected();
+				try
 				{
-					page.Show();
-					ToolStripMenuItem menu = Ui.Field<ToolStripMenuItem>(page, "printerToolStripMenuItem");
-					Assert.True(Ui.PumpUntil(() => page.bPrinterConnected && menu.Text.Contains("[USB]")), menu.Text);
-					Assert.Contains("SIM-420", menu.Text);
+					Assert.Contains("SIM-420", Ui.Field<ToolStripMenuItem>(page, "printerToolStripMenuItem").Text);
 					TabControl tabs = Ui.Field<TabControl>(page, "tabControl1");
 					Assert.Equal(5, tabs.TabPages.Count);
-					page.Hide();
+				}
+				finally
+				{
+					Ui.Done(page);
 				}
 			});
 		}

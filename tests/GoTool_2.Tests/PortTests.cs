@@ -39,24 +39,9 @@ namespace GoTool_2.Tests
 		/// </summary>
 		public static ConfigPage Open(int mainTab)
 		{
-			ConfigPage page = new ConfigPage();
-			page.Show();
-			ToolStripMenuItem menu = Ui.Field<ToolStripMenuItem>(page, "printerToolStripMenuItem");
-			Assert.True(Ui.PumpUntil(() => page.bPrinterConnected && menu.Text.Contains("[USB]")), menu.Text);
+			ConfigPage page = Ui.OpenConnected();
 			Ui.Field<TabControl>(page, "tabControl1").SelectedIndex = mainTab;
 			return page;
-		}
-
-		/// <summary>
-		/// Hides and disposes the window (closing it would end the process). Its link is closed
-		/// first, as an exchange that got no reply leaves it open for the next one to reuse, and
-		/// the next window of the run talks to another printer.
-		/// </summary>
-		public static void Done(ConfigPage page)
-		{
-			page.PrinterClose();
-			page.Hide();
-			page.Dispose();
 		}
 
 		public static void Click(object form, string button)
@@ -72,17 +57,6 @@ namespace GoTool_2.Tests
 		public static string Text(object form, string box)
 		{
 			return Ui.Field<Control>(form, box).Text;
-		}
-
-		/// <summary>
-		/// Picks a file in the open-file dialog that Mono shows, as typed into its name box.
-		/// </summary>
-		public static void PickFile(Form dialog, string path)
-		{
-			object owner = Ui.Field<object>(dialog, "owner");
-			BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
-			((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(owner)).Text = path;
-			((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(owner)).PerformClick();
 		}
 	}
 
@@ -126,7 +100,7 @@ namespace GoTool_2.Tests
 				}
 				finally
 				{
-					OwnPrinter.Done(page);
+					Ui.Done(page);
 				}
 			});
 		}
@@ -189,7 +163,7 @@ namespace GoTool_2.Tests
 					OwnPrinter.Text(page, "Txt_Portx_Identity", "anon");
 					OwnPrinter.Text(page, "Txt_Portx_UserName", "alice");
 					OwnPrinter.Text(page, "Txt_Portx_UserPwd", "s3cret");
-					Ui.AnswerNextDialog(DialogResult.OK, d => OwnPrinter.PickFile(d, ca));
+					Ui.AnswerNextDialog(DialogResult.OK, d => Ui.PickFiles(d, ca));
 					OwnPrinter.Click(page, "Btn_Portx_CA");
 					Assert.Equal(ca, OwnPrinter.Text(page, "Txt_Portx_CA"));
 					printer.Mark();

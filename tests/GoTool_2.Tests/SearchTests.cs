@@ -256,11 +256,9 @@ namespace GoTool_2.Tests
 			StandIn printer = StandIn.Shared;
 			Ui.Run(() =>
 			{
-				using (ConfigPage page = new ConfigPage())
+				using (ConfigPage page = Ui.OpenConnected())
 				{
-					page.Show();
 					ToolStripMenuItem menu = Ui.Field<ToolStripMenuItem>(page, "printerToolStripMenuItem");
-					Assert.True(Ui.PumpUntil(() => page.bPrinterConnected && menu.Text.Contains("[USB]")), menu.Text);
 					Ui.AnswerNextDialog(DialogResult.OK, f =>
 					{
 						Ui.Field<TabControl>(f, "TabC_Main").SelectedIndex = 1;

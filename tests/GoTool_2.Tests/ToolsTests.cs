@@ -54,30 +54,13 @@ namespace GoTool_2.Tests
 		/// </summary>
 		private static ConfigPage ConnectedAndUnlocked()
 		{
-			ConfigPage page = new ConfigPage();
-			page.Show();
-			Assert.True(Ui.PumpUntil(() => page.bPrinterConnected && Ui.Field<ToolStripMenuItem>(page, "printerToolStripMenuItem").Text.Contains("[USB]")));
+			ConfigPage page = Ui.OpenConnected();
 			MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
 			foreach (char c in MainWindowJobsTests.Passphrase())
 			{
 				keyPress.Invoke(page, new object[] { new KeyPressEventArgs(c) });
 			}
 			return page;
-		}
-
-		private static void Done(ConfigPage page)
-		{
-			page.Hide();
-			page.Dispose();
-		}
-
-		/// <summary>
-		/// The text of a message box (Mono draws it, so it is no control's Text).
-		/// </summary>
-		private static string MessageText(Form box)
-		{
-			FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-			return text == null ? box.Text : (string)text.GetValue(box);
 		}
 
 		[Fact]
@@ -132,7 +115,7 @@ namespace GoTool_2.Tests
 					finally
 					{
 						tool.Close();
-						Done(page);
+						Ui.Done(page);
 					}
 				});
 			}
@@ -155,7 +138,7 @@ namespace GoTool_2.Tests
 					page.printJob = new PrintJob { CommunicationType = CommunicationType.Network, USBName = "127.0.0.1", NetworkPort = 9141 };
 					page.bPrinterConnected = true;
 					TPHTool tool = new TPHTool(page);
-					Ui.AnswerNextDialog(DialogResult.OK, box => shown = MessageText(box));
+					Ui.AnswerNextDialog(DialogResult.OK, box => shown = Ui.MessageText(box));
 					tool.Show();
 					Assert.True(Ui.PumpUntil(() => shown != null));
 					Assert.False(Ui.Field<Button>(tool, "Btn_TPH").Enabled);
@@ -208,7 +191,7 @@ namespace GoTool_2.Tests
 				Ui.AnswerNextDialog(DialogResult.OK, null, page);
 				Ui.Field<Button>(page, "Btn_Update_SendFirmware").PerformClick();
 				Assert.False(page.bPrinterConnected);
-				Done(page);
+				Ui.Done(page);
 			});
 			try
 			{
@@ -220,7 +203,7 @@ namespace GoTool_2.Tests
 				{
 					ConfigPage page = ConnectedAndUnlocked();
 					Assert.Contains("SIM-420 V9.87", Ui.Field<ToolStripMenuItem>(page, "printerToolStripMenuItem").Text);
-					Done(page);
+					Ui.Done(page);
 				});
 
 				// The program's wrapped image with one byte changed, sent as it is (a "V5." name).
@@ -249,7 +232,7 @@ namespace GoTool_2.Tests
 					Ui.Field<Button>(tool, "Btn_Sensor").PerformClick();
 					Assert.Contains("PAPER=MARK", Ui.Field<TextBox>(tool, "Tb_Sensor").Text);
 				}
-				Done(page);
+				Ui.Done(page);
 			});
 			Assert.True(printer.WaitLog("[usb] ~S,SENSOR", 1000));
 		}
@@ -276,7 +259,7 @@ namespace GoTool_2.Tests
 					Ui.Field<TextBox>(dialog, "Tb_Lockcmd").Text = "0";
 					Ui.Field<Button>(dialog, "Btn_Set").PerformClick();
 				}
-				Done(page);
+				Ui.Done(page);
 			});
 			Assert.True(printer.WaitLog("[usb] ^XSET,LOCKCMD,1", 1000));
 		}
@@ -296,7 +279,7 @@ namespace GoTool_2.Tests
 					Assert.Equal("~S,SENSOR\r\nNo Data Return\r\n", Ui.Field<TextBox>(sensor, "Tb_Sensor").Text);
 					lockcmd.Show();
 					Ui.Pump(200);
-					Ui.AnswerNextDialog(DialogResult.OK, box => shown = MessageText(box));
+					Ui.AnswerNextDialog(DialogResult.OK, box => shown = Ui.MessageText(box));
 					Ui.Field<Button>(lockcmd, "Btn_Get").PerformClick();
 					Assert.Equal("", Ui.Field<TextBox>(lockcmd, "Tb_Lockcmd").Text);
 				}
@@ -332,7 +315,7 @@ namespace GoTool_2.Tests
 				Assert.False(page.bDebugLogMode || item.Checked);
 				// Nothing more is logged once it is off.
 				Ui.Field<Button>(page, "Btn_Status_GetConfig").PerformClick();
-				Done(page);
+				Ui.Done(page);
 			});
 			Assert.True(printer.WaitLog("[usb] ~S,DUMP0", 1000));
 			string file = Directory.GetFiles(logs).Except(old).Single();

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 
 namespace GoTool_2.Tests
 {
@@ -104,6 +105,69 @@ namespace GoTool_2.Tests
 				}
 			};
 			timer.Start();
+		}
+
+		/// <summary>
+		/// On the UI thread: the main window as the program opens it, once it has connected to the
+		/// first USB printer on Shown.
+		/// </summary>
+		public static ConfigPage OpenConnected()
+		{
+			ConfigPage page = new ConfigPage();
+			page.Show();
+			ToolStripMenuItem menu = Field<ToolStripMenuItem>(page, "printerToolStripMenuItem");
+			Assert.True(PumpUntil(() => page.bPrinterConnected && menu.Text.Contains("[USB]")), menu.Text);
+			return page;
+		}
+
+		/// <summary>
+		/// Hides and disposes the main window (closing it would end the process). Its link is
+		/// closed first, as an exchange that got no reply leaves it open for the next one to reuse,
+		/// and the next window of the run may talk to another printer.
+		/// </summary>
+		public static void Done(ConfigPage page)
+		{
+			page.PrinterClose();
+			page.Hide();
+			page.Dispose();
+		}
+
+		/// <summary>
+		/// The text of a message box (Mono draws it, so it is no control's Text).
+		/// </summary>
+		public static string MessageText(Form box)
+		{
+			FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+			return text == null ? box.Text : (string)text.GetValue(box);
+		}
+
+		/// <summary>
+		/// Answers Mono's file dialog as a user: types the files' names (quoted when several) and
+		/// presses Open. It waits until the dialog has listed its folder, since Mono's lister
+		/// thread fails (and ends the process) when the dialog is gone before it ends.
+		/// </summary>
+		public static void PickFiles(Form dialog, params string[] files)
+		{
+			FileDialog dlg = (FileDialog)Get(dialog, "owner");
+			object lister = Get(Get(dlg, "mwfFileView"), "vfs");
+			PumpUntil(() => { Thread t = (Thread)Get(lister, "worker"); return t == null || !t.IsAlive; }, 10000);
+			Pump(50);
+			((ComboBox)Get(dlg, "fileNameComboBox")).Text = files.Length == 1 ? files[0] : "\"" + string.Join("\" \"", files) + "\"";
+			((Button)Get(dlg, "openSaveButton")).PerformClick();
+		}
+
+		/// <summary>
+		/// A private field of o, declared by its class or a base class (Mono's dialogs).
+		/// </summary>
+		public static object Get(object o, string name)
+		{
+			for (Type t = o.GetType(); t != null; t = t.BaseType)
+			{
+				FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (f != null)
+					return f.GetValue(o);
+			}
+			throw new MissingFieldException(o.GetType().Name, name);
 		}
 
 		/// <summary>

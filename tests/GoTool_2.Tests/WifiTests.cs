@@ -107,7 +107,7 @@ namespace GoTool_2.Tests
 				}
 				finally
 				{
-					OwnPrinter.Done(page);
+					Ui.Done(page);
 				}
 			});
 		}
@@ -134,7 +134,7 @@ namespace GoTool_2.Tests
 				}
 				finally
 				{
-					OwnPrinter.Done(page);
+					Ui.Done(page);
 				}
 			});
 		}
@@ -175,7 +175,7 @@ namespace GoTool_2.Tests
 				}
 				finally
 				{
-					OwnPrinter.Done(page);
+					Ui.Done(page);
 				}
 			});
 		}
@@ -201,7 +201,7 @@ namespace GoTool_2.Tests
 					}
 					finally
 					{
-						OwnPrinter.Done(page);
+						Ui.Done(page);
 					}
 				});
 			}
@@ -236,7 +236,7 @@ namespace GoTool_2.Tests
 					}
 					finally
 					{
-						OwnPrinter.Done(page);
+						Ui.Done(page);
 					}
 				});
 			}
