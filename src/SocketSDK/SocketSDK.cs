@@ -377,6 +377,14 @@ namespace SocketSDK
                         return false;
                     }
 
+                    // A refused connect also polls as writable; only a connected socket goes on.
+                    if (!clientSocket.Connected)
+                    {
+                        clientSocket.Close();
+                        LastError = SocketErrorDefine.SocketConnectFail;
+                        return false;
+                    }
+
                     // Restored to blocking mode, because the synchronous Send relies on it.
                     clientSocket.Blocking = true;
                     LastError = SocketErrorDefine.SocketConnectOK;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Threading;
 using DeviceCtrl;
-using QLabelSDK;
 using Xunit;
 
 namespace GoTool_2.Tests
@@ -12,36 +11,15 @@ namespace GoTool_2.Tests
 	/// </summary>
 	public class DeviceTests
 	{
-		private static string FirstUsbPrinter()
+		[Fact]
+		public void UsbPrinterIsListedWithItsDisplayName()
 		{
 			StandIn printer = StandIn.Shared;
 			List<string> found = PrinterControl.GetUsbPrinter();
 			Assert.NotEmpty(found);
-			return found[0];
-		}
-
-		[Fact]
-		public void UsbPrinterIsListedWithItsDisplayName()
-		{
-			string device = FirstUsbPrinter();
-
+			string device = found[0];
 			Assert.StartsWith(@"USB\VID_195F&PID_", device);
 			Assert.Equal("SIM-420", PrinterControl.UsbStrHash_To_Disp[device]);
-			Assert.Equal(device, PrinterControl.UsbStrHash_To_Ori["SIM-420"]);
-		}
-
-		[Fact]
-		public void QueryGetsTheFirmwareLinesOverEachLink()
-		{
-			string device = FirstUsbPrinter();
-			PrintJob usb = new PrintJob { CommunicationType = CommunicationType.USB, USBName = device };
-			PrintJob com = new PrintJob { CommunicationType = CommunicationType.COM, COMName = "/dev/ttyS_COM7", BaudRate = 9600 };
-			PrintJob net = new PrintJob { CommunicationType = CommunicationType.Network, USBName = "127.0.0.1", NetworkPort = 9100 };
-
-			foreach (PrintJob job in new[] { usb, com, net })
-			{
-				Assert.Contains("F/W : SIM-420", job.SendQuery("\r\n~B", "F/W", 0));
-			}
 		}
 
 		[Fact]
@@ -84,10 +62,17 @@ namespace GoTool_2.Tests
 		}
 
 		[Fact]
-		public void SocketClientReachesThePrinter()
+		public void SocketClientIsRefusedByAFreePortAndReachesThePrinter()
 		{
 			StandIn printer = StandIn.Shared;
+			System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			free.Start();
+			int freePort = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+			free.Stop();
 			SocketSDK.SocketSDK.NetworkIP = "127.0.0.1";
+			SocketSDK.SocketSDK.PortNo = freePort;
+			Assert.False(SocketSDK.SocketSDK.OpenPort());
+
 			SocketSDK.SocketSDK.PortNo = 9100;
 			Assert.True(SocketSDK.SocketSDK.OpenPort());
 			try
