@@ -97,11 +97,6 @@ namespace GoTool_2
             FindPrinter_USB();
 
             Cbo_SearchCOMBaudrate.SelectedItem = CommonUtils.COMBaudrate_Search;
-            // A saved rate that is not in the list leaves no selection: fall back to 9600.
-            if (Cbo_SearchCOMBaudrate.SelectedIndex < 0)
-            {
-                Cbo_SearchCOMBaudrate.SelectedIndex = 1;
-            }
             FindPrinter_COM_LPT();
             FindPrinter_Network();
             timer1.Enabled = true;
@@ -138,16 +133,8 @@ namespace GoTool_2
 				Cbo_ManualCOM.SelectedIndex = -1;
 			}
 			Cbo_ManualCOMBaudrate.SelectedItem = mCRecord.Baud_Rate;
-			// An unknown saved rate keeps 9600, and a port outside the control's range keeps 9100.
-			if (Cbo_ManualCOMBaudrate.SelectedIndex < 0)
-			{
-				Cbo_ManualCOMBaudrate.SelectedIndex = 1;
-			}
 			Tb_ManualIP.Text = mCRecord.IP;
-			if (mCRecord.Port >= Num_ManualPort.Minimum && mCRecord.Port <= Num_ManualPort.Maximum)
-			{
-				Num_ManualPort.Value = mCRecord.Port;
-			}
+			Num_ManualPort.Value = mCRecord.Port;
         }
 
         private void ScanPrinter_FormClosing(object sender, FormClosingEventArgs e)
@@ -165,6 +152,10 @@ namespace GoTool_2
             UdpServer.Stop();
             UdpServer_Kcodes.Stop();
             timer1.Enabled = false;
+            if (StatusTimer != null)
+            {
+                StatusTimer.Dispose();
+            }
             // Also makes any wait loop in StartSendCommand or timer1_Tick exit on its next pass.
             m_Terminated = true;
         }
@@ -785,15 +776,8 @@ namespace GoTool_2
                     {
                         ScanningPort = "Scan Complete";
                     }
-                    // Runs on a pool thread: the label is set on the UI thread. A form closed
-                    // meanwhile makes BeginInvoke throw, which is ignored.
-                    try
-                    {
-                        this.BeginInvoke(new MethodInvoker(() => statusLabel.Text = ScanningPort));
-                    }
-                    catch (Exception)
-                    {
-                    }
+                    // Runs on a pool thread: the label is set on the UI thread.
+                    this.BeginInvoke(new MethodInvoker(() => statusLabel.Text = ScanningPort));
                 };
                 // One-shot: the status changes after 5000 ms, and period -1 disables repeats. The
                 // field keeps the timer from being collected before it fires.

@@ -208,6 +208,20 @@ namespace GoTool_2.Tests
 		}
 
 		[Fact]
+		public void ClosingDuringANetworkSearchStopsItsStatusTimer()
+		{
+			StandIn printer = StandIn.Shared;
+			Ui.Run(() =>
+			{
+				GoToolbox tool = Open();
+				Rescan(tool, "Network only");
+				tool.Close();
+				// The status timer fires 5 s after the search; on a closed form it would end the run.
+				Ui.Pump(6000);
+			});
+		}
+
+		[Fact]
 		public void NetworkSearchWhereNothingAnswersEndsEmptyWithoutAnErrorBox()
 		{
 			StandIn printer = StandIn.Shared;
