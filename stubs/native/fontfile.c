@@ -28,9 +28,8 @@
 static char *font_path[MAXFONTS];
 static char *font_name[MAXFONTS];
 static int font_count;
-static int current_font = -1;
 
-/* char[] arguments carry no NUL of their own; Mono copies them into a NUL-ended buffer. */
+/* char[] arguments arrive NUL-ended: the callers append "\0" themselves. */
 static void copy_arg(char *dst, size_t n, const char *src, const char *def)
 {
     snprintf(dst, n, "%s", src ? src : def);
@@ -107,13 +106,7 @@ int CreateDownloadFontFile(void *hWnd, const char *filename, void *useFont, int 
     return soft_font(filename, useFont, charIndex);
 }
 
-int CreateDownloadFontFile_EPL(void *hWnd, const char *filename, void *useFont, int charSet, char charIndex, int bMonospace)
-{
-    (void)hWnd; (void)charSet; (void)bMonospace;
-    return soft_font(filename, useFont, charIndex);
-}
-
-/* Byte sizes of the printer's Asian fonts, as FontSelect shows them. */
+/* Byte sizes of the Asian fonts at 16 and 24 dots: the stand-in's own figures. */
 static unsigned long asian_size(char marker, int dots)
 {
     switch (marker)
@@ -212,7 +205,6 @@ int PrepareGetFontName(void *hWnd, int bIncludeOpenTypeFont)
     (void)hWnd;
     for (i = 0; i < font_count; i++) { free(font_path[i]); free(font_name[i]); }
     font_count = 0;
-    current_font = -1;
     scan(dir && *dir ? dir : "/usr/share/fonts", bIncludeOpenTypeFont);
     /* Sorted by name, as a font list is shown. */
     for (i = 0; i < font_count; i++) order[i] = i;
@@ -251,25 +243,4 @@ static const char *at(char **list, int index)
 }
 
 uint16_t *GetMFontName(int index) { return bstr(at(font_name, index)); }
-uint16_t *GetMLogFontFullName(int index) { return bstr(at(font_name, index)); }
 uint16_t *GetMFontFullName(int index) { return bstr(at(font_path, index)); }
-
-/* fontName arrives as a BSTR: UTF-16LE, NUL-ended. */
-int PrepareGetFontInfo(void *hWnd, const uint16_t *fontName)
-{
-    char name[256];
-    int i;
-    (void)hWnd;
-    for (i = 0; fontName && fontName[i] && i < 255; i++)
-        name[i] = fontName[i] < 128 ? (char)fontName[i] : '_';
-    name[i] = 0;
-    current_font = -1;
-    for (i = 0; i < font_count; i++)
-        if (strcmp(font_name[i], name) == 0) { current_font = i; break; }
-    return current_font >= 0;
-}
-
-int IsEnumerateFontInfoComplete(void) { return 1; }
-int GetTotalFontStyle(void) { return current_font >= 0 ? 1 : 0; }
-uint16_t *GetFontStyle(void) { return bstr(current_font >= 0 ? "Regular" : ""); }
-int IsTrueTypeFont(void) { return current_font >= 0 && has_ext(font_path[current_font], ".ttf"); }

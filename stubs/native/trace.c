@@ -6,17 +6,13 @@
  *   FindFirstUSB/FindNextUSB  list the printers that answer, as "USB\VID_195F&PID_<4 hex>\<model>",
  *                             the model taken from the F/W line of their ~B reply
  *   OpenUSB(device string)    connects to that printer (one connection until closeport)
- *   openport(name)            opens a serial device by path (e.g. /dev/ttyS_COM7) in raw mode
- *   setbaudrate(baud)         sets the speed of that serial device
  *   sendbuf / RcvBuf          write bytes / return what has arrived (0 when nothing within ~50 ms)
- *   closeport                 closes the connection or device
- *   SetLogPath / EnableLog    append every byte sent ("> ") and received ("< ") to the log file
+ *   closeport                 closes the connection
  * C bool = 4-byte int.
  */
 #define _GNU_SOURCE
 #include <arpa/inet.h>
 #include <errno.h>
-#include <fcntl.h>
 #include <netinet/in.h>
 #include <netinet/tcp.h>
 #include <poll.h>
@@ -25,29 +21,14 @@
 #include <stdlib.h>
 #include <string.h>
 #include <sys/socket.h>
-#include <sys/stat.h>
-#include <termios.h>
 #include <unistd.h>
 
 #define MAX_PRINTERS 8
 
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
-static int fd = -1, is_tty;
+static int fd = -1;
 static char found[MAX_PRINTERS][256];
 static int found_port[MAX_PRINTERS], found_count, found_next;
-static char log_path[1024] = "trace.log";
-static int log_on;
-
-static void log_bytes(const char *dir, const unsigned char *b, int n)
-{
-    FILE *f;
-    if (!log_on || n <= 0 || !(f = fopen(log_path, "ab"))) return;
-    fputs(dir, f);
-    fwrite(b, 1, n, f);
-    fputc('\n', f);
-    fclose(f);
-}
-
 static int connect_port(int port)
 {
     struct sockaddr_in a;
@@ -134,7 +115,7 @@ int FindNextUSB(unsigned char *buf)
 static void close_fd(void)
 {
     if (fd < 0) return;
-    if (!is_tty) shutdown(fd, SHUT_RDWR);
+    shutdown(fd, SHUT_RDWR);
     close(fd);
     fd = -1;
 }
@@ -152,40 +133,10 @@ int OpenUSB(const char *device)
         for (i = 0; i < found_count && port < 0; i++)
             if (device && strcmp(device, found[i]) == 0) port = found_port[i];
     }
-    if (port >= 0) { fd = connect_port(port); is_tty = 0; }
+    if (port >= 0) fd = connect_port(port);
     i = fd >= 0;
     pthread_mutex_unlock(&lock);
     return i;
-}
-
-int openport(const char *name)
-{
-    struct termios t;
-    pthread_mutex_lock(&lock);
-    close_fd();
-    fd = name ? open(name, O_RDWR | O_NOCTTY) : -1;
-    if (fd >= 0 && tcgetattr(fd, &t) == 0)
-    {
-        cfmakeraw(&t);
-        tcsetattr(fd, TCSANOW, &t);
-    }
-    is_tty = 1;
-    pthread_mutex_unlock(&lock);
-    return fd >= 0;
-}
-
-int setbaudrate(int baud)
-{
-    static const int rates[] = { 4800, 9600, 19200, 38400, 57600, 115200, 230400, 460800, 921600 };
-    static const speed_t codes[] = { B4800, B9600, B19200, B38400, B57600, B115200, B230400, B460800, B921600 };
-    struct termios t;
-    int i, ok = 0;
-    pthread_mutex_lock(&lock);
-    for (i = 0; i < 9; i++)
-        if (rates[i] == baud && fd >= 0 && is_tty && tcgetattr(fd, &t) == 0)
-            ok = cfsetspeed(&t, codes[i]) == 0 && tcsetattr(fd, TCSANOW, &t) == 0;
-    pthread_mutex_unlock(&lock);
-    return ok;
 }
 
 void closeport(void)
@@ -204,12 +155,11 @@ int sendbuf(const unsigned char *b, int n)
     if (f < 0 || !b) return 0;
     while (done < n)
     {
-        r = is_tty ? (int)write(f, b + done, n - done) : (int)send(f, b + done, n - done, MSG_NOSIGNAL);
+        r = (int)send(f, b + done, n - done, MSG_NOSIGNAL);
         if (r < 0 && errno == EINTR) continue;
         if (r <= 0) break;
         done += r;
     }
-    log_bytes("> ", b, done);
     return done;
 }
 
@@ -229,20 +179,5 @@ int RcvBuf(unsigned char *b, int n)
     else return 0;
     /* Closed or failed: wait as if nothing came, so a polling caller does not spin. */
     if (r <= 0) { usleep(50000); return 0; }
-    log_bytes("< ", b, r);
     return r;
-}
-
-void SetLogPath(const char *path)
-{
-    struct stat st;
-    if (!path || !*path) return;
-    /* A folder gets trace.log inside it. */
-    if (stat(path, &st) == 0 && S_ISDIR(st.st_mode)) snprintf(log_path, sizeof log_path, "%s/trace.log", path);
-    else snprintf(log_path, sizeof log_path, "%s", path);
-}
-
-void EnableLog(int enabled)
-{
-    log_on = enabled != 0;
 }
