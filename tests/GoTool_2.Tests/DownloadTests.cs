@@ -63,11 +63,6 @@ namespace GoTool_2.Tests
 			return path;
 		}
 
-		private void Click(Form form, string button)
-		{
-			Ui.Field<Button>(form, button).PerformClick();
-		}
-
 		/// <summary>
 		/// The dialog object behind a common dialog's form (the file, font or folder dialog).
 		/// </summary>
@@ -110,11 +105,11 @@ namespace GoTool_2.Tests
 				ComboBox ids = Ui.Field<ComboBox>(f, "Cbo_FontID");
 				ids.SelectedIndex = ids.Items.Cast<object>().ToList().FindIndex(o => o.ToString() == id);
 				Ui.Field<ComboBox>(f, "Cbo_Asian_FontSize").SelectedIndex = 0;
-				Click(f, "Btn_OK");
+				Ui.Click(f, "Btn_OK");
 				if (fill != null)
 					Ui.AnswerNextDialog(DialogResult.OK, fill, f);
 			}, df);
-			Click(df, "Btn_Download_Font");
+			Ui.Click(df, "Btn_Download_Font");
 		}
 
 		/// <summary>
@@ -129,7 +124,7 @@ namespace GoTool_2.Tests
 				try { work((DownloadObject)f); }
 				catch (Exception e) { error = e; }
 			});
-			Click(page, "Btn_Download_DownloadFile");
+			Ui.Click(page, "Btn_Download_DownloadFile");
 			if (error != null)
 				throw new Exception(error.Message, error);
 		}
@@ -140,7 +135,7 @@ namespace GoTool_2.Tests
 		private bool StartDownload(DownloadObject df)
 		{
 			Ui.AnswerNextDialog(DialogResult.OK, null, df);
-			Click(df, "Btn_Download_StartDownload");
+			Ui.Click(df, "Btn_Download_StartDownload");
 			return Ui.Field<DataGridView>(df, "Grid_Download_FileList").RowCount == 0;
 		}
 
@@ -179,7 +174,7 @@ namespace GoTool_2.Tests
 
 		private List<string> Refresh()
 		{
-			Click(page, "Btn_Download_Refresh");
+			Ui.Click(page, "Btn_Download_Refresh");
 			return Shown();
 		}
 
@@ -267,7 +262,7 @@ namespace GoTool_2.Tests
 				InDownloadDialog(df =>
 				{
 					PickFiles(png);
-					Click(df, "Btn_Download_Graphic");
+					Ui.Click(df, "Btn_Download_Graphic");
 					Assert.True(StartDownload(df));
 				});
 				return Refresh();
@@ -286,7 +281,7 @@ namespace GoTool_2.Tests
 				InDownloadDialog(df =>
 				{
 					PickFiles(txt);
-					Click(df, "Btn_Download_TextFile");
+					Ui.Click(df, "Btn_Download_TextFile");
 					Assert.True(StartDownload(df));
 				});
 				return Refresh();
@@ -307,7 +302,7 @@ namespace GoTool_2.Tests
 				InDownloadDialog(df =>
 				{
 					Ui.AnswerNextDialog(DialogResult.OK, Then(Files(piped, asked), DialogResult.OK, f => { asks++; Ui.Field<ComboBox>(f, "Cbo_Delimiter").SelectedIndex = 1; }));
-					Click(df, "Btn_Download_DBFCSV");
+					Ui.Click(df, "Btn_Download_DBFCSV");
 					Assert.True(StartDownload(df));
 				});
 				return Refresh();
@@ -334,7 +329,7 @@ namespace GoTool_2.Tests
 				{
 					AddFont(df, "Rb_SoftFont", "K", f => Owner<FontDialog>(f).Font = new Font(FontFamily.GenericSansSerif, 10));
 					AddFont(df, "Rb_AsianFont", "1");
-					AddFont(df, "Rb_TTF", "M", f => { Ui.Field<ListBox>(f, "Lst_Font").SelectedItem = "Fake"; Click(f, "Btn_OK"); });
+					AddFont(df, "Rb_TTF", "M", f => { Ui.Field<ListBox>(f, "Lst_Font").SelectedItem = "Fake"; Ui.Click(f, "Btn_OK"); });
 					AddFont(df, "Rb_TTFTable", "N", Files(table));
 					Assert.Equal(4, Ui.Field<DataGridView>(df, "Grid_Download_FileList").RowCount);
 					Assert.True(StartDownload(df));
@@ -358,7 +353,7 @@ namespace GoTool_2.Tests
 					+ "~H,TTF,Qsample,2\rxy\r\n~L,DBASE,old,2\r\nab\r\n")));
 				Refresh();
 				Tick("SHIP", "TQsample", "old");
-				Click(page, "Btn_Download_Delete");
+				Ui.Click(page, "Btn_Download_Delete");
 				return Shown();
 			});
 
@@ -376,12 +371,12 @@ namespace GoTool_2.Tests
 				Assert.True(page.sendBytesWithoutResult(Encoding.ASCII.GetBytes("~EN,keep,1\rx\r\n")));
 				Refresh();
 				Ui.AnswerNextDialog(DialogResult.No);
-				Click(page, "Btn_Download_DeleteAll");
+				Ui.Click(page, "Btn_Download_DeleteAll");
 				Assert.Contains("Graphics/|keep|1 B", Refresh());
 				Assert.DoesNotContain(Tree.Nodes.Cast<TreeNode>(), n => n.Checked);
 
 				Ui.AnswerNextDialog(DialogResult.Yes);
-				Click(page, "Btn_Download_DeleteAll");
+				Ui.Click(page, "Btn_Download_DeleteAll");
 				Assert.Equal(new[] { "Label Files||", "Graphics||", "Fonts||", "Database Files||", "Text Files||", "Memory||8192 KB" }, Refresh());
 			});
 		}
@@ -404,16 +399,16 @@ namespace GoTool_2.Tests
 					fb.SelectedPath = usb;
 					((Button)Ui.Get(fb, "okButton")).PerformClick();
 				});
-				Click(page, "Btn_Download_USBDrivePath");
+				Ui.Click(page, "Btn_Download_USBDrivePath");
 				InDownloadDialog(df =>
 				{
 					PickFiles(png);
-					Click(df, "Btn_Download_Graphic");
+					Ui.Click(df, "Btn_Download_Graphic");
 					PickFiles(txt);
-					Click(df, "Btn_Download_TextFile");
+					Ui.Click(df, "Btn_Download_TextFile");
 					PickFiles(dbf);
-					Click(df, "Btn_Download_DBFCSV");
-					Click(df, "Btn_AutoFileCopy_Enable");
+					Ui.Click(df, "Btn_Download_DBFCSV");
+					Ui.Click(df, "Btn_AutoFileCopy_Enable");
 					Assert.True(StartDownload(df));
 				});
 				return Refresh();
@@ -431,7 +426,7 @@ namespace GoTool_2.Tests
 			rows = Ui.Run(() =>
 			{
 				Tick("logo");
-				Click(page, "Btn_Download_Delete");
+				Ui.Click(page, "Btn_Download_Delete");
 				return Shown();
 			});
 			Assert.False(File.Exists(Path.Combine(dir, "IMG", "logo.IMG")));
@@ -450,12 +445,12 @@ namespace GoTool_2.Tests
 				InDownloadDialog(df =>
 				{
 					Ui.AnswerNextDialog(DialogResult.OK, Then(Files(empty), DialogResult.OK, null));
-					Click(df, "Btn_Download_Graphic");
+					Ui.Click(df, "Btn_Download_Graphic");
 					Ui.AnswerNextDialog(DialogResult.OK, Then(Files(big), DialogResult.No, null));
-					Click(df, "Btn_Download_DBFCSV");
+					Ui.Click(df, "Btn_Download_DBFCSV");
 					Assert.Equal(0, Ui.Field<DataGridView>(df, "Grid_Download_FileList").RowCount);
 					Ui.AnswerNextDialog(DialogResult.OK, Then(Files(big), DialogResult.Yes, null));
-					Click(df, "Btn_Download_DBFCSV");
+					Ui.Click(df, "Btn_Download_DBFCSV");
 					count = Ui.Field<DataGridView>(df, "Grid_Download_FileList").RowCount;
 				});
 				return count;
@@ -475,9 +470,9 @@ namespace GoTool_2.Tests
 				Ui.Run(() => InDownloadDialog(df =>
 				{
 					PickFiles(user);
-					Click(df, "Btn_Download_Graphic");
+					Ui.Click(df, "Btn_Download_Graphic");
 					PickFiles(dbf);
-					Click(df, "Btn_Download_DBFCSV");
+					Ui.Click(df, "Btn_Download_DBFCSV");
 					DataGridView grid = Ui.Field<DataGridView>(df, "Grid_Download_FileList");
 					string temp = (string)grid.Rows[1].Cells[2].Value;
 					Assert.True(File.Exists(temp));

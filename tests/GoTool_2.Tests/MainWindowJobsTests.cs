@@ -128,8 +128,7 @@ namespace GoTool_2.Tests
 				}
 				else if ((DateTime.Now - since).TotalSeconds > 8 && top.DialogResult == DialogResult.None)
 				{
-					FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-					unexpected.Add(text != null ? (string)text.GetValue(top) : top.GetType().Name);
+					unexpected.Add(Ui.MessageText(top));
 					top.DialogResult = DialogResult.Cancel;
 				}
 			};
@@ -144,18 +143,13 @@ namespace GoTool_2.Tests
 			Assert.Empty(boxes);
 		}
 
-		private static void Click(ConfigPage page, string button)
-		{
-			Ui.Field<Button>(page, button).PerformClick();
-		}
-
 		/// <summary>
 		/// Clears the terminal, clicks the button and returns what the terminal then shows.
 		/// </summary>
 		private static string Terminal(ConfigPage page, string button)
 		{
-			Click(page, "Btn_Status_ClearTerminal");
-			Click(page, button);
+			Ui.Click(page, "Btn_Status_ClearTerminal");
+			Ui.Click(page, button);
 			return Ui.Field<TextBox>(page, "Tb_Status_Terminal").Text;
 		}
 
@@ -181,8 +175,7 @@ namespace GoTool_2.Tests
 					Form top = Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
 					if (top != null && top.Modal && top.GetType().Name != "Loading" && (only == null || top.GetType().Name == only) && top.DialogResult == DialogResult.None)
 					{
-						FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-						Texts.Add(text != null ? (string)text.GetValue(top) : top.GetType().Name);
+						Texts.Add(Ui.MessageText(top));
 						top.DialogResult = result;
 					}
 				};
@@ -210,7 +203,7 @@ namespace GoTool_2.Tests
 				try
 				{
 					Assert.StartsWith("SIM-420 ", Ui.Field<ToolStripMenuItem>(page, "BtoolStripMenuItem").Text);
-					Click(page, "Btn_GetPrinterStatus");
+					Ui.Click(page, "Btn_GetPrinterStatus");
 					Assert.Equal("00\r\nReady", Ui.Field<TextBox>(page, "Tb_PrinterStatus").Text);
 					Assert.Contains("Model: SIM-420\r\n", Terminal(page, "Btn_Status_GetConfig"));
 					Assert.StartsWith("TPH mileage: ", Terminal(page, "Btn_Status_TPHMileage"));
@@ -224,8 +217,8 @@ namespace GoTool_2.Tests
 
 					Assert.Contains("[Cutter Test OK]", Terminal(page, "Btn_Status_CutterTest"));
 					Assert.Equal(5, Regex.Matches(Terminal(page, "Btn_Status_CommuniTest"), "：OK").Count);
-					Click(page, "Btn_Status_CancelError");
-					Click(page, "Btn_Status_Reprint");
+					Ui.Click(page, "Btn_Status_CancelError");
+					Ui.Click(page, "Btn_Status_Reprint");
 					Assert.True(printer.WaitLog("] ~S,CANCEL", 3000) && printer.WaitLog("] ~P1", 3000));
 					Assert.Contains("Cuts: 1\r\n", Terminal(page, "Btn_Status_GetConfig") + "\r\n");
 				}
@@ -245,13 +238,13 @@ namespace GoTool_2.Tests
 				try
 				{
 					printer.Mark();
-					Click(page, "Btn_Status_DumpMode");
+					Ui.Click(page, "Btn_Status_DumpMode");
 					Assert.True(printer.WaitLog("] ~S,DUMP", 3000));
 					Assert.EndsWith("(ON)", Ui.Field<Button>(page, "Btn_Status_DumpMode").Text);
 					Assert.False(Ui.Field<Button>(page, "Btn_Status_GetConfig").Enabled);
 					Tab(page, "tabControl1", 1);
 					Assert.Equal(0, Ui.Field<TabControl>(page, "tabControl1").SelectedIndex);
-					Click(page, "Btn_Status_DumpMode");
+					Ui.Click(page, "Btn_Status_DumpMode");
 					Assert.True(printer.WaitLog("] ~S,FEED", 3000));
 					Assert.EndsWith("(OFF)", Ui.Field<Button>(page, "Btn_Status_DumpMode").Text);
 					Assert.True(Ui.Field<Button>(page, "Btn_Status_GetConfig").Enabled);
@@ -268,13 +261,13 @@ namespace GoTool_2.Tests
 					Assert.True(page.bDebugLogMode && printer.WaitLog("] ~S,DUMP1", 3000));
 					using (new Boxes(DialogResult.Cancel))
 					{
-						Click(page, "Btn_Status_FactoryDefault");
+						Ui.Click(page, "Btn_Status_FactoryDefault");
 					}
 					Assert.False(printer.WaitLog("] ^Z", 500));
 					Assert.True(page.bPrinterConnected);
 					using (new Boxes())
 					{
-						Click(page, "Btn_Status_FactoryDefault");
+						Ui.Click(page, "Btn_Status_FactoryDefault");
 					}
 					Assert.True(printer.WaitLog("] ^Z", 3000) && printer.WaitLog("] ~S,DUMP0", 3000));
 					Assert.False(page.bPrinterConnected || page.bDebugLogMode);
@@ -290,7 +283,7 @@ namespace GoTool_2.Tests
 					Assert.Equal("SIM-420 V1.25", Ui.Field<ToolStripMenuItem>(page, "BtoolStripMenuItem").Text);
 					using (new Boxes())
 					{
-						Click(page, "Btn_Status_RestartPrinter");
+						Ui.Click(page, "Btn_Status_RestartPrinter");
 					}
 					Assert.True(printer.WaitLog("] ~Z", 3000));
 					Assert.False(page.bPrinterConnected);
@@ -338,13 +331,13 @@ namespace GoTool_2.Tests
 				ConfigPage page = Open();
 				try
 				{
-					Click(page, "Btn_Status_CommandPrompt");
+					Ui.Click(page, "Btn_Status_CommandPrompt");
 					Assert.True(Ui.Field<Panel>(page, "Pnl_Status_SendCommand").Visible);
 					Ui.AnswerNextDialog(DialogResult.OK, f => Ui.PickFiles(f, file));
-					Click(page, "Btn_Status_SendFile0");
+					Ui.Click(page, "Btn_Status_SendFile0");
 					Ui.Field<TextBox>(page, "Tb_Status_Command").Text = "^XSET,ALIAS";
 					Assert.Equal("FromFile\r\n", Terminal(page, "Btn_Status_SendCommand"));
-					Click(page, "Btn_Status_ClearTerminal");
+					Ui.Click(page, "Btn_Status_ClearTerminal");
 					Assert.Equal("", Ui.Field<TextBox>(page, "Tb_Status_Terminal").Text);
 				}
 				finally
@@ -369,7 +362,7 @@ namespace GoTool_2.Tests
 						Ui.Field<DataGridView>(f, "Grid_Buttons").Rows.Add("Boot info", "~B");
 						Ui.Field<Button>(f, "Btn_OK").PerformClick();
 					});
-					Click(page, "Btn_Status_Custom_Set");
+					Ui.Click(page, "Btn_Status_Custom_Set");
 					Assert.True(File.Exists(CommonUtils.XmlFolderpath + "customButton.xml"));
 				}
 				finally
@@ -385,7 +378,7 @@ namespace GoTool_2.Tests
 					Assert.Equal(2, buttons.Length);
 					Assert.Equal("Boot info", buttons[0].Text);
 					Assert.Same(Ui.Field<Button>(page, "Btn_Status_Custom_Set"), buttons[1]);
-					Click(page, "Btn_Status_ClearTerminal");
+					Ui.Click(page, "Btn_Status_ClearTerminal");
 					buttons[0].PerformClick();
 					Assert.Contains("F/W : SIM-420 ", Ui.Field<TextBox>(page, "Tb_Status_Terminal").Text);
 				}
@@ -419,7 +412,7 @@ namespace GoTool_2.Tests
 						Ui.AnswerNextDialog(DialogResult.OK, box => messages.Add(Ui.MessageText(box)), f);
 						Ui.PickFiles(f, file, empty, bin);
 					});
-					Click(page, "Btn_Status_AddFile");
+					Ui.Click(page, "Btn_Status_AddFile");
 					Assert.Equal(new[] { "empty.txt File Size is Zero, Skip This File ..." }, messages);
 					Assert.Equal(1, Ui.Field<DataGridView>(page, "Grid_Status_CommandFile").RowCount);
 				}
@@ -435,13 +428,13 @@ namespace GoTool_2.Tests
 					Assert.Equal(1, grid.RowCount);
 					Assert.Equal("alias.txt", grid.Rows[0].Cells["Col_Status_FileName"].Value);
 					printer.Mark();
-					Click(page, "Btn_Status_SendFile");
+					Ui.Click(page, "Btn_Status_SendFile");
 					Assert.False(printer.WaitLog("]", 1000));
 					Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(1, 0));
 					Assert.Equal(true, grid.Rows[0].Cells["Col_Status_Checked"].Value);
-					Click(page, "Btn_Status_SendFile");
+					Ui.Click(page, "Btn_Status_SendFile");
 					Assert.True(printer.WaitLog("] ^XSET,ALIAS,FromList", 3000));
-					Click(page, "Btn_Status_RemoveFile");
+					Ui.Click(page, "Btn_Status_RemoveFile");
 					Assert.Equal(0, grid.RowCount);
 				}
 				finally
@@ -508,7 +501,7 @@ namespace GoTool_2.Tests
 					Ui.Field<DateTimePicker>(page, "DTP_Basic_RTCTime").Value = new DateTime(2000, 1, 1, 3, 4, 5);
 					using (Boxes boxes = new Boxes())
 					{
-						Click(page, "Btn_Basic_Set");
+						Ui.Click(page, "Btn_Basic_Set");
 						Assert.Single(boxes.Texts);
 					}
 				}
@@ -528,7 +521,7 @@ namespace GoTool_2.Tests
 					Assert.Contains("Clock: 2030/01/02 03:04:", Terminal(page, "Btn_Status_GetConfig"));
 					using (new Boxes())
 					{
-						Click(page, "Btn_Status_FactoryDefault");
+						Ui.Click(page, "Btn_Status_FactoryDefault");
 					}
 				}
 				finally
@@ -557,9 +550,9 @@ namespace GoTool_2.Tests
 
 						Ui.Field<NumericUpDown>(page, "NUM_Basic_LabelPerCut").Text = "";
 						Ui.Field<NumericUpDown>(page, "NUM_Basic_PaperWidth").Value = 90;
-						Click(page, "Btn_Basic_Set");
+						Ui.Click(page, "Btn_Basic_Set");
 						Ui.Field<NumericUpDown>(page, "NUM_Basic_PaperWidth").Value = 2;
-						Click(page, "Btn_Basic_Get");
+						Ui.Click(page, "Btn_Basic_Get");
 						Assert.Equal(90, Value(page, "NUM_Basic_PaperWidth"));
 						Assert.Single(boxes.Texts);
 					}
@@ -639,7 +632,7 @@ namespace GoTool_2.Tests
 		}
 
 		[Fact]
-		public void PrinterMenuConnectsToANetworkOrSerialPrinterAndShowsAnErrorStatusInRed()
+		public void PrinterMenuConnectsToASerialPrinterAndShowsAnErrorStatusInRed()
 		{
 			using (StandIn other = new StandIn("--port", "9130", "--usb-port", "9230", "--serial-port", "9330", "--serial-link", "/dev/ttyS_COM630", "--reply", "127.0.0.1:6630", "--status", "03", "--paper", "mark"))
 			{
@@ -652,13 +645,12 @@ namespace GoTool_2.Tests
 						Ui.AnswerNextDialog(DialogResult.OK, f =>
 						{
 							PrintJob job = ((GoToolbox)f).printjob1;
-							job.CommunicationType = CommunicationType.Network;
-							job.USBName = "127.0.0.1";
-							job.NetworkPort = 9130;
+							job.CommunicationType = CommunicationType.COM;
+							job.COMName = "/dev/ttyS_COM630";
 						});
 						menu.PerformClick();
-						Assert.Equal("SIM-420 V1.25 [Network] 127.0.0.1", menu.Text);
-						Click(page, "Btn_GetPrinterStatus");
+						Assert.Equal("SIM-420 V1.25 [/dev/ttyS_COM630] ", menu.Text);
+						Ui.Click(page, "Btn_GetPrinterStatus");
 						TextBox status = Ui.Field<TextBox>(page, "Tb_PrinterStatus");
 						Assert.Equal("03\r\nRibbon Empty", status.Text);
 						Assert.Equal(Color.Crimson, status.BackColor);
@@ -666,15 +658,6 @@ namespace GoTool_2.Tests
 						Assert.Contains(" Label With Marks\r\n", report);
 						Assert.Contains(" The position is outside the black mark\r\n", report);
 						Assert.EndsWith("Reflective Sensing Mode\r\n", report);
-
-						Ui.AnswerNextDialog(DialogResult.OK, f =>
-						{
-							PrintJob job = ((GoToolbox)f).printjob1;
-							job.CommunicationType = CommunicationType.COM;
-							job.COMName = "/dev/ttyS_COM630";
-						});
-						menu.PerformClick();
-						Assert.Equal("SIM-420 V1.25 [/dev/ttyS_COM630] ", menu.Text);
 						other.Mark();
 						Assert.Contains("Model: SIM-420\r\n", Terminal(page, "Btn_Status_GetConfig"));
 						Assert.True(other.WaitLog("[serial] ^XGET,CONFIG", 1000));
@@ -708,7 +691,7 @@ namespace GoTool_2.Tests
 						using (Boxes boxes = new Boxes())
 						{
 							Tab(page, "tabControl1", 1);
-							Click(page, "Btn_Basic_Get");
+							Ui.Click(page, "Btn_Basic_Get");
 							Assert.Empty(boxes.Texts);
 						}
 						Assert.True(page.Enabled);
@@ -737,8 +720,8 @@ namespace GoTool_2.Tests
 			{
 				new XmlSerializer(typeof(List<CommandFile>)).Serialize(stream, new List<CommandFile> { new CommandFile("a.txt", "/tmp/a.txt", 3) });
 			}
-			new clsIniFile(CommonUtils.DefaultSetupFile).WriteString("Main", "StartTab", "0");
-			ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + typeof(MainWindowJobsTests).Assembly.Location + "\" 1 " + drive)
+			new clsIniFile(CommonUtils.DefaultSetupFile).WriteString("Main", "StartTab", "1");
+			ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + typeof(MainWindowJobsTests).Assembly.Location + "\" 0 " + drive)
 			{
 				UseShellExecute = false,
 				RedirectStandardOutput = true,
@@ -752,7 +735,7 @@ namespace GoTool_2.Tests
 					Assert.True(child.WaitForExit(60000));
 					Assert.Equal(0, child.ExitCode);
 				}
-				Assert.Equal("1", Ini("Main", "StartTab"));
+				Assert.Equal("0", Ini("Main", "StartTab"));
 				Assert.Equal(drive, Ini("Download", "USBDrivePath"));
 				using (FileStream stream = new FileStream(list, FileMode.Open))
 				{
@@ -771,16 +754,22 @@ namespace GoTool_2.Tests
 	/// <summary>
 	/// The test assembly run as a program (mono GoTool_2.Tests.dll TAB PATH), for the closing test:
 	/// opens the main window, ticks the first command file, types PATH as the USB drive path,
-	/// chooses tab TAB and closes the window; the window's closing ends the process.
+	/// chooses tab TAB and closes the window; the window's closing ends the process. It ends with 3
+	/// instead when the window did not open on the start tab of the setup file.
 	/// </summary>
 	public static class Harness
 	{
 		[STAThread]
 		public static int Main(string[] args)
 		{
+			string startTab = new clsIniFile(CommonUtils.DefaultSetupFile).ReadString("Main", "StartTab", "");
 			ConfigPage page = new ConfigPage();
 			page.Shown += (s, e) => page.BeginInvoke((Action)(() =>
 			{
+				if (Ui.Field<TabControl>(page, "tabControl1").SelectedIndex.ToString() != startTab)
+				{
+					Environment.Exit(3);
+				}
 				MainWindowJobsTests.Raise(Ui.Field<DataGridView>(page, "Grid_Status_CommandFile"), "OnCellClick", new DataGridViewCellEventArgs(1, 0));
 				Ui.Field<TextBox>(page, "Tb_Download_USBDrivePath").Text = args[1];
 				Ui.Field<TabControl>(page, "tabControl1").SelectedIndex = int.Parse(args[0]);

@@ -43,21 +43,6 @@ namespace GoTool_2.Tests
 			Ui.Field<TabControl>(page, "tabControl1").SelectedIndex = mainTab;
 			return page;
 		}
-
-		public static void Click(object form, string button)
-		{
-			Ui.Field<Button>(form, button).PerformClick();
-		}
-
-		public static void Text(object form, string box, string text)
-		{
-			Ui.Field<Control>(form, box).Text = text;
-		}
-
-		public static string Text(object form, string box)
-		{
-			return Ui.Field<Control>(form, box).Text;
-		}
 	}
 
 	public sealed class PortPrinter : OwnPrinter
@@ -93,9 +78,9 @@ namespace GoTool_2.Tests
 					Ui.Field<TabControl>(page, "TabC_Port_Setting").SelectedIndex = subTab;
 					change(page);
 					Ui.AnswerNextDialog(DialogResult.OK);
-					OwnPrinter.Click(page, "Btn_Port_Set");
+					Ui.Click(page, "Btn_Port_Set");
 					spoil(page);
-					OwnPrinter.Click(page, "Btn_Port_Get");
+					Ui.Click(page, "Btn_Port_Get");
 					check(page);
 				}
 				finally
@@ -110,31 +95,31 @@ namespace GoTool_2.Tests
 		{
 			SetAndReadBack(0, page =>
 			{
-				Assert.Equal("StandIn", OwnPrinter.Text(page, "Tb_Port_AliasName"));
+				Assert.Equal("StandIn", Ui.Text(page, "Tb_Port_AliasName"));
 				Assert.True(Ui.Field<RadioButton>(page, "Rb_Port_IPbyDHCP").Checked);
-				OwnPrinter.Text(page, "Tb_Port_AliasName", "Counter-2");
+				Ui.Text(page, "Tb_Port_AliasName", "Counter-2");
 				Ui.Field<RadioButton>(page, "Rb_Port_IPbyStatic").Checked = true;
-				OwnPrinter.Text(page, "Tb_Port_IPAddress", "127.0.0.5");
-				OwnPrinter.Text(page, "Tb_Port_SubnetMask", "255.255.0.0");
-				OwnPrinter.Text(page, "Tb_Port_DefaultGateway", "127.0.0.254");
-				OwnPrinter.Text(page, "Tb_Port_Port", "9101");
-				OwnPrinter.Text(page, "Tb_Port_DNSIP", "");
+				Ui.Text(page, "Tb_Port_IPAddress", "127.0.0.5");
+				Ui.Text(page, "Tb_Port_SubnetMask", "255.255.0.0");
+				Ui.Text(page, "Tb_Port_DefaultGateway", "127.0.0.254");
+				Ui.Text(page, "Tb_Port_Port", "9101");
+				Ui.Text(page, "Tb_Port_DNSIP", "");
 			}, page =>
 			{
 				Ui.Field<RadioButton>(page, "Rb_Port_IPbyDHCP").Checked = true;
-				OwnPrinter.Text(page, "Tb_Port_IPAddress", "");
+				Ui.Text(page, "Tb_Port_IPAddress", "");
 			}, page =>
 			{
-				Assert.Equal("Counter-2", OwnPrinter.Text(page, "Tb_Port_AliasName"));
+				Assert.Equal("Counter-2", Ui.Text(page, "Tb_Port_AliasName"));
 				Assert.True(Ui.Field<RadioButton>(page, "Rb_Port_IPbyStatic").Checked);
 				Assert.False(Ui.Field<RadioButton>(page, "Rb_Port_IPbyDHCP").Checked);
 				Assert.True(Ui.Field<Control>(page, "Table_Port_StaticIP").Enabled);
-				Assert.Equal("127.0.0.5", OwnPrinter.Text(page, "Tb_Port_IPAddress"));
-				Assert.Equal("255.255.0.0", OwnPrinter.Text(page, "Tb_Port_SubnetMask"));
-				Assert.Equal("127.0.0.254", OwnPrinter.Text(page, "Tb_Port_DefaultGateway"));
-				Assert.Equal("9101", OwnPrinter.Text(page, "Tb_Port_Port"));
+				Assert.Equal("127.0.0.5", Ui.Text(page, "Tb_Port_IPAddress"));
+				Assert.Equal("255.255.0.0", Ui.Text(page, "Tb_Port_SubnetMask"));
+				Assert.Equal("127.0.0.254", Ui.Text(page, "Tb_Port_DefaultGateway"));
+				Assert.Equal("9101", Ui.Text(page, "Tb_Port_Port"));
 				// No ^NT went out, so the printer keeps the DNS server it had.
-				Assert.Equal("0.0.0.0", OwnPrinter.Text(page, "Tb_Port_DNSIP"));
+				Assert.Equal("0.0.0.0", Ui.Text(page, "Tb_Port_DNSIP"));
 			});
 		}
 
@@ -160,27 +145,27 @@ namespace GoTool_2.Tests
 					method.SelectedIndex = 1;
 					Assert.Equal("111111000", shown(page));
 
-					OwnPrinter.Text(page, "Txt_Portx_Identity", "anon");
-					OwnPrinter.Text(page, "Txt_Portx_UserName", "alice");
-					OwnPrinter.Text(page, "Txt_Portx_UserPwd", "s3cret");
+					Ui.Text(page, "Txt_Portx_Identity", "anon");
+					Ui.Text(page, "Txt_Portx_UserName", "alice");
+					Ui.Text(page, "Txt_Portx_UserPwd", "s3cret");
 					Ui.AnswerNextDialog(DialogResult.OK, d => Ui.PickFiles(d, ca));
-					OwnPrinter.Click(page, "Btn_Portx_CA");
-					Assert.Equal(ca, OwnPrinter.Text(page, "Txt_Portx_CA"));
+					Ui.Click(page, "Btn_Portx_CA");
+					Assert.Equal(ca, Ui.Text(page, "Txt_Portx_CA"));
 					printer.Mark();
 				}, page =>
 				{
 					Assert.True(printer.WaitLog("CAFILE file kept: " + new FileInfo(ca).Length + " bytes", 3000));
-					OwnPrinter.Click(page, "Btn_Portx_CA_Del");
-					Assert.Equal("", OwnPrinter.Text(page, "Txt_Portx_CA"));
+					Ui.Click(page, "Btn_Portx_CA_Del");
+					Assert.Equal("", Ui.Text(page, "Txt_Portx_CA"));
 					Ui.Field<ComboBoxPro>(page, "Cbo_Portx_Auth").SelectedIndex = 0;
-					OwnPrinter.Text(page, "Txt_Portx_UserName", "");
+					Ui.Text(page, "Txt_Portx_UserName", "");
 				}, page =>
 				{
 					Assert.Equal(1, Ui.Field<ComboBoxPro>(page, "Cbo_Portx_Auth").SelectedIndex);
 					Assert.Equal("111111000", shown(page));
-					Assert.Equal("anon", OwnPrinter.Text(page, "Txt_Portx_Identity"));
-					Assert.Equal("alice", OwnPrinter.Text(page, "Txt_Portx_UserName"));
-					Assert.Equal("s3cret", OwnPrinter.Text(page, "Txt_Portx_UserPwd"));
+					Assert.Equal("anon", Ui.Text(page, "Txt_Portx_Identity"));
+					Assert.Equal("alice", Ui.Text(page, "Txt_Portx_UserName"));
+					Assert.Equal("s3cret", Ui.Text(page, "Txt_Portx_UserPwd"));
 				});
 			}
 			finally
@@ -194,8 +179,8 @@ namespace GoTool_2.Tests
 		{
 			SetAndReadBack(2, page =>
 			{
-				Assert.Equal("9600", OwnPrinter.Text(page, "Cbo_Port_Baudrate"));
-				Assert.Equal("N", OwnPrinter.Text(page, "Cbo_Port_Parity"));
+				Assert.Equal("9600", Ui.Text(page, "Cbo_Port_Baudrate"));
+				Assert.Equal("N", Ui.Text(page, "Cbo_Port_Parity"));
 				Ui.Field<ComboBox>(page, "Cbo_Port_Baudrate").SelectedItem = "115200";
 				Ui.Field<ComboBox>(page, "Cbo_Port_Parity").SelectedItem = "E";
 				Ui.Field<ComboBox>(page, "Cbo_Port_DataBits").SelectedItem = "7";
@@ -206,10 +191,10 @@ namespace GoTool_2.Tests
 				Ui.Field<ComboBox>(page, "Cbo_Port_Parity").SelectedIndex = 0;
 			}, page =>
 			{
-				Assert.Equal("115200", OwnPrinter.Text(page, "Cbo_Port_Baudrate"));
-				Assert.Equal("E", OwnPrinter.Text(page, "Cbo_Port_Parity"));
-				Assert.Equal("7", OwnPrinter.Text(page, "Cbo_Port_DataBits"));
-				Assert.Equal("2", OwnPrinter.Text(page, "Cbo_Port_StopBits"));
+				Assert.Equal("115200", Ui.Text(page, "Cbo_Port_Baudrate"));
+				Assert.Equal("E", Ui.Text(page, "Cbo_Port_Parity"));
+				Assert.Equal("7", Ui.Text(page, "Cbo_Port_DataBits"));
+				Assert.Equal("2", Ui.Text(page, "Cbo_Port_StopBits"));
 			});
 		}
 
@@ -218,20 +203,20 @@ namespace GoTool_2.Tests
 		{
 			SetAndReadBack(3, page =>
 			{
-				Assert.Equal("SIM-420", OwnPrinter.Text(page, "Tb_Port_BTName"));
+				Assert.Equal("SIM-420", Ui.Text(page, "Tb_Port_BTName"));
 				Assert.False(Ui.Field<CheckBox>(page, "Chk_Port_BTPinCode").Checked);
-				OwnPrinter.Text(page, "Tb_Port_BTName", "Counter-BT");
+				Ui.Text(page, "Tb_Port_BTName", "Counter-BT");
 				Ui.Field<CheckBox>(page, "Chk_Port_BTPinCode").Checked = true;
-				OwnPrinter.Text(page, "Tb_Port_BTPinCode", "4321");
+				Ui.Text(page, "Tb_Port_BTPinCode", "4321");
 			}, page =>
 			{
-				OwnPrinter.Text(page, "Tb_Port_BTName", "x");
+				Ui.Text(page, "Tb_Port_BTName", "x");
 				Ui.Field<CheckBox>(page, "Chk_Port_BTPinCode").Checked = false;
 			}, page =>
 			{
-				Assert.Equal("Counter-BT", OwnPrinter.Text(page, "Tb_Port_BTName"));
+				Assert.Equal("Counter-BT", Ui.Text(page, "Tb_Port_BTName"));
 				Assert.True(Ui.Field<CheckBox>(page, "Chk_Port_BTPinCode").Checked);
-				Assert.Equal("4321", OwnPrinter.Text(page, "Tb_Port_BTPinCode"));
+				Assert.Equal("4321", Ui.Text(page, "Tb_Port_BTPinCode"));
 			});
 		}
 	}

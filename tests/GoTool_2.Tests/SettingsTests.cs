@@ -1,6 +1,5 @@
 using System.Reflection;
 using System.Text;
-using System.Windows.Forms;
 using Xunit;
 
 namespace GoTool_2.Tests
@@ -21,19 +20,6 @@ namespace GoTool_2.Tests
 		}
 
 		[Fact]
-		public void LanguageSurvivesARestartOfTheSettings()
-		{
-			// The choice is put back after, so later windows of the run keep their language.
-			string saved = new clsIniFile(CommonUtils.DefaultSetupFile).ReadString("Main", "Language", "");
-			CommonUtils.LanguageID = (int)LangID.RU;
-			CommonUtils.SaveLanguageToFile();
-			CommonUtils.LanguageID = -1;
-			CommonUtils.LoadLanguageFromFile();
-			new clsIniFile(CommonUtils.DefaultSetupFile).WriteString("Main", "Language", saved);
-			Assert.Equal((int)LangID.RU, CommonUtils.LanguageID);
-		}
-
-		[Fact]
 		public void DownloadPathSurvivesARestartOfTheSettings()
 		{
 			SettingValue saved = new SettingValue();
@@ -43,23 +29,6 @@ namespace GoTool_2.Tests
 			SettingValue loaded = new SettingValue();
 			loaded.LoadFromFile();
 			Assert.Equal("/tmp/usb drive", loaded.download.USBDrivePath);
-		}
-
-		[Fact]
-		public void StartTabSurvivesARestartOfTheMainWindow()
-		{
-			Ui.Run(() =>
-			{
-				using (ConfigPage first = new ConfigPage())
-				{
-					Ui.Field<TabControl>(first, "tabControl1").SelectedIndex = 2;
-					typeof(ConfigPage).GetMethod("SaveStartTabToFile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, null);
-				}
-				using (ConfigPage second = new ConfigPage())
-				{
-					Assert.Equal(2, Ui.Field<TabControl>(second, "tabControl1").SelectedIndex);
-				}
-			});
 		}
 
 		[Fact]

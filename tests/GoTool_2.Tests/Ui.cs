@@ -132,6 +132,21 @@ namespace GoTool_2.Tests
 			page.Dispose();
 		}
 
+		public static void Click(object form, string button)
+		{
+			Field<Button>(form, button).PerformClick();
+		}
+
+		public static void Text(object form, string box, string text)
+		{
+			Field<Control>(form, box).Text = text;
+		}
+
+		public static string Text(object form, string box)
+		{
+			return Field<Control>(form, box).Text;
+		}
+
 		/// <summary>
 		/// The text of a message box (Mono draws it, so it is no control's Text).
 		/// </summary>

@@ -80,7 +80,7 @@ namespace GoTool_2.Tests
 		/// </summary>
 		private static void Advanced(ConfigPage page, Func<WifiAdvancedSetting, bool> readDone, Action<WifiAdvancedSetting> act)
 		{
-			OnDialog(readDone, act, () => OwnPrinter.Click(page, "Btn_Wifi_Advanced"));
+			OnDialog(readDone, act, () => Ui.Click(page, "Btn_Wifi_Advanced"));
 		}
 
 		private static bool Read(WifiAdvancedSetting d)
@@ -96,9 +96,9 @@ namespace GoTool_2.Tests
 				ConfigPage page = OwnPrinter.Open(3);
 				try
 				{
-					Assert.Equal("GS", OwnPrinter.Text(page, "Tb_Wifi_WiFiModuleType"));
-					Assert.Equal("Station", OwnPrinter.Text(page, "Cbo_Wifi_OperatingType"));
-					OwnPrinter.Click(page, "Btn_Wifi_SearchAP");
+					Assert.Equal("GS", Ui.Text(page, "Tb_Wifi_WiFiModuleType"));
+					Assert.Equal("Station", Ui.Text(page, "Cbo_Wifi_OperatingType"));
+					Ui.Click(page, "Btn_Wifi_SearchAP");
 					DataGridView grid = Ui.Field<DataGridView>(page, "Grid_Wifi_APList");
 					Assert.Equal(4, grid.Rows.Count);
 					Assert.Equal(new object[] { "1", "Office-WPA2", "WPA2-PSK", "02:AA:00:00:00:01" },
@@ -120,13 +120,13 @@ namespace GoTool_2.Tests
 				ConfigPage page = OwnPrinter.Open(3);
 				try
 				{
-					OwnPrinter.Click(page, "Btn_Wifi_SearchAP");
+					Ui.Click(page, "Btn_Wifi_SearchAP");
 					bool passwordOnly = false;
 					OnDialog<ConnectAP>(d => true, d =>
 					{
 						passwordOnly = Ui.Field<Control>(d, "Pnl_Password").Visible && !Ui.Field<Control>(d, "Pnl_Index").Visible;
-						OwnPrinter.Text(d, "Tb_Password", "officepass1");
-						OwnPrinter.Click(d, "Btn_Connect");
+						Ui.Text(d, "Tb_Password", "officepass1");
+						Ui.Click(d, "Btn_Connect");
 					}, () => typeof(ConfigPage).GetMethod("Grid_APList_CellClick", BindingFlags.Instance | BindingFlags.NonPublic)
 						.Invoke(page, new object[] { null, new DataGridViewCellEventArgs(1, 0) }));
 					Assert.True(passwordOnly);
@@ -149,28 +149,28 @@ namespace GoTool_2.Tests
 				{
 					Advanced(page, Read, d =>
 					{
-						Assert.Equal("StandIn", OwnPrinter.Text(d, "Tb_Wifi_Alias"));
+						Assert.Equal("StandIn", Ui.Text(d, "Tb_Wifi_Alias"));
 						Assert.Equal(9151, Ui.Field<NumericUpDown>(d, "Num_Wifi_Port").Value);
-						OwnPrinter.Text(d, "Tb_Wifi_SSID", "Lab-5G");
+						Ui.Text(d, "Tb_Wifi_SSID", "Lab-5G");
 						Ui.Field<ComboBoxPro>(d, "Cbo_Wifi_Security").SelectedItem = Ui.Field<ComboItemPro>(d, "Item_Wifi_Security_WPA2");
-						OwnPrinter.Text(d, "Tb_Wifi_PSK", "labpass123");
+						Ui.Text(d, "Tb_Wifi_PSK", "labpass123");
 						Ui.Field<RadioButton>(d, "Rb_Wifi_IPbyStatic").Checked = true;
-						OwnPrinter.Text(d, "Tb_Wifi_IP", "127.0.0.9");
-						OwnPrinter.Text(d, "Tb_Wifi_SubnetMask", "255.0.0.0");
-						OwnPrinter.Text(d, "Tb_Wifi_DefaultGateway", "127.0.0.1");
+						Ui.Text(d, "Tb_Wifi_IP", "127.0.0.9");
+						Ui.Text(d, "Tb_Wifi_SubnetMask", "255.0.0.0");
+						Ui.Text(d, "Tb_Wifi_DefaultGateway", "127.0.0.1");
 						// Cancel on the restart question keeps the printer connected.
 						Ui.AnswerNextDialog(DialogResult.Cancel, null, d);
-						OwnPrinter.Click(d, "Btn_Wifi_Set");
+						Ui.Click(d, "Btn_Wifi_Set");
 					});
 					Assert.True(page.bPrinterConnected);
 					Advanced(page, Read, d =>
 					{
-						Assert.Equal("Lab-5G", OwnPrinter.Text(d, "Tb_Wifi_SSID"));
+						Assert.Equal("Lab-5G", Ui.Text(d, "Tb_Wifi_SSID"));
 						Assert.Same(Ui.Field<ComboItemPro>(d, "Item_Wifi_Security_WPA2"), Ui.Field<ComboBoxPro>(d, "Cbo_Wifi_Security").SelectedItem);
-						Assert.Equal("labpass123", OwnPrinter.Text(d, "Tb_Wifi_PSK"));
+						Assert.Equal("labpass123", Ui.Text(d, "Tb_Wifi_PSK"));
 						Assert.True(Ui.Field<RadioButton>(d, "Rb_Wifi_IPbyStatic").Checked);
 						Assert.True(Ui.Field<Control>(d, "Table_Wifi_StaticIP").Enabled);
-						Assert.Equal("127.0.0.9", OwnPrinter.Text(d, "Tb_Wifi_IP"));
+						Assert.Equal("127.0.0.9", Ui.Text(d, "Tb_Wifi_IP"));
 					});
 				}
 				finally
@@ -190,7 +190,7 @@ namespace GoTool_2.Tests
 					ConfigPage page = OwnPrinter.Open(3);
 					try
 					{
-						Assert.Equal("Not supported", OwnPrinter.Text(page, "Tb_Wifi_WiFiModuleType"));
+						Assert.Equal("Not supported", Ui.Text(page, "Tb_Wifi_WiFiModuleType"));
 						Assert.False(Ui.Field<Button>(page, "Btn_Wifi_SearchAP").Enabled);
 						none.Printer.Mark();
 						Advanced(page, d => none.Printer.WaitLog("^NW,WGETMODULE", 0) && d.Enabled, d =>
@@ -217,13 +217,13 @@ namespace GoTool_2.Tests
 					ConfigPage page = OwnPrinter.Open(3);
 					try
 					{
-						Assert.Equal("Qbit", OwnPrinter.Text(page, "Tb_Wifi_WiFiModuleType"));
+						Assert.Equal("Qbit", Ui.Text(page, "Tb_Wifi_WiFiModuleType"));
 						ComboBoxPro mode = Ui.Field<ComboBoxPro>(page, "Cbo_Wifi_OperatingType");
 						mode.SelectedItem = Ui.Field<ComboItemPro>(page, "Item_Wifi_Type_APMode");
 						Ui.AnswerNextDialog(DialogResult.Cancel);
-						OwnPrinter.Click(page, "Btn_Wifi_ActiveOperatingSetToPrinter");
+						Ui.Click(page, "Btn_Wifi_ActiveOperatingSetToPrinter");
 						mode.SelectedIndex = 0;
-						OwnPrinter.Click(page, "Btn_Wifi_Refresh");
+						Ui.Click(page, "Btn_Wifi_Refresh");
 						Assert.Equal("AP", mode.Text);
 						// The dialog's own read, called as its Shown does, so that a throw fails this
 						// test alone instead of leaving Mono inside a broken modal loop.
