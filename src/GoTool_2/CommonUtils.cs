@@ -48,7 +48,7 @@ namespace GoTool_2
 			get { return SubFolder("xml"); }
 		}
 
-		private static string SubFolder(string name)
+		internal static string SubFolder(string name)
 		{
 			string folder = Path.Combine(AppFolder, name) + Path.DirectorySeparatorChar;
 			Directory.CreateDirectory(folder);

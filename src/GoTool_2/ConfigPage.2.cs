@@ -536,16 +536,13 @@ namespace GoTool_2
                         // The first key has no number suffix, then "1", "2" and so on. A node that
                         // fails to load is skipped, so the tree may come back shorter.
                         int Nodecount = (c as TreeView).Nodes.Count;
-                        // Mono's TreeNode deserializer drops the copies' Name, the key of every
-                        // lookup, so each copy takes the name of the node it replaces.
-                        string[] names = (c as TreeView).Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray();
                         (c as TreeView).Nodes.Clear();
                         for (int i = 0; i < Nodecount; i++)
                         {
                             try
                             {
                                 (c as TreeView).Nodes.Add((TreeNode)rm.GetObject("TreeView_Download_FileList.Nodes" + (i == 0 ? "" : i.ToString())));
-                                (c as TreeView).Nodes[(c as TreeView).Nodes.Count - 1].Name = names[i];
+                                (c as TreeView).Nodes[(c as TreeView).Nodes.Count - 1].Name = DownloadRootNames[i];
                             }
                             catch
                             {

@@ -395,13 +395,15 @@ namespace GoTool_2
 
         #region Download tree
 
+        /// <summary>
+        /// Names of the download tree's category nodes, as ConfigPage.resx gives them. Mono's
+        /// TreeNode deserializer drops them, and every lookup is keyed by Name, so SetLanguageText
+        /// names each node it loads from the resources with these.
+        /// </summary>
+        private static readonly string[] DownloadRootNames = { "Node_LBL", "Node_IMG", "Node_FONT", "Node_DBF", "Node_TXT", "Node_Memory" };
+
         private void InitialDownloadValue()
         {
-            // Mono's TreeNode deserializer drops the Name that ConfigPage.resx gives the category
-            // nodes, and every lookup is keyed by Name, so they are named here as the resources do.
-            string[] rootNames = { "Node_LBL", "Node_IMG", "Node_FONT", "Node_DBF", "Node_TXT", "Node_Memory" };
-            for (int i = 0; i < rootNames.Length && i < TreeView_Download_FileList.Nodes.Count; i++)
-                TreeView_Download_FileList.Nodes[i].Name = rootNames[i];
             Hash_FileType.Clear();
             Hash_FileName.Clear();
             Hash_FileSize.Clear();
@@ -427,11 +429,6 @@ namespace GoTool_2
         /// </summary>
         private void CopyTreeView(TreeViewPro source, TreeViewPro target)
         {
-            if (InvokeRequired)
-            {
-                Invoke(new Action<TreeViewPro, TreeViewPro>(CopyTreeView), source, target);
-                return;
-            }
             target.BeginUpdate();
             target.Nodes.Clear();
             foreach (TreeNode node in source.Nodes)

@@ -25,9 +25,7 @@ namespace LogCtrl
                     return;
                 try
                 {
-                    string dir = Path.Combine(Path.GetDirectoryName(typeof(Log).Assembly.Location), "log");
-                    Directory.CreateDirectory(dir);
-                    string name = Path.Combine(dir, "Debug_" + DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + ".log");
+                    string name = Path.Combine(GoTool_2.CommonUtils.SubFolder("log"), "Debug_" + DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + ".log");
                     LogFile = new FileStream(name, FileMode.Append, FileAccess.Write, FileShare.Read);
                 }
                 catch (Exception)
