@@ -120,23 +120,25 @@ static void close_fd(void)
     fd = -1;
 }
 
+/* The port of the listed printer named device, or -1. */
+static int port_of(const char *device)
+{
+    int i;
+    for (i = 0; device && i < found_count; i++)
+        if (strcmp(device, found[i]) == 0) return found_port[i];
+    return -1;
+}
+
 int OpenUSB(const char *device)
 {
-    int i, port = -1;
+    int ok, port;
     pthread_mutex_lock(&lock);
     close_fd();
-    for (i = 0; i < found_count && port < 0; i++)
-        if (device && strcmp(device, found[i]) == 0) port = found_port[i];
-    if (port < 0)
-    {
-        enumerate();
-        for (i = 0; i < found_count && port < 0; i++)
-            if (device && strcmp(device, found[i]) == 0) port = found_port[i];
-    }
+    if ((port = port_of(device)) < 0) { enumerate(); port = port_of(device); }
     if (port >= 0) fd = connect_port(port);
-    i = fd >= 0;
+    ok = fd >= 0;
     pthread_mutex_unlock(&lock);
-    return i;
+    return ok;
 }
 
 void closeport(void)
