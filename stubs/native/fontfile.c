@@ -25,15 +25,8 @@
 
 #define MAXFONTS 512
 
-static char *font_path[MAXFONTS];
-static char *font_name[MAXFONTS];
+static struct font { char *path, *name; } fonts[MAXFONTS];
 static int font_count;
-
-/* char[] arguments arrive NUL-ended: the callers append "\0" themselves. */
-static void copy_arg(char *dst, size_t n, const char *src, const char *def)
-{
-    snprintf(dst, n, "%s", src ? src : def);
-}
 
 static int write_file(const char *path, const char *head, size_t headlen, const unsigned char *body, size_t len)
 {
@@ -76,15 +69,15 @@ static void font_info(void *hfont, char *name, size_t n, int *dots)
     if (*dots > 255) *dots = 255;
 }
 
+/* char[] arguments arrive NUL-ended: the callers append "\0" themselves. */
 static int soft_font(const char *filename, void *hfont, char charIndex)
 {
-    char path[4096], name[64], head[256];
+    char name[64], head[256];
     int dots;
     size_t rowbytes, len;
     unsigned char *body;
     int ok;
 
-    copy_arg(path, sizeof path, filename, "");
     font_info(hfont, name, sizeof name, &dots);
     rowbytes = (size_t)(dots + 7) / 8;
     len = 4 + 96 * rowbytes * (size_t)dots;
@@ -95,7 +88,7 @@ static int soft_font(const char *filename, void *hfont, char charIndex)
     body[2] = 0x20;
     body[3] = 96;
     snprintf(head, sizeof head, "\r\n~MDELE,%c\r\n\r\n~H,FNT,%c%s,%zu\r", charIndex, charIndex, name, len);
-    ok = write_file(path, head, strlen(head), body, len);
+    ok = write_file(filename ? filename : "", head, strlen(head), body, len);
     free(body);
     return ok;
 }
@@ -120,18 +113,16 @@ static unsigned long asian_size(char marker, int dots)
 
 static int asian_font(char marker, const char *filename, const char *downloadName, int fontSize, char charIndex)
 {
-    char path[4096], name[256], head[512];
+    char head[512];
     unsigned long total = asian_size(marker, fontSize), blocks = (total + 999) / 1000;
     unsigned char *body;
     int ok;
 
-    copy_arg(path, sizeof path, filename, "");
-    copy_arg(name, sizeof name, downloadName, "Asian");
     /* Blank data: every block and so every checksum byte is zero. */
     body = calloc(1, total + blocks);
     if (!body) return 0;
-    snprintf(head, sizeof head, "\r\n~MDELA,%c\r\n~%c,%c,%s,%d,%d,0,%lu\r", charIndex, marker, charIndex, name, fontSize, fontSize, total);
-    ok = write_file(path, head, strlen(head), body, total + blocks);
+    snprintf(head, sizeof head, "\r\n~MDELA,%c\r\n~%c,%c,%s,%d,%d,0,%lu\r", charIndex, marker, charIndex, downloadName ? downloadName : "Asian", fontSize, fontSize, total);
+    ok = write_file(filename ? filename : "", head, strlen(head), body, total + blocks);
     free(body);
     return ok;
 }
@@ -184,8 +175,8 @@ static void scan(const char *dir, int openType)
             scan(full, openType);
         else if (has_ext(e->d_name, ".ttf") || (openType && has_ext(e->d_name, ".otf")))
         {
-            font_path[font_count] = strdup(full);
-            font_name[font_count] = strndup(e->d_name, strlen(e->d_name) - 4);
+            fonts[font_count].path = strdup(full);
+            fonts[font_count].name = strndup(e->d_name, strlen(e->d_name) - 4);
             font_count++;
         }
     }
@@ -194,24 +185,19 @@ static void scan(const char *dir, int openType)
 
 static int by_name(const void *a, const void *b)
 {
-    return strcmp(font_name[*(const int *)a], font_name[*(const int *)b]);
+    return strcmp(((const struct font *)a)->name, ((const struct font *)b)->name);
 }
 
 int PrepareGetFontName(void *hWnd, int bIncludeOpenTypeFont)
 {
     const char *dir = getenv("STANDIN_FONT_DIR");
-    char *p[MAXFONTS], *n[MAXFONTS];
-    int order[MAXFONTS], i;
+    int i;
     (void)hWnd;
-    for (i = 0; i < font_count; i++) { free(font_path[i]); free(font_name[i]); }
+    for (i = 0; i < font_count; i++) { free(fonts[i].path); free(fonts[i].name); }
     font_count = 0;
     scan(dir && *dir ? dir : "/usr/share/fonts", bIncludeOpenTypeFont);
     /* Sorted by name, as a font list is shown. */
-    for (i = 0; i < font_count; i++) order[i] = i;
-    qsort(order, font_count, sizeof order[0], by_name);
-    for (i = 0; i < font_count; i++) { p[i] = font_path[order[i]]; n[i] = font_name[order[i]]; }
-    memcpy(font_path, p, font_count * sizeof p[0]);
-    memcpy(font_name, n, font_count * sizeof n[0]);
+    qsort(fonts, font_count, sizeof fonts[0], by_name);
     return 1;
 }
 
@@ -237,10 +223,11 @@ static uint16_t *bstr(const char *s)
     return w + 2;
 }
 
-static const char *at(char **list, int index)
+static const struct font *at(int index)
 {
-    return index >= 0 && index < font_count ? list[index] : "";
+    static const struct font none = { "", "" };
+    return index >= 0 && index < font_count ? &fonts[index] : &none;
 }
 
-uint16_t *GetMFontName(int index) { return bstr(at(font_name, index)); }
-uint16_t *GetMFontFullName(int index) { return bstr(at(font_path, index)); }
+uint16_t *GetMFontName(int index) { return bstr(at(index)->name); }
+uint16_t *GetMFontFullName(int index) { return bstr(at(index)->path); }
