@@ -12,14 +12,14 @@ namespace StandInPrinter
     {
         public string Kind;     // LBL, IMG, FNT, TTF, TTF_TABLE, ASIA, DBF, TXT
         public string Name;     // for fonts the name starts with the font id
-        public string Info = ""; // Asian fonts: "<language> <w>x<h>"; CSV databases: the delimiter
+        public string Info = ""; // Asian fonts: "<language> <w>x<h>"
         public byte[] Data;
     }
 
     /// <summary>The printer. Lock it while reading or changing it.</summary>
     class PrinterState
     {
-        // Identity (command line)
+        // Identity (Model, Dpi, Status, WifiModule, Paper and TcpPort from the command line)
         public string Model = "SIM-420", Fw = "1.25", Boot = "BOOT V1.00", Alias = "StandIn", Serial = "SN0000001";
         public string Mac = "02:00:00:00:00:01", Status = "00", WifiModule = "GS", Paper = "gap";
         public int Dpi = 203, TcpPort = 9100;
@@ -27,13 +27,13 @@ namespace StandInPrinter
         // Settings (factory defaults in Defaults)
         public int Emulation, Darkness, Speed, Stripper, LabelPerCut, TearOff, SensorMode, Width, PaperType, Height, Gap;
         public int CodePage, Buzzer, SmartBack, TopOfForm, OffsetX, OffsetY, Language, Keyboard, WhenToSensing;
-        public string PrintMode, MarkOffset, SerialCfg, Lockcmd, Ns, Wi, Nt, CsvDelimiter;
+        public string PrintMode, MarkOffset, SerialCfg, Lockcmd, Ns, Wi, Nt;
         public bool SeeThrough;
         public TimeSpan ClockOffset;
         public Dictionary<string, string> Bt, Wifi, Dot1x, XSet;
         public Dictionary<string, byte[]> Certs = new Dictionary<string, byte[]>();
         public List<StoredObject> Objects = new List<StoredObject>();
-        public bool Debug, DumpMode;
+        public bool Debug;
         public long Labels, Cuts;
         public int[] Head;
 
@@ -56,7 +56,7 @@ namespace StandInPrinter
             Emulation = 0; Darkness = 10; Speed = 4; Stripper = 0; LabelPerCut = 0; TearOff = 0; SensorMode = 0;
             Width = HeadWidthMM; PaperType = 2; Height = 76; Gap = 3; MarkOffset = "0";
             CodePage = 0; Buzzer = 1; SmartBack = 0; TopOfForm = 0; OffsetX = 0; OffsetY = 0; Language = 0; Keyboard = 0;
-            WhenToSensing = 0; PrintMode = "D"; SerialCfg = "96,N,8,1"; Lockcmd = "0"; CsvDelimiter = ",";
+            WhenToSensing = 0; PrintMode = "D"; SerialCfg = "96,N,8,1"; Lockcmd = "0";
             SeeThrough = true;
             Ns = "D,127.0.0.1,255.0.0.0,127.0.0.1,,,,," + TcpPort;
             Wi = Ns; Nt = "0.0.0.0,";
@@ -127,12 +127,15 @@ namespace StandInPrinter
             return sb.ToString();
         }
 
+        /// <summary>The length the printed labels took, as "&lt;metres&gt; m".</summary>
+        string PrintedLength() { return (Labels * Height / 1000.0).ToString("0.00") + " m"; }
+
         public string PrintInfo()
         {
-            return "Printed labels: " + Labels + "\r\nPrinted length: " + (Labels * Height / 1000.0).ToString("0.00") + " m\r\nCuts: " + Cuts;
+            return "Printed labels: " + Labels + "\r\nPrinted length: " + PrintedLength() + "\r\nCuts: " + Cuts;
         }
 
-        public string Mileage() { return "TPH mileage: " + (Labels * Height / 1000.0).ToString("0.00") + " m"; }
+        public string Mileage() { return "TPH mileage: " + PrintedLength(); }
 
         /// <summary>
         /// Runs the sensor check (~S,SENSOR) in the mode ^G chose (0 auto, 1 see-through, 2 reflective)
@@ -143,10 +146,7 @@ namespace StandInPrinter
             string found = SensorMode == 1 ? (Paper == "gap" ? "gap" : "continuous")
                 : SensorMode == 2 ? (Paper == "mark" ? "mark" : "continuous") : Paper;
             SeeThrough = SensorMode == 1 || (SensorMode == 0 && found != "mark");
-            Height = 76;
-            if (found == "gap") { PaperType = 2; Gap = 3; MarkOffset = "0"; }
-            else if (found == "mark") { PaperType = 3; Gap = 4; MarkOffset = "0+"; }
-            else { PaperType = 1; Gap = 0; MarkOffset = "0"; }
+            SetMedia(found == "gap" ? "76,3" : found == "mark" ? "76,4,0+" : "76,0,0");
             return "SENSOR: GAP=" + (Paper == "gap" ? 182 : 41) + " BLINE=" + (Paper == "mark" ? 205 : 33) + " PAPER=" + found.ToUpper();
         }
 

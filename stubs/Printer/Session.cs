@@ -187,8 +187,7 @@ namespace StandInPrinter
                 case "~S,SENSOR": Reply(p.Sense()); return;
                 case "~S,DUMP1": p.Debug = true; return;
                 case "~S,DUMP0": p.Debug = false; return;
-                case "~S,DUMP": p.DumpMode = true; return;
-                case "~S,FEED": p.DumpMode = false; return;
+                case "~S,DUMP": case "~S,FEED": return;
                 case "~S,CANCEL": p.Status = "00"; return;
                 case "~S,OFFSETX": Reply(p.OffsetX); return;
                 case "~S,OFFSETY": Reply(p.OffsetY); return;
@@ -196,7 +195,7 @@ namespace StandInPrinter
                 case "~X6": Reply(p.Mileage()); return;
                 case "~MDIR": Reply(p.Dir()); return;
                 case "~MDEL*": p.Objects.Clear(); return;
-                case "~Z": p.Debug = false; p.DumpMode = false; return;
+                case "~Z": p.Debug = false; return;
                 case "^Z": p.Defaults(); return;
                 case "~O": fwStage = 1; return;
                 case "^XSET,NETCONFIG": Reply(p.NetConfig()); return;
@@ -221,7 +220,7 @@ namespace StandInPrinter
             else if (line.StartsWith("~MSAVE,") && line.Length > 7) saveLabel = line.Substring(7);
             else if (line.StartsWith("^L")) label = new StringBuilder(line + "\r\n");
             else if (line.StartsWith("~MSETT,")) { if (data != null) p.Store("TXT", line.Substring(7), data); }
-            else if (m.Success && m.Groups.Count == 4 && line.StartsWith("~")) StoreSized(m, data);
+            else if (m.Success && m.Groups.Count == 4) StoreSized(m, data);
             else if (m.Success && line.StartsWith("~L,")) { if (data != null) Cert(m.Groups[1].Value, data); }
             else if (m.Success && m.Groups.Count == 8)
             {
@@ -291,7 +290,6 @@ namespace StandInPrinter
                 case "TOPOFFORM": if (num) p.TopOfForm = n; break;
                 case "WHENTOSENSING": if (num) p.WhenToSensing = n; break;
                 case "BEEP": break;
-                case "CSV": if (v.StartsWith("DELIMITER,")) p.CsvDelimiter = v.Substring(10); break;
                 default: p.XSet[name] = v; break;
             }
         }
@@ -345,8 +343,7 @@ namespace StandInPrinter
                 case "~H,FNT": p.Store("FNT", name, data); break;
                 case "~H,TTF": p.Store("TTF", name, data); break;
                 case "~H,TTF_TABLE": p.Store("TTF_TABLE", name, data); break;
-                case "~L,DBASE": p.Store("DBF", name, data); break;
-                case "~L,DBASECSV": p.Store("DBF", name, data, p.CsvDelimiter); break;
+                case "~L,DBASE": case "~L,DBASECSV": p.Store("DBF", name, data); break;
             }
         }
 
