@@ -16,9 +16,8 @@ namespace StandInPrinter
     static class Program
     {
         const string Usage = "usage: mono StandInPrinter.exe [--port 9100] [--usb-port 9200] [--serial-port 9300]\n"
-            + "  [--serial-link /dev/ttyS_COM7] [--model SIM-420] [--dpi 203] [--fw 1.25] [--alias StandIn]\n"
-            + "  [--serial SN0000001] [--mac 02:00:00:00:00:01] [--status 00] [--wifi GS|KS|AXM|esp32|Qbit|none]\n"
-            + "  [--paper gap|mark|continuous] [--reply 127.0.0.1:6666]";
+            + "  [--serial-link /dev/ttyS_COM7] [--model SIM-420] [--dpi 203] [--status 00]\n"
+            + "  [--wifi GS|KS|AXM|esp32|Qbit|none] [--paper gap|mark|continuous] [--reply 127.0.0.1:6666]";
         static readonly object logLock = new object();
         static PrinterState state = new PrinterState();
         static Process socat;
@@ -42,10 +41,6 @@ namespace StandInPrinter
                         case "--serial-link": serialLink = v; break;
                         case "--model": state.Model = v; break;
                         case "--dpi": state.Dpi = int.Parse(v); break;
-                        case "--fw": state.Fw = char.IsLetter(v[0]) ? v.Substring(1) : v; break;
-                        case "--alias": state.Alias = v; break;
-                        case "--serial": state.Serial = v; break;
-                        case "--mac": state.Mac = v; break;
                         case "--status": state.Status = v; break;
                         case "--wifi": state.WifiModule = v; break;
                         case "--paper": state.Paper = v; break;
@@ -57,7 +52,6 @@ namespace StandInPrinter
                     }
                 }
                 if (!IPAddress.IsLoopback(reply.Address)) throw new ArgumentException("--reply must be a loopback address");
-                if (MacBytes().Length != 6) throw new ArgumentException("--mac");
             }
             catch (Exception e)
             {
