@@ -121,15 +121,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         RectangleF plot;
+        Axis ax, ay;
         double x0, x1, y0, y1;
 
-        /// <summary>Works out the plot rectangle and the axis ranges (fixed or from the data).</summary>
+        /// <summary>Works out the plot rectangle, the axes and their ranges (fixed or from the data).</summary>
         void Measure()
         {
             float top = Legends.Count > 0 ? 24 : 8;
             plot = new RectangleF(50, top, Math.Max(1, Width - 62), Math.Max(1, Height - top - 26));
-            Axis ax = ChartAreas.Count > 0 ? ChartAreas[0].AxisX : new Axis();
-            Axis ay = ChartAreas.Count > 0 ? ChartAreas[0].AxisY : new Axis();
+            ax = ChartAreas.Count > 0 ? ChartAreas[0].AxisX : new Axis();
+            ay = ChartAreas.Count > 0 ? ChartAreas[0].AxisY : new Axis();
             double minX = double.MaxValue, maxX = double.MinValue, minY = double.MaxValue, maxY = double.MinValue;
             foreach (Series s in Series)
                 foreach (DataPoint p in s.Points)
@@ -146,11 +147,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
             if (y1 <= y0) y1 = y0 + 1;
         }
 
-        PointF ToScreen(DataPoint p)
-        {
-            return new PointF((float)(plot.Left + (p.XValue - x0) / (x1 - x0) * plot.Width),
-                (float)(plot.Bottom - (p.YValues[0] - y0) / (y1 - y0) * plot.Height));
-        }
+        float ScreenX(double v) { return (float)(plot.Left + (v - x0) / (x1 - x0) * plot.Width); }
+
+        float ScreenY(double v) { return (float)(plot.Bottom - (v - y0) / (y1 - y0) * plot.Height); }
+
+        PointF ToScreen(DataPoint p) { return new PointF(ScreenX(p.XValue), ScreenY(p.YValues[0])); }
 
         static double Step(double interval, double range)
         {
@@ -162,21 +163,19 @@ namespace System.Windows.Forms.DataVisualization.Charting
             base.OnPaint(e);
             Graphics g = e.Graphics;
             Measure();
-            Axis ax = ChartAreas.Count > 0 ? ChartAreas[0].AxisX : new Axis();
-            Axis ay = ChartAreas.Count > 0 ? ChartAreas[0].AxisY : new Axis();
             using (Pen grid = new Pen(Color.LightGray))
             using (Brush text = new SolidBrush(ForeColor))
             {
                 double dy = Step(ay.Interval, y1 - y0), dx = Step(ax.Interval, x1 - x0);
                 for (double v = y0; v <= y1 + dy / 1000; v += dy)
                 {
-                    float py = (float)(plot.Bottom - (v - y0) / (y1 - y0) * plot.Height);
+                    float py = ScreenY(v);
                     g.DrawLine(grid, plot.Left, py, plot.Right, py);
                     g.DrawString(v.ToString("0.##"), Font, text, 2, py - 7);
                 }
                 for (double v = x0; v <= x1 + dx / 1000; v += dx)
                 {
-                    float px = (float)(plot.Left + (v - x0) / (x1 - x0) * plot.Width);
+                    float px = ScreenX(v);
                     g.DrawLine(grid, px, plot.Top, px, plot.Bottom);
                     g.DrawString(v.ToString("0.##"), Font, text, px - 8, plot.Bottom + 4);
                 }
