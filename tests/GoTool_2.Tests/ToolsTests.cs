@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using GoTool_2.Forms;
@@ -17,21 +16,9 @@ namespace GoTool_2.Tests
 	/// A stand-in printer of the tools' own (paper with black marks), found as the only USB printer
 	/// while ToolsTests run, so that their settings and the firmware they load touch no other test.
 	/// </summary>
-	public sealed class ToolsPrinter : IDisposable
+	public sealed class ToolsPrinter : OwnPrinter
 	{
-		public readonly StandIn Printer = new StandIn("--port", "9141", "--usb-port", "9241", "--serial-port", "9341",
-			"--serial-link", "/dev/ttyS_COM441", "--reply", "127.0.0.1:6641", "--paper", "mark");
-
-		public ToolsPrinter()
-		{
-			Environment.SetEnvironmentVariable("STANDIN_USB_PORT", "9241");
-		}
-
-		public void Dispose()
-		{
-			Environment.SetEnvironmentVariable("STANDIN_USB_PORT", null);
-			Printer.Dispose();
-		}
+		public ToolsPrinter() : base(41, "--paper", "mark") { }
 	}
 
 	/// <summary>
@@ -55,10 +42,9 @@ namespace GoTool_2.Tests
 		private static ConfigPage ConnectedAndUnlocked()
 		{
 			ConfigPage page = Ui.OpenConnected();
-			MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
 			foreach (char c in MainWindowJobsTests.Passphrase())
 			{
-				keyPress.Invoke(page, new object[] { new KeyPressEventArgs(c) });
+				MainWindowJobsTests.Raise(page, "OnKeyPress", new KeyPressEventArgs(c));
 			}
 			return page;
 		}
@@ -182,9 +168,14 @@ namespace GoTool_2.Tests
 			new Random(7).NextBytes(data);
 			Encoding.ASCII.GetBytes("SIM-420 firmware V9.87").CopyTo(data, 100);
 			File.WriteAllBytes(image, data);
-			Action<string> send = path => Ui.Run(() =>
+			// Connects, runs check on the window (if given) and sends the firmware at path.
+			Action<string, Action<ConfigPage>> send = (path, check) => Ui.Run(() =>
 			{
 				ConfigPage page = ConnectedAndUnlocked();
+				if (check != null)
+				{
+					check(page);
+				}
 				Assert.Contains(Ui.Field<TabPage>(page, "Tab_MainUpdate"), Ui.Field<TabControl>(page, "tabControl1").TabPages.Cast<TabPage>());
 				Ui.Field<TabControl>(page, "tabControl1").SelectedTab = Ui.Field<TabPage>(page, "Tab_MainUpdate");
 				Ui.Field<TextBox>(page, "Tb_Update_FirmwarePath").Text = path;
@@ -195,23 +186,16 @@ namespace GoTool_2.Tests
 			});
 			try
 			{
-				send(image);
+				send(image, null);
 				Assert.True(printer.WaitLog("firmware accepted, version V9.87", 5000));
 
-				// The printer reports the new version when the program connects next.
-				Ui.Run(() =>
-				{
-					ConfigPage page = ConnectedAndUnlocked();
-					Assert.Contains("SIM-420 V9.87", Ui.Field<ToolStripMenuItem>(page, "printerToolStripMenuItem").Text);
-					Ui.Done(page);
-				});
-
-				// The program's wrapped image with one byte changed, sent as it is (a "V5." name).
+				// The program's wrapped image with one byte changed, sent as it is (a "V5." name),
+				// once the printer has reported the new version on the next connect.
 				byte[] wrapped = File.ReadAllBytes(CommonUtils.TempFolderpath + "FW_NEW.bin");
 				wrapped[wrapped.Length - 1000] ^= 0x55;
 				File.WriteAllBytes(Path.Combine(folder, "FW_V5.0.bin"), wrapped);
 				printer.Mark();
-				send(Path.Combine(folder, "FW_V5.0.bin"));
+				send(Path.Combine(folder, "FW_V5.0.bin"), page => Assert.Contains("SIM-420 V9.87", Ui.Field<ToolStripMenuItem>(page, "printerToolStripMenuItem").Text));
 				Assert.True(printer.WaitLog("firmware rejected", 5000));
 			}
 			finally
@@ -296,7 +280,6 @@ namespace GoTool_2.Tests
 			{
 				ConfigPage page = ConnectedAndUnlocked();
 				ToolStripMenuItem item = Ui.Field<ToolStripMenuItem>(page, "debugLogModeToolStripMenuItem");
-				MethodInfo itemClicked = typeof(ToolStripDropDownItem).GetMethod("OnDropDownItemClicked", BindingFlags.Instance | BindingFlags.NonPublic);
 				Action<bool> choose = on =>
 				{
 					Ui.AnswerNextDialog(DialogResult.OK, f =>
@@ -304,8 +287,8 @@ namespace GoTool_2.Tests
 						Ui.Field<CheckBox>(f, "Chk_DebugLogMode").Checked = on;
 						Ui.Field<Button>(f, "Btn_OK").PerformClick();
 					}, page);
-					// As a click in the Advanced menu.
-					itemClicked.Invoke(item.OwnerItem, new object[] { new ToolStripItemClickedEventArgs(item) });
+					// A click in the Advanced menu (handled by the menu's DropDownItemClicked).
+					item.PerformClick();
 				};
 				choose(true);
 				Assert.True(page.bDebugLogMode && item.Checked);
