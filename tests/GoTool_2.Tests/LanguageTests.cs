@@ -23,10 +23,9 @@ namespace GoTool_2.Tests
 				new clsIniFile(CommonUtils.DefaultSetupFile).WriteString("Main", "Language", "0");
 				try
 				{
-					using (ConfigPage page = new ConfigPage())
+					ConfigPage page = Ui.OpenConnected();
+					try
 					{
-						page.Show();
-						Ui.PumpUntil(() => page.bPrinterConnected);
 						Ui.Field<TabControl>(page, "tabControl1").SelectedIndex = 0;
 						Ui.Field<ToolStripMenuItem>(page, "languageToolStripMenuItem").DropDownItems[(int)LangID.CN].PerformClick();
 						Assert.Equal("读取配置", Ui.Field<Button>(page, "Btn_Status_GetConfig").Text);
@@ -36,16 +35,19 @@ namespace GoTool_2.Tests
 						Ui.AnswerNextDialog(DialogResult.Cancel, box => message = Ui.MessageText(box));
 						Ui.Field<Button>(page, "Btn_Status_FactoryDefault").PerformClick();
 						Assert.Equal("要将打印机恢复为出厂设置吗？", message);
-						page.Hide();
+					}
+					finally
+					{
+						Ui.Done(page);
 					}
 
 					// A new start reads the choice back.
 					Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
-					using (ConfigPage page = new ConfigPage())
+					using (ConfigPage restarted = new ConfigPage())
 					{
 						Assert.Equal((int)LangID.CN, CommonUtils.LanguageID);
-						Assert.True(((ToolStripMenuItem)Ui.Field<ToolStripMenuItem>(page, "languageToolStripMenuItem").DropDownItems[(int)LangID.CN]).Checked);
-						Assert.Equal("读取配置", Ui.Field<Button>(page, "Btn_Status_GetConfig").Text);
+						Assert.True(((ToolStripMenuItem)Ui.Field<ToolStripMenuItem>(restarted, "languageToolStripMenuItem").DropDownItems[(int)LangID.CN]).Checked);
+						Assert.Equal("读取配置", Ui.Field<Button>(restarted, "Btn_Status_GetConfig").Text);
 					}
 				}
 				finally

@@ -96,7 +96,7 @@ namespace GoTool_2.Tests
 		{
 			Watch();
 			// Not connected, Shown opens the printer search: cancelled, and the test fails.
-			using (new Boxes(DialogResult.Cancel, "GoToolbox"))
+			using (new Ui.Boxes(DialogResult.Cancel, "GoToolbox"))
 			{
 				return Ui.OpenConnected();
 			}
@@ -157,35 +157,6 @@ namespace GoTool_2.Tests
 		{
 			Ui.Field<TabControl>(page, tabControl).SelectedIndex = index;
 			Ui.Pump(50);
-		}
-
-		/// <summary>
-		/// Answers every message box and modal dialog (or those of type only) with result while it
-		/// lives, keeping the texts.
-		/// </summary>
-		private sealed class Boxes : IDisposable
-		{
-			public readonly List<string> Texts = new List<string>();
-			private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-
-			public Boxes(DialogResult result = DialogResult.OK, string only = null)
-			{
-				timer.Tick += (s, e) =>
-				{
-					Form top = Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
-					if (top != null && top.Modal && top.GetType().Name != "Loading" && (only == null || top.GetType().Name == only) && top.DialogResult == DialogResult.None)
-					{
-						Texts.Add(Ui.MessageText(top));
-						top.DialogResult = result;
-					}
-				};
-				timer.Start();
-			}
-
-			public void Dispose()
-			{
-				timer.Dispose();
-			}
 		}
 
 		private static string Ini(string section, string key)
@@ -259,13 +230,13 @@ namespace GoTool_2.Tests
 					});
 					Ui.Field<ToolStripMenuItem>(page, "debugLogModeToolStripMenuItem").PerformClick();
 					Assert.True(page.bDebugLogMode && printer.WaitLog("] ~S,DUMP1", 3000));
-					using (new Boxes(DialogResult.Cancel))
+					using (new Ui.Boxes(DialogResult.Cancel))
 					{
 						Ui.Click(page, "Btn_Status_FactoryDefault");
 					}
 					Assert.False(printer.WaitLog("] ^Z", 500));
 					Assert.True(page.bPrinterConnected);
-					using (new Boxes())
+					using (new Ui.Boxes())
 					{
 						Ui.Click(page, "Btn_Status_FactoryDefault");
 					}
@@ -281,7 +252,7 @@ namespace GoTool_2.Tests
 				try
 				{
 					Assert.Equal("SIM-420 V1.25", Ui.Field<ToolStripMenuItem>(page, "BtoolStripMenuItem").Text);
-					using (new Boxes())
+					using (new Ui.Boxes())
 					{
 						Ui.Click(page, "Btn_Status_RestartPrinter");
 					}
@@ -499,7 +470,7 @@ namespace GoTool_2.Tests
 					Ui.Field<RadioButton>(page, "Rb_Basic_RTCbyUser").Checked = true;
 					Ui.Field<DateTimePicker>(page, "DTP_Basic_RTCDate").Value = new DateTime(2030, 1, 2);
 					Ui.Field<DateTimePicker>(page, "DTP_Basic_RTCTime").Value = new DateTime(2000, 1, 1, 3, 4, 5);
-					using (Boxes boxes = new Boxes())
+					using (Ui.Boxes boxes = new Ui.Boxes())
 					{
 						Ui.Click(page, "Btn_Basic_Set");
 						Assert.Single(boxes.Texts);
@@ -519,7 +490,7 @@ namespace GoTool_2.Tests
 					}
 					Tab(page, "tabControl1", 0);
 					Assert.Contains("Clock: 2030/01/02 03:04:", Terminal(page, "Btn_Status_GetConfig"));
-					using (new Boxes())
+					using (new Ui.Boxes())
 					{
 						Ui.Click(page, "Btn_Status_FactoryDefault");
 					}
@@ -540,7 +511,7 @@ namespace GoTool_2.Tests
 				try
 				{
 					page.sendCmdWithoutResult("^XSET,LANGUAGE,12\r\n^XSET,KEYBOARD,20\r\n^Q60,3");
-					using (Boxes boxes = new Boxes())
+					using (Ui.Boxes boxes = new Ui.Boxes())
 					{
 						Tab(page, "tabControl1", 1);
 						Assert.Empty(boxes.Texts);
@@ -688,7 +659,7 @@ namespace GoTool_2.Tests
 						Assert.True(Ui.PumpUntil(() => shown));
 						Assert.False(page.bPrinterConnected);
 						printer.Mark();
-						using (Boxes boxes = new Boxes())
+						using (Ui.Boxes boxes = new Ui.Boxes())
 						{
 							Tab(page, "tabControl1", 1);
 							Ui.Click(page, "Btn_Basic_Get");

@@ -63,27 +63,11 @@ namespace GoTool_2.Tests
 		/// </summary>
 		private static int BoxesUntil(Func<bool> condition, int timeoutMs)
 		{
-			int boxes = 0;
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
-			{
-				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-				if (box != null)
-				{
-					boxes++;
-					box.DialogResult = DialogResult.OK;
-				}
-			};
-			timer.Start();
-			try
+			using (Ui.Boxes boxes = new Ui.Boxes())
 			{
 				Assert.True(Ui.PumpUntil(condition, timeoutMs), "timed out");
+				return boxes.Texts.Count;
 			}
-			finally
-			{
-				timer.Dispose();
-			}
-			return boxes;
 		}
 
 		/// <summary>
@@ -183,26 +167,41 @@ namespace GoTool_2.Tests
 			});
 		}
 
-		[Fact]
-		public void NetworkOnlySearchListsOnlyNetworkRowsThenCompletes()
+		/// <summary>
+		/// A network-only search sent to broadcastIP: where the stand-in answers (127.0.0.1) it
+		/// lists only its network row, where nothing answers (127.0.0.2) it ends empty; with no
+		/// error box either way.
+		/// </summary>
+		[Theory]
+		[InlineData("127.0.0.1", true)]
+		[InlineData("127.0.0.2", false)]
+		public void NetworkOnlySearchListsOnlyTheNetworkRowsThatAnswerThenCompletes(string broadcastIP, bool answers)
 		{
 			StandIn printer = StandIn.Shared;
 			Ui.Run(() =>
 			{
-				GoToolbox tool = Open();
+				GoToolbox tool = Open(broadcastIP);
 				try
 				{
 					Rescan(tool, "Network only");
 					Assert.Equal("Scanning Network Port ...", Status(tool));
 					Assert.Equal(0, BoxesUntil(() => Status(tool) == "Scan Complete", 10000));
 					List<DataGridViewRow> rows = Rows(tool);
-					Assert.Single(rows);
-					Assert.Equal("Network", Cell(rows[0], "Col_Interface"));
-					Assert.Equal("127.0.0.1", Cell(rows[0], "Col_IP"));
+					if (answers)
+					{
+						Assert.Single(rows);
+						Assert.Equal("Network", Cell(rows[0], "Col_Interface"));
+						Assert.Equal("127.0.0.1", Cell(rows[0], "Col_IP"));
+					}
+					else
+					{
+						Assert.Empty(rows);
+					}
 				}
 				finally
 				{
 					tool.Close();
+					MainWindowJobsTests.Printer.SearchHere();
 				}
 			});
 		}
@@ -218,27 +217,6 @@ namespace GoTool_2.Tests
 				tool.Close();
 				// The status timer fires 5 s after the search; on a closed form it would end the run.
 				Ui.Pump(6000);
-			});
-		}
-
-		[Fact]
-		public void NetworkSearchWhereNothingAnswersEndsEmptyWithoutAnErrorBox()
-		{
-			StandIn printer = StandIn.Shared;
-			Ui.Run(() =>
-			{
-				GoToolbox tool = Open("127.0.0.2");
-				try
-				{
-					Rescan(tool, "Network only");
-					Assert.Equal(0, BoxesUntil(() => Status(tool) == "Scan Complete", 10000));
-					Assert.Empty(Rows(tool));
-				}
-				finally
-				{
-					tool.Close();
-					new clsIniFile(CommonUtils.DefaultSetupFile).WriteString("Search", "BroadcastIP", "127.0.0.1");
-				}
 			});
 		}
 
@@ -270,7 +248,8 @@ namespace GoTool_2.Tests
 			StandIn printer = StandIn.Shared;
 			Ui.Run(() =>
 			{
-				using (ConfigPage page = Ui.OpenConnected())
+				ConfigPage page = Ui.OpenConnected();
+				try
 				{
 					ToolStripMenuItem menu = Ui.Field<ToolStripMenuItem>(page, "printerToolStripMenuItem");
 					Ui.AnswerNextDialog(DialogResult.OK, f =>
@@ -286,7 +265,10 @@ namespace GoTool_2.Tests
 					Assert.True(printer.WaitLog("[tcp] ~~INTERNALCOMMANDM5,24", 2000));
 					Assert.True(page.bPrinterConnected);
 					Assert.Equal("SIM-420 V1.25 [Network] 127.0.0.1", menu.Text);
-					page.Hide();
+				}
+				finally
+				{
+					Ui.Done(page);
 				}
 			});
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -145,6 +146,35 @@ namespace GoTool_2.Tests
 		public static string Text(object form, string box)
 		{
 			return Field<Control>(form, box).Text;
+		}
+
+		/// <summary>
+		/// Answers every message box and modal dialog (or those of type only) with result while it
+		/// lives, keeping the texts.
+		/// </summary>
+		public sealed class Boxes : IDisposable
+		{
+			public readonly List<string> Texts = new List<string>();
+			private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+			public Boxes(DialogResult result = DialogResult.OK, string only = null)
+			{
+				timer.Tick += (s, e) =>
+				{
+					Form top = Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
+					if (top != null && top.Modal && top.GetType().Name != "Loading" && (only == null || top.GetType().Name == only) && top.DialogResult == DialogResult.None)
+					{
+						Texts.Add(MessageText(top));
+						top.DialogResult = result;
+					}
+				};
+				timer.Start();
+			}
+
+			public void Dispose()
+			{
+				timer.Dispose();
+			}
 		}
 
 		/// <summary>
