@@ -29,8 +29,7 @@ namespace GoTool_2.Tests
 			Directory.CreateDirectory(work);
 			page = Ui.Run(() =>
 			{
-				ConfigPage p = Ui.OpenConnected();
-				Ui.Field<TabControl>(p, "tabControl1").SelectedIndex = 4;
+				ConfigPage p = OwnPrinter.Open(4);
 				Ui.Pump(100);
 				return p;
 			});
@@ -43,9 +42,12 @@ namespace GoTool_2.Tests
 		}
 
 		#region helpers
-		private string MakeFile(string name, byte[] data)
+		/// <summary>
+		/// Writes data as file name in folder and returns its path (the UDisk tests' sources too).
+		/// </summary>
+		internal static string MakeFile(string folder, string name, byte[] data)
 		{
-			string path = Path.Combine(work, name);
+			string path = Path.Combine(folder, name);
 			File.WriteAllBytes(path, data);
 			return path;
 		}
@@ -275,7 +277,7 @@ namespace GoTool_2.Tests
 		[Fact]
 		public void TextFileIsStoredWithItsLength()
 		{
-			string txt = MakeFile("notes.txt", Encoding.ASCII.GetBytes("line one\r\nline two\r\n"));
+			string txt = MakeFile(work, "notes.txt", Encoding.ASCII.GetBytes("line one\r\nline two\r\n"));
 			List<string> rows = Ui.Run(() =>
 			{
 				InDownloadDialog(df =>
@@ -294,8 +296,8 @@ namespace GoTool_2.Tests
 		public void CsvTakesItsDelimiterFromSchemaIniElseAsksAndIsSentWithoutItsBom()
 		{
 			File.WriteAllText(Path.Combine(work, "schema.ini"), "[piped.csv]\r\nFormat=Delimited(|)\r\n");
-			string piped = MakeFile("piped.csv", Encoding.ASCII.GetBytes("a|b\r\n1|2\r\n"));
-			string asked = MakeFile("asked.csv", new byte[] { 0xEF, 0xBB, 0xBF }.Concat(Encoding.ASCII.GetBytes("a;b\r\n")).ToArray());
+			string piped = MakeFile(work, "piped.csv", Encoding.ASCII.GetBytes("a|b\r\n1|2\r\n"));
+			string asked = MakeFile(work, "asked.csv", new byte[] { 0xEF, 0xBB, 0xBF }.Concat(Encoding.ASCII.GetBytes("a;b\r\n")).ToArray());
 			int asks = 0;
 			List<string> rows = Ui.Run(() =>
 			{
@@ -322,7 +324,7 @@ namespace GoTool_2.Tests
 			Directory.CreateDirectory(fonts);
 			File.WriteAllBytes(Path.Combine(fonts, "Fake.ttf"), new byte[100]);
 			Environment.SetEnvironmentVariable("STANDIN_FONT_DIR", fonts);
-			string table = MakeFile("big5.bin", new byte[64]);
+			string table = MakeFile(work, "big5.bin", new byte[64]);
 			List<string> rows = Ui.Run(() =>
 			{
 				InDownloadDialog(df =>
@@ -387,8 +389,8 @@ namespace GoTool_2.Tests
 			string usb = Path.Combine(work, "usb");
 			Directory.CreateDirectory(usb);
 			string png = MakeImage("logo.png", 40, 20);
-			string txt = MakeFile("notes.txt", new byte[1500]);
-			string dbf = MakeFile("items.dbf", new byte[3000]);
+			string txt = MakeFile(work, "notes.txt", new byte[1500]);
+			string dbf = MakeFile(work, "items.dbf", new byte[3000]);
 			string dir = Path.Combine(usb, "LABELDIR");
 			List<string> rows = Ui.Run(() =>
 			{
@@ -437,8 +439,8 @@ namespace GoTool_2.Tests
 		[Fact]
 		public void EmptyFileIsRefusedAndADatabaseOver1MBAsksFirst()
 		{
-			string empty = MakeFile("empty.png", new byte[0]);
-			string big = MakeFile("big.dbf", new byte[1100000]);
+			string empty = MakeFile(work, "empty.png", new byte[0]);
+			string big = MakeFile(work, "big.dbf", new byte[1100000]);
 			int rows = Ui.Run(() =>
 			{
 				int count = 0;
@@ -464,7 +466,7 @@ namespace GoTool_2.Tests
 		{
 			string user = Path.Combine(StandIn.BinFolder, "dltests-user.png");
 			File.Copy(MakeImage("u.png", 20, 20), user, true);
-			string dbf = MakeFile("remove.dbf", new byte[10]);
+			string dbf = MakeFile(work, "remove.dbf", new byte[10]);
 			try
 			{
 				Ui.Run(() => InDownloadDialog(df =>

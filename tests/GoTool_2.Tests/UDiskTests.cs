@@ -26,13 +26,6 @@ namespace GoTool_2.Tests
 			Directory.Delete(work, true);
 		}
 
-		private string Source(string name, byte[] data)
-		{
-			string path = Path.Combine(work, name);
-			File.WriteAllBytes(path, data);
-			return path;
-		}
-
 		/// <summary>
 		/// Checks the header fields every writer sets and returns the body.
 		/// </summary>
@@ -82,7 +75,7 @@ namespace GoTool_2.Tests
 			new byte[] { 0x0F, 0xF0, 0x00, 0xAA, 0xFF, 0xFF, 0xFF, 0xBB }.CopyTo(bmp, 62);
 			string file = Path.Combine(work, "logo.BMP");
 
-			new UDisk_Bmp(Source("logo.bmp", bmp), file, "LOGO");
+			new UDisk_Bmp(DownloadTests.MakeFile(work, "logo.bmp", bmp), file, "LOGO");
 
 			byte[] body = Check(file, "LOGO", __FILETYPE.GRAPHIC, 512 + 15 - 2, 0xFFFF, 3);
 			Assert.Equal(new byte[] { 0, 0, 28, 0, 2, 0xF0, 0x0F, 0xF0, 0, 0x00, 0x00, 0x00, 0, 0, 0 }, body);
@@ -98,7 +91,7 @@ namespace GoTool_2.Tests
 			string file = Path.Combine(work, "font.AFNT");
 			string saveName = "";
 
-			new UDisk_Font_Asia(Source("AZ1_CT", source), file, ref saveName);
+			new UDisk_Font_Asia(DownloadTests.MakeFile(work, "AZ1_CT", source), file, ref saveName);
 
 			Assert.Equal("AAChinese_CT.AFNT", saveName);
 			byte[] body = Check(file, "AAChinese_CT", __FILETYPE.ASIA_FONT, 512 + 1508, 1, 1);
@@ -111,7 +104,7 @@ namespace GoTool_2.Tests
 		[InlineData("~H,TTF_TABLE,Nbig5,5\r", __FILETYPE.TTF_TABLE, "Nbig5.TTF_TABLE")]
 		public void TtfFontOrTableKeepsItsNameIdAndData(string head, __FILETYPE expected, string expectedName)
 		{
-			string source = Source("ttf", Encoding.ASCII.GetBytes("\r\n~MDELC,M\r\n\r\n" + head + "ABCDE"));
+			string source = DownloadTests.MakeFile(work, "ttf", Encoding.ASCII.GetBytes("\r\n~MDELC,M\r\n\r\n" + head + "ABCDE"));
 			string file = Path.Combine(work, "out");
 			string saveName = "";
 			__FILETYPE type = __FILETYPE.UNNKOW_FILETYPE;
