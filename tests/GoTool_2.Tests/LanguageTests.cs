@@ -33,7 +33,7 @@ namespace GoTool_2.Tests
 						// Factory Default asks first, in the chosen language; Cancel sends nothing.
 						string message = null;
 						Ui.AnswerNextDialog(DialogResult.Cancel, box => message = Ui.MessageText(box));
-						Ui.Field<Button>(page, "Btn_Status_FactoryDefault").PerformClick();
+						Ui.Click(page, "Btn_Status_FactoryDefault");
 						Assert.Equal("要将打印机恢复为出厂设置吗？", message);
 					}
 					finally

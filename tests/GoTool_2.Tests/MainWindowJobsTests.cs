@@ -150,7 +150,7 @@ namespace GoTool_2.Tests
 		{
 			Ui.Click(page, "Btn_Status_ClearTerminal");
 			Ui.Click(page, button);
-			return Ui.Field<TextBox>(page, "Tb_Status_Terminal").Text;
+			return Ui.Text(page, "Tb_Status_Terminal");
 		}
 
 		private static void Tab(ConfigPage page, string tabControl, int index)
@@ -175,7 +175,7 @@ namespace GoTool_2.Tests
 				{
 					Assert.StartsWith("SIM-420 ", Ui.Field<ToolStripMenuItem>(page, "BtoolStripMenuItem").Text);
 					Ui.Click(page, "Btn_GetPrinterStatus");
-					Assert.Equal("00\r\nReady", Ui.Field<TextBox>(page, "Tb_PrinterStatus").Text);
+					Assert.Equal("00\r\nReady", Ui.Text(page, "Tb_PrinterStatus"));
 					Assert.Contains("Model: SIM-420\r\n", Terminal(page, "Btn_Status_GetConfig"));
 					Assert.StartsWith("TPH mileage: ", Terminal(page, "Btn_Status_TPHMileage"));
 					Assert.Equal("00 (Ready)\r\n", Terminal(page, "Btn_Status_PrinterStatus"));
@@ -226,7 +226,7 @@ namespace GoTool_2.Tests
 					Ui.AnswerNextDialog(DialogResult.OK, f =>
 					{
 						Ui.Field<CheckBox>(f, "Chk_DebugLogMode").Checked = true;
-						Ui.Field<Button>(f, "Btn_OK").PerformClick();
+						Ui.Click(f, "Btn_OK");
 					});
 					Ui.Field<ToolStripMenuItem>(page, "debugLogModeToolStripMenuItem").PerformClick();
 					Assert.True(page.bDebugLogMode && printer.WaitLog("] ~S,DUMP1", 3000));
@@ -306,10 +306,10 @@ namespace GoTool_2.Tests
 					Assert.True(Ui.Field<Panel>(page, "Pnl_Status_SendCommand").Visible);
 					Ui.AnswerNextDialog(DialogResult.OK, f => Ui.PickFiles(f, file));
 					Ui.Click(page, "Btn_Status_SendFile0");
-					Ui.Field<TextBox>(page, "Tb_Status_Command").Text = "^XSET,ALIAS";
+					Ui.Text(page, "Tb_Status_Command", "^XSET,ALIAS");
 					Assert.Equal("FromFile\r\n", Terminal(page, "Btn_Status_SendCommand"));
 					Ui.Click(page, "Btn_Status_ClearTerminal");
-					Assert.Equal("", Ui.Field<TextBox>(page, "Tb_Status_Terminal").Text);
+					Assert.Equal("", Ui.Text(page, "Tb_Status_Terminal"));
 				}
 				finally
 				{
@@ -331,7 +331,7 @@ namespace GoTool_2.Tests
 					Ui.AnswerNextDialog(DialogResult.OK, f =>
 					{
 						Ui.Field<DataGridView>(f, "Grid_Buttons").Rows.Add("Boot info", "~B");
-						Ui.Field<Button>(f, "Btn_OK").PerformClick();
+						Ui.Click(f, "Btn_OK");
 					});
 					Ui.Click(page, "Btn_Status_Custom_Set");
 					Assert.True(File.Exists(CommonUtils.XmlFolderpath + "customButton.xml"));
@@ -351,7 +351,7 @@ namespace GoTool_2.Tests
 					Assert.Same(Ui.Field<Button>(page, "Btn_Status_Custom_Set"), buttons[1]);
 					Ui.Click(page, "Btn_Status_ClearTerminal");
 					buttons[0].PerformClick();
-					Assert.Contains("F/W : SIM-420 ", Ui.Field<TextBox>(page, "Tb_Status_Terminal").Text);
+					Assert.Contains("F/W : SIM-420 ", Ui.Text(page, "Tb_Status_Terminal"));
 				}
 				finally
 				{
@@ -455,8 +455,8 @@ namespace GoTool_2.Tests
 				{
 					page.sendCmdWithoutResult("^Z");
 					Tab(page, "tabControl1", 1);
-					Assert.Equal("SIM-420", Ui.Field<TextBox>(page, "Tb_Basic_Model").Text);
-					Assert.Equal("203", Ui.Field<TextBox>(page, "Tb_Basic_DPI").Text);
+					Assert.Equal("SIM-420", Ui.Text(page, "Tb_Basic_Model"));
+					Assert.Equal("203", Ui.Text(page, "Tb_Basic_DPI"));
 					foreach (KeyValuePair<string, int> v in BasicValues)
 					{
 						Assert.NotEqual(v.Value, Value(page, v.Key));
@@ -666,8 +666,8 @@ namespace GoTool_2.Tests
 							Assert.Empty(boxes.Texts);
 						}
 						Assert.True(page.Enabled);
-						Assert.Equal("", Ui.Field<TextBox>(page, "Tb_Basic_Model").Text);
-						Assert.Equal("00\r\nReady", Ui.Field<TextBox>(page, "Tb_PrinterStatus").Text);
+						Assert.Equal("", Ui.Text(page, "Tb_Basic_Model"));
+						Assert.Equal("00\r\nReady", Ui.Text(page, "Tb_PrinterStatus"));
 						Assert.False(printer.WaitLog("]", 500));
 					}
 					finally
@@ -742,7 +742,7 @@ namespace GoTool_2.Tests
 					Environment.Exit(3);
 				}
 				MainWindowJobsTests.Raise(Ui.Field<DataGridView>(page, "Grid_Status_CommandFile"), "OnCellClick", new DataGridViewCellEventArgs(1, 0));
-				Ui.Field<TextBox>(page, "Tb_Download_USBDrivePath").Text = args[1];
+				Ui.Text(page, "Tb_Download_USBDrivePath", args[1]);
 				Ui.Field<TabControl>(page, "tabControl1").SelectedIndex = int.Parse(args[0]);
 				page.Close();
 			}));

@@ -38,7 +38,7 @@ namespace GoTool_2.Tests
 			ComboBox type = Ui.Field<ComboBox>(tool, "Cbo_SearchType");
 			type.SelectedItem = kind;
 			Assert.Equal(kind, type.Text);
-			Ui.Field<Button>(tool, "Btn_Rescan").PerformClick();
+			Ui.Click(tool, "Btn_Rescan");
 		}
 
 		private static string Status(GoToolbox tool)
@@ -77,7 +77,7 @@ namespace GoTool_2.Tests
 		{
 			DataGridView grid = Ui.Field<DataGridView>(tool, "Grid_Printer");
 			grid.CurrentCell = row.Cells["Col_Model"];
-			Ui.Field<Button>(tool, "Btn_Connect").PerformClick();
+			Ui.Click(tool, "Btn_Connect");
 			Assert.Equal(DialogResult.OK, tool.DialogResult);
 			return tool.printjob1;
 		}
@@ -256,9 +256,9 @@ namespace GoTool_2.Tests
 					{
 						Ui.Field<TabControl>(f, "TabC_Main").SelectedIndex = 1;
 						Ui.Field<RadioButton>(f, "Rb_ManualNetwork").Checked = true;
-						Ui.Field<TextBox>(f, "Tb_ManualIP").Text = "127.0.0.1";
+						Ui.Text(f, "Tb_ManualIP", "127.0.0.1");
 						Ui.Field<NumericUpDown>(f, "Num_ManualPort").Value = 9100;
-						Ui.Field<Button>(f, "Btn_Connect").PerformClick();
+						Ui.Click(f, "Btn_Connect");
 					}, page);
 					printer.Mark();
 					menu.PerformClick();

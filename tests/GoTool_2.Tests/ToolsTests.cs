@@ -67,7 +67,7 @@ namespace GoTool_2.Tests
 					try
 					{
 						tool.Show();
-						Ui.Field<Button>(tool, "Btn_TPH").PerformClick();
+						Ui.Click(tool, "Btn_TPH");
 						Assert.True(Ui.PumpUntil(() => Ui.Field<Button>(tool, "Btn_TPH").Text == "TPH Dot Test" && Ui.Field<Label>(tool, "label_busy").Text == "Idle"));
 
 						// The limits are the printer's average plus 15 % and minus 10 %.
@@ -146,7 +146,7 @@ namespace GoTool_2.Tests
 					Assert.Equal("SIM-420", Ui.Field<ComboBox>(dl, "Cbo_USBPrinter").Text);
 					ComboBox commands = Ui.Field<ComboBox>(dl, "Cbo_Commands");
 					commands.SelectedIndex = commands.Items.IndexOf("~B");
-					Ui.Field<Button>(dl, "Btn_Send").PerformClick();
+					Ui.Click(dl, "Btn_Send");
 					TextBox received = Ui.Field<TextBox>(dl, "Tb_Receive");
 					Assert.True(Ui.PumpUntil(() => received.Text.Contains("F/W : SIM-420 V")), received.Text);
 				}
@@ -178,9 +178,9 @@ namespace GoTool_2.Tests
 				}
 				Assert.Contains(Ui.Field<TabPage>(page, "Tab_MainUpdate"), Ui.Field<TabControl>(page, "tabControl1").TabPages.Cast<TabPage>());
 				Ui.Field<TabControl>(page, "tabControl1").SelectedTab = Ui.Field<TabPage>(page, "Tab_MainUpdate");
-				Ui.Field<TextBox>(page, "Tb_Update_FirmwarePath").Text = path;
+				Ui.Text(page, "Tb_Update_FirmwarePath", path);
 				Ui.AnswerNextDialog(DialogResult.OK, null, page);
-				Ui.Field<Button>(page, "Btn_Update_SendFirmware").PerformClick();
+				Ui.Click(page, "Btn_Update_SendFirmware");
 				Assert.False(page.bPrinterConnected);
 				Ui.Done(page);
 			});
@@ -213,8 +213,8 @@ namespace GoTool_2.Tests
 				using (SensorTool tool = new SensorTool(page))
 				{
 					tool.Show();
-					Ui.Field<Button>(tool, "Btn_Sensor").PerformClick();
-					Assert.Contains("PAPER=MARK", Ui.Field<TextBox>(tool, "Tb_Sensor").Text);
+					Ui.Click(tool, "Btn_Sensor");
+					Assert.Contains("PAPER=MARK", Ui.Text(tool, "Tb_Sensor"));
 				}
 				Ui.Done(page);
 			});
@@ -233,15 +233,15 @@ namespace GoTool_2.Tests
 					TextBox value = Ui.Field<TextBox>(dialog, "Tb_Lockcmd");
 					Assert.True(Ui.PumpUntil(() => value.Text == "0"));
 					value.Text = "1";
-					Ui.Field<Button>(dialog, "Btn_Set").PerformClick();
+					Ui.Click(dialog, "Btn_Set");
 				}
 				// A new dialog reads what the printer now holds.
 				using (Lockcmd dialog = new Lockcmd(page))
 				{
 					dialog.Show();
-					Assert.True(Ui.PumpUntil(() => Ui.Field<TextBox>(dialog, "Tb_Lockcmd").Text == "1"));
-					Ui.Field<TextBox>(dialog, "Tb_Lockcmd").Text = "0";
-					Ui.Field<Button>(dialog, "Btn_Set").PerformClick();
+					Assert.True(Ui.PumpUntil(() => Ui.Text(dialog, "Tb_Lockcmd") == "1"));
+					Ui.Text(dialog, "Tb_Lockcmd", "0");
+					Ui.Click(dialog, "Btn_Set");
 				}
 				Ui.Done(page);
 			});
@@ -259,13 +259,13 @@ namespace GoTool_2.Tests
 				using (Lockcmd lockcmd = new Lockcmd(page))
 				{
 					sensor.Show();
-					Ui.Field<Button>(sensor, "Btn_Sensor").PerformClick();
-					Assert.Equal("~S,SENSOR\r\nNo Data Return\r\n", Ui.Field<TextBox>(sensor, "Tb_Sensor").Text);
+					Ui.Click(sensor, "Btn_Sensor");
+					Assert.Equal("~S,SENSOR\r\nNo Data Return\r\n", Ui.Text(sensor, "Tb_Sensor"));
 					lockcmd.Show();
 					Ui.Pump(200);
 					Ui.AnswerNextDialog(DialogResult.OK, box => shown = Ui.MessageText(box));
-					Ui.Field<Button>(lockcmd, "Btn_Get").PerformClick();
-					Assert.Equal("", Ui.Field<TextBox>(lockcmd, "Tb_Lockcmd").Text);
+					Ui.Click(lockcmd, "Btn_Get");
+					Assert.Equal("", Ui.Text(lockcmd, "Tb_Lockcmd"));
 				}
 			});
 			Assert.Equal("Reading data from the printer failed.", shown);
@@ -285,7 +285,7 @@ namespace GoTool_2.Tests
 					Ui.AnswerNextDialog(DialogResult.OK, f =>
 					{
 						Ui.Field<CheckBox>(f, "Chk_DebugLogMode").Checked = on;
-						Ui.Field<Button>(f, "Btn_OK").PerformClick();
+						Ui.Click(f, "Btn_OK");
 					}, page);
 					// A click in the Advanced menu (handled by the menu's DropDownItemClicked).
 					item.PerformClick();
@@ -293,11 +293,11 @@ namespace GoTool_2.Tests
 				choose(true);
 				Assert.True(page.bDebugLogMode && item.Checked);
 				Ui.Field<TabControl>(page, "tabControl1").SelectedIndex = 0;
-				Ui.Field<Button>(page, "Btn_Status_GetConfig").PerformClick();
+				Ui.Click(page, "Btn_Status_GetConfig");
 				choose(false);
 				Assert.False(page.bDebugLogMode || item.Checked);
 				// Nothing more is logged once it is off.
-				Ui.Field<Button>(page, "Btn_Status_GetConfig").PerformClick();
+				Ui.Click(page, "Btn_Status_GetConfig");
 				Ui.Done(page);
 			});
 			Assert.True(printer.WaitLog("[usb] ~S,DUMP0", 1000));
