@@ -296,15 +296,16 @@ namespace SocketSDK
         /// <summary>
         /// Opens a separate connection on port 4900 and sends one line, "printer state". The first
         /// reply line is stored in printerStateString. It waits at most 3 s for that line. Errors
-        /// only go to the console, leaving the string empty.
+        /// only go to the console, leaving the string empty; the connection is closed either way.
         /// </summary>
         private static void CheckPrinterStatus()
         {
+            TcpClient client = null;
             try
             {
                 Log.Debug("[Check Printer Status] " + NetworkIP + " [Port] 4900 ");
                 printerStateString = "";
-                TcpClient client = new TcpClient(NetworkIP, 4900);
+                client = new TcpClient(NetworkIP, 4900);
                 NetworkStream stream = new NetworkStream(client.Client);
                 StreamReader reader = new StreamReader(stream);
                 StreamWriter writer = new StreamWriter(stream);
@@ -315,11 +316,17 @@ namespace SocketSDK
                 printerStateString = reader.ReadLine();
                 Log.Debug("<<<< " + printerStateString.ToString());
                 reader.Close();
-                client.Close();
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+            }
+            finally
+            {
+                if (client != null)
+                {
+                    client.Close();
+                }
             }
         }
 
@@ -491,6 +498,7 @@ namespace SocketSDK
             catch (Exception e)
             {
                 errString = e.Message;
+                clientSocket.Close();
                 clientSocket = null;
                 return false;
             }
@@ -848,22 +856,29 @@ namespace SocketSDK
             Byte[] communicationBuffer = new Byte[512];
             receiveBuffer = "";
             ReadByteData.Clear();
-            int readSize = clientSocket.Receive(communicationBuffer);
-            if (readSize > 0)
+            try
             {
-                Byte[] byteData = new byte[readSize];
-                Array.Copy(communicationBuffer, 0, byteData, 0, readSize);
-                ReadByteData.AddRange(byteData);
-                char[] delimiter = { '\0' };
-                // The whole 512-byte buffer is decoded. The fresh array is zero past readSize, so
-                // trailing NULs are dropped and only the text before the first NUL is kept.
-                string[] receivedData = Encoding.UTF8.GetString(communicationBuffer).Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-                if (receivedData.Length > 0)
+                int readSize = clientSocket.Receive(communicationBuffer);
+                if (readSize > 0)
                 {
-                    receiveBuffer += receivedData[0];
+                    flag = true;
+                    Byte[] byteData = new byte[readSize];
+                    Array.Copy(communicationBuffer, 0, byteData, 0, readSize);
+                    ReadByteData.AddRange(byteData);
+                    char[] delimiter = { '\0' };
+                    // The whole 512-byte buffer is decoded. The fresh array is zero past readSize, so
+                    // trailing NULs are dropped and only the text before the first NUL is kept.
+                    string[] receivedData = Encoding.UTF8.GetString(communicationBuffer).Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+                    if (receivedData.Length > 0)
+                    {
+                        receiveBuffer += receivedData[0];
+                    }
                 }
             }
-            gate.Release();
+            finally
+            {
+                gate.Release();
+            }
             return flag;
         }
         /// <summary>
@@ -1021,7 +1036,8 @@ namespace SocketSDK
                     receiveBuffer += receivedData[0];
                 }
 
-                LastError = SocketErrorDefine.SocketReceiveCommandOK;
+                // No bytes means the printer closed the connection: the read fails.
+                LastError = readSize > 0 ? SocketErrorDefine.SocketReceiveCommandOK : SocketErrorDefine.SocketReceiveCommandFail;
                 return;
             }
             catch (Exception e)

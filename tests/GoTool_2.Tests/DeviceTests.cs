@@ -80,6 +80,63 @@ namespace GoTool_2.Tests
 				Assert.True(SocketSDK.SocketSDK.SendStringToPrinter("\r\n~B\r\n"));
 				Assert.True(SocketSDK.SocketSDK.ReadString());
 				Assert.Contains("F/W", SocketSDK.SocketSDK.GetReceiveString());
+				Assert.True(SocketSDK.SocketSDK.SendStringToPrinter("\r\n~B\r\n"));
+				Assert.True(SocketSDK.SocketSDK.BlockReadString());
+				Assert.Contains("F/W", SocketSDK.SocketSDK.GetReceiveString());
+			}
+			finally
+			{
+				SocketSDK.SocketSDK.ClosePort();
+			}
+		}
+
+		/// <summary>
+		/// A printer of the test's own on a free port, which closes (or resets, with no linger) the
+		/// connection after the first command it reads.
+		/// </summary>
+		private static void DroppingPrinter(bool reset)
+		{
+			System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			listener.Start();
+			new Thread(() =>
+			{
+				using (System.Net.Sockets.Socket peer = listener.AcceptSocket())
+				{
+					peer.Receive(new byte[512]);
+					if (reset)
+					{
+						peer.LingerState = new System.Net.Sockets.LingerOption(true, 0);
+					}
+				}
+				listener.Stop();
+			}) { IsBackground = true }.Start();
+			SocketSDK.SocketSDK.NetworkIP = "127.0.0.1";
+			SocketSDK.SocketSDK.PortNo = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+		}
+
+		[Fact]
+		public void SocketClientFailsWhenThePrinterDropsTheLinkAndStaysUsable()
+		{
+			StandIn printer = StandIn.Shared;
+			DroppingPrinter(false);
+			Assert.True(SocketSDK.SocketSDK.OpenPort());
+			int result = 0;
+			Thread disable = new Thread(() => result = SocketSDK.SocketSDK.DisableActiveResponseNetworkProcess()) { IsBackground = true };
+			disable.Start();
+			Assert.True(disable.Join(10000), "the read loop did not end when the printer closed the link");
+			Assert.Equal(-1, result);
+
+			DroppingPrinter(true);
+			Assert.True(SocketSDK.SocketSDK.OpenPort());
+			Assert.True(SocketSDK.SocketSDK.SendStringToPrinter("~B\r\n"));
+			Thread.Sleep(300);
+			Assert.ThrowsAny<System.Net.Sockets.SocketException>(() => SocketSDK.SocketSDK.BlockReadString());
+
+			SocketSDK.SocketSDK.PortNo = 9100;
+			Assert.True(SocketSDK.SocketSDK.OpenPort());
+			try
+			{
+				Assert.True(SocketSDK.SocketSDK.SendStringToPrinter("\r\n~B\r\n"));
 			}
 			finally
 			{
