@@ -14,10 +14,11 @@ namespace QlabelDlg
         /// the address of the setup file's [Search] BroadcastIP (by default the limited broadcast
         /// address 255.255.255.255). A loopback address there is sent from 127.0.0.1 instead of
         /// the adapter. Every exception is swallowed, so an unparsable address or a local port
-        /// already in use just drops the packet.
+        /// already in use just drops the packet; the socket is closed either way.
         /// </summary>
         private static void Send(byte[] ByteData, string NetworkCard_IP, int RemotePort, int LocalPort = 0)
         {
+            UdpClient udpc = null;
             try
             {
                 IPAddress Destination = IPAddress.Parse(new GoTool_2.clsIniFile(GoTool_2.CommonUtils.DefaultSetupFile).ReadString("Search", "BroadcastIP", "255.255.255.255"));
@@ -30,13 +31,18 @@ namespace QlabelDlg
                 else
                 { EP = new IPEndPoint(IPAddress.Parse(NetworkCard_IP), LocalPort); }
                 IPEndPoint RemoteIpEndPoint = new IPEndPoint(Destination, RemotePort);
-                var udpc = new UdpClient(EP);
+                udpc = new UdpClient(EP);
                 udpc.Send(ByteData, ByteData.Length, RemoteIpEndPoint);
-
-                udpc.Close();
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                if (udpc != null)
+                {
+                    udpc.Close();
+                }
             }
         }
 
@@ -117,12 +123,13 @@ namespace QlabelDlg
                 ByteData[26] = 7;   // Year;
 
                 // Each clock field is a single byte at a stride of four; the bytes between them
-                // stay zero.
-                ByteData[29] = (byte)DateTime.Now.Month;    // Month
-                ByteData[33] = (byte)DateTime.Now.Day;  // Day
-                ByteData[37] = (byte)DateTime.Now.Hour;     // Hour
-                ByteData[41] = (byte)DateTime.Now.Minute;       // Min
-                ByteData[45] = (byte)DateTime.Now.Second;       // Sec
+                // stay zero. All come from one reading of the clock.
+                DateTime now = DateTime.Now;
+                ByteData[29] = (byte)now.Month;    // Month
+                ByteData[33] = (byte)now.Day;  // Day
+                ByteData[37] = (byte)now.Hour;     // Hour
+                ByteData[41] = (byte)now.Minute;       // Min
+                ByteData[45] = (byte)now.Second;       // Sec
 
                 ByteData[50] = 8;
 

@@ -54,6 +54,7 @@ namespace QlabelDlg
             {
                 StartErrorMsg = "";
                 StartOkFlag.Reset();
+                bStop = false;
 
                 // A foreground thread, so the process keeps running until Stop closes the socket.
                 Thread ListenThread = new Thread(new ThreadStart(ListenUDP));
@@ -118,44 +119,52 @@ namespace QlabelDlg
                 // arrives or the socket is closed.
                 while (false == StopFlag.WaitOne(10))
                 {
-                    if (true == bStop)
+                    try
                     {
-                        break;
+                        if (true == bStop)
+                        {
+                            break;
+                        }
+
+                        IPEndPoint RemoteIpEndPoint = new IPEndPoint(IPAddress.Any, ListenPort);
+                        // Receive replaces RemoteIpEndPoint with the sender's address and port.
+                        Byte[] ReceiveData_Byte = Server.Receive(ref RemoteIpEndPoint);
+
+                        // Rechecked after each blocking or callback step so nothing is parsed or sent
+                        // once Stop has run.
+                        if (true == bStop)
+                        {
+                            break;
+                        }
+
+                        Byte[] ReplyData_Byte = null;
+                        if (null != ComputerReply)
+                        {
+                            ReplyData_Byte = ComputerReply(ReceiveData_Byte, RemoteIpEndPoint);
+                        }
+
+                        if (true == bStop)
+                        {
+                            break;
+                        }
+
+                        string IP = "";
+                        if ((null != RemoteIpEndPoint) && (null != RemoteIpEndPoint.Address))
+                        {
+                            IP = RemoteIpEndPoint.Address.ToString();
+                        }
+
+                        Analysis_UupReply(ReceiveData_Byte, IP);
+
+                        if ((null != ReplyData_Byte) && (ReplyData_Byte.Length != 0))
+                        {
+                            Server.Send(ReplyData_Byte, ReplyData_Byte.Length, RemoteIpEndPoint);
+                        }
                     }
-
-                    IPEndPoint RemoteIpEndPoint = new IPEndPoint(IPAddress.Any, ListenPort);
-                    // Receive replaces RemoteIpEndPoint with the sender's address and port.
-                    Byte[] ReceiveData_Byte = Server.Receive(ref RemoteIpEndPoint);
-
-                    // Rechecked after each blocking or callback step so nothing is parsed or sent
-                    // once Stop has run.
-                    if (true == bStop)
+                    catch (Exception) when (false == bStop)
                     {
-                        break;
-                    }
-
-                    Byte[] ReplyData_Byte = null;
-                    if (null != ComputerReply)
-                    {
-                        ReplyData_Byte = ComputerReply(ReceiveData_Byte, RemoteIpEndPoint);
-                    }
-
-                    if (true == bStop)
-                    {
-                        break;
-                    }
-
-                    string IP = "";
-                    if ((null != RemoteIpEndPoint) && (null != RemoteIpEndPoint.Address))
-                    {
-                        IP = RemoteIpEndPoint.Address.ToString();
-                    }
-
-                    Analysis_UupReply(ReceiveData_Byte, IP);
-
-                    if ((null != ReplyData_Byte) && (ReplyData_Byte.Length != 0))
-                    {
-                        Server.Send(ReplyData_Byte, ReplyData_Byte.Length, RemoteIpEndPoint);
+                        // A failing reply handler or a reset reported by Receive drops only
+                        // this datagram; the listener goes on until Stop.
                     }
                 }
             }
@@ -278,7 +287,7 @@ namespace QlabelDlg
                         if (StatusArraySplit.Length > 1)
                         {
                             if (StatusArraySplit[1] == "1") { pi.DNS_Enable = "1"; }
-                            if (StatusArraySplit[2] == "1") { pi.SmtpURL_Enable = "1"; }
+                            if (StatusArraySplit.Length > 2 && StatusArraySplit[2] == "1") { pi.SmtpURL_Enable = "1"; }
                         }
                     }
                     else if (StringSplit[i].StartsWith("F/W")) //F/W

@@ -76,6 +76,48 @@ namespace GoTool_2.Tests
 		}
 
 		[Fact]
+		public void ListenerStartsAgainAfterStopAndOutlivesAFailingHandler()
+		{
+			int port = FreeUdpPort();
+			UDP_Server server = new UDP_Server(port);
+			UDP_Info_Printer found = null;
+			ManualResetEvent got = new ManualResetEvent(false);
+			int datagrams = 0;
+			server.ReplyPrinter = pi => { found = pi; got.Set(); };
+			server.ComputerReply = (data, from) =>
+			{
+				if (Interlocked.Increment(ref datagrams) == 1)
+				{
+					throw new System.InvalidOperationException("handler fault");
+				}
+				return null;
+			};
+			Assert.True(server.Start(), server.StartErrorMsg);
+			server.Stop();
+			Thread.Sleep(200);
+			Assert.True(server.Start(), server.StartErrorMsg);
+			try
+			{
+				using (UdpClient sender = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+				{
+					byte[] reply = PrinterReply("STATUS : 00,1");
+					sender.Send(reply, reply.Length, new IPEndPoint(IPAddress.Loopback, port));
+					Thread.Sleep(200);
+					sender.Send(reply, reply.Length, new IPEndPoint(IPAddress.Loopback, port));
+				}
+				Assert.True(got.WaitOne(2000));
+				Assert.Equal(2, datagrams);
+				Assert.Equal("00", found.StatusCode);
+				Assert.Equal("1", found.DNS_Enable);
+				Assert.Equal("0", found.SmtpURL_Enable);
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+
+		[Fact]
 		public void TruncatedReplyIsDropped()
 		{
 			byte[] full = PrinterReply("STATUS : 00,1,0");
