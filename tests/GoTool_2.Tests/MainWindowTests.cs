@@ -1,3 +1,5 @@
+using System;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -26,6 +28,44 @@ namespace GoTool_2.Tests
 					Ui.Done(page);
 				}
 			});
+		}
+
+		/// <summary>
+		/// The Downloads tab's tree, with a window message handed to it as the system does.
+		/// </summary>
+		private sealed class Tree : QLabelSDK.Component.TreeViewPro
+		{
+			public void Send(int msg)
+			{
+				Message m = Message.Create(Handle, msg, IntPtr.Zero, IntPtr.Zero);
+				WndProc(ref m);
+			}
+		}
+
+		[Fact]
+		public void AFaultWhileTheTreeHandlesAMessageIsReported()
+		{
+			Exception reported = null;
+			ThreadExceptionEventHandler report = (s, e) => reported = e.Exception;
+			Ui.Run(() =>
+			{
+				Application.ThreadException += report;
+				try
+				{
+					using (Tree tree = new Tree())
+					{
+						tree.MouseDown += (s, e) => { throw new InvalidOperationException("tree fault"); };
+						tree.CreateControl();
+						tree.Send(0x201);
+					}
+				}
+				finally
+				{
+					Application.ThreadException -= report;
+				}
+			});
+			Assert.NotNull(reported);
+			Assert.Equal("tree fault", reported.Message);
 		}
 	}
 }

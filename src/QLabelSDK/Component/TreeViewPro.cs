@@ -23,13 +23,15 @@ namespace QLabelSDK.Component
                 m.Msg = 0x201;             // and pass it on
             }
 
-            // Any exception thrown while the base control handles a message is discarded here.
+            // Any exception thrown while the base control handles a message is reported through
+            // the application's thread-exception path.
             try
             {
                 base.WndProc(ref m);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Application.OnThreadException(ex);
             }
         }
 
@@ -164,8 +166,8 @@ namespace QLabelSDK.Component
 
             if ((e.State & TreeNodeStates.Selected) != 0)
             {
-                System.Drawing.Drawing2D.LinearGradientBrush nLinearGra = new System.Drawing.Drawing2D.LinearGradientBrush(nodeBounds, System.Drawing.Color.White, System.Drawing.Color.LightSkyBlue, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
-                e.Graphics.FillRectangle(nLinearGra, nodeBounds);
+                using (System.Drawing.Drawing2D.LinearGradientBrush nLinearGra = new System.Drawing.Drawing2D.LinearGradientBrush(nodeBounds, System.Drawing.Color.White, System.Drawing.Color.LightSkyBlue, System.Drawing.Drawing2D.LinearGradientMode.Vertical))
+                    e.Graphics.FillRectangle(nLinearGra, nodeBounds);
             }
 
             if ((e.State & TreeNodeStates.Focused) != 0)
