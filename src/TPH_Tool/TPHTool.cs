@@ -169,7 +169,9 @@ namespace TPH_Tool
             System.Threading.Thread threadClosePorts =
                     new System.Threading.Thread(PrinterClose);
             threadClosePorts.Start();
-            for (int i = 0; i < 30; i++)
+            // At least 300 ms, and until the close has finished, so that it cannot clear the
+            // device opened next.
+            for (int i = 0; i < 30 || threadClosePorts.IsAlive; i++)
             {
                 System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(10);
@@ -360,7 +362,13 @@ namespace TPH_Tool
                 // command.
                 StopInterface();
                 UsePrinter_USB();
-                mPrinter.Write("^XGET,TPHRESISTANCE\r\n");
+                if (!mPrinter.Write("^XGET,TPHRESISTANCE\r\n"))
+                {
+                    // The printer could not be opened: the test ends idle.
+                    bTPH = false;
+                    Btn_TPH.Text = "TPH Dot Test";
+                    label_busy.Text = "Idle";
+                }
             }
 
             
@@ -368,15 +376,15 @@ namespace TPH_Tool
 
         /// <summary>
         /// This fires on every append to Rich_Reply, including from the read thread's chunks. bTPH
-        /// makes the parse run once per test, on the first change after "Average" appears in the
-        /// text.
+        /// makes the parse run once per test, on the first change after the line holding
+        /// "Average" has arrived whole, up to its line end.
         /// </summary>
         private void Txt_Reply_TextChanged(object sender, EventArgs e)
         {
             LastReadTime = DateTime.Now;
             try
             {
-                if (bTPH && Rich_Reply.Text.Contains("Average"))
+                if (bTPH && Rich_Reply.Text.Contains("Average") && Rich_Reply.Text.Substring(Rich_Reply.Text.IndexOf("Average")).Contains("\n"))
                 {
                     Btn_TPH.Text = "Recviving...";
                     bTPH = false;
@@ -477,7 +485,7 @@ namespace TPH_Tool
             HitTestResult test = new HitTestResult();
             test = chart1.HitTest(e.X, e.Y); //取得滑鼠座標位置點
 
-            if (test.PointIndex > 0)//取得該座標點于控件上的資訊
+            if (test.PointIndex >= 0)//取得該座標點于控件上的資訊
             {
                 chart1.Series[4].Points.Clear();
 
@@ -571,6 +579,8 @@ namespace TPH_Tool
                 // painted before the copy.
                 graphics.CopyFromScreen(new Point(this.Location.X, this.Location.Y), new Point(0, 0), new Size(this.Width, this.Height));
                 printscreen.Save(TPHToolDataPath + text_tph.Text + "_PIC_" + label_datetime.Text + ".JPG");
+                graphics.Dispose();
+                printscreen.Dispose();
 
 
                 label_busy.Text = "Idle";

@@ -97,6 +97,18 @@ namespace GoTool_2.Tests
 						{
 							Assert.Equal(tool.Width, shot.Width);
 						}
+
+						// A reply whose average line comes in two pieces is charted once that line is whole.
+						typeof(TPHTool).GetField("bTPH", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(tool, true);
+						RichTextBox replyBox = Ui.Field<RichTextBox>(tool, "Rich_Reply");
+						using (Ui.Boxes boxes = new Ui.Boxes())
+						{
+							replyBox.Text = "R0001 = 4300\nR0002 = 4342\nAverage Resist";
+							replyBox.AppendText("ance: 4321\n");
+							Assert.Empty(boxes.Texts);
+						}
+						Assert.Equal("4321", Ui.Field<Label>(tool, "label_avg").Text);
+						Assert.True(Ui.PumpUntil(() => Ui.Field<Label>(tool, "label_busy").Text == "Idle"));
 					}
 					finally
 					{
