@@ -169,7 +169,7 @@ namespace GlobalInfo
                 m_UDisk.SetRealSize((UInt32)m_ByteData.Length);
 
                 m_UDisk.SetFileType(__FILETYPE.ASIA_FONT);
-                m_UDisk.SetDataInfo_TotalSize(0);
+                m_UDisk.SetDataInfo_TotalSize(m_AsiaFontPara.TotalSize);
                 m_UDisk.SetDataInfo_TotalRowBytes(0);
                 m_UDisk.SetDataInfo_HeightDot(0);
                 m_UDisk.SetDataInfo_WidthDot(0);

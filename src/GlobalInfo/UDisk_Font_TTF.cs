@@ -115,9 +115,10 @@ namespace GlobalInfo
                 m_UDisk.SetMark("LABEL");
                 //文件头部分填充完成，读取数据开始写入文件
                 m_ByteData = new byte[DataLen];
-                // Copies at most DataLen bytes after the header line; if the source is shorter,
-                // the rest of m_ByteData stays zero and is still written at full length.
-                for(int i = headindex;i < data.Length; i++)
+                // Copies at most DataLen bytes after the header line (none for a length of zero); if
+                // the source is shorter, the rest of m_ByteData stays zero and is still written at
+                // full length.
+                for(int i = headindex;i < data.Length && m_nDataLen < DataLen; i++)
                 {
                     m_ByteData[m_nDataLen++] = data[i];
                     if (m_nDataLen >= DataLen)
@@ -139,8 +140,8 @@ namespace GlobalInfo
                 // The stored file size is the data plus 512, so 1000 data bytes give 1512.
                 m_UDisk.SetFileSize((uint)(512 + m_ByteData.Length));
                 m_UDisk.SetRealSize((uint)m_ByteData.Length);
-                // The total size set from the header is cleared here, after the data is written.
-                m_UDisk.SetDataInfo_TotalSize(0);
+                // The total size stays the header's data length.
+                m_UDisk.SetDataInfo_TotalSize((uint)m_ByteData.Length);
                 m_UDisk.SetDataInfo_TotalRowBytes(0);
                 m_UDisk.SetDataInfo_HeightDot(0);
                 m_UDisk.SetDataInfo_WidthDot(0);

@@ -9,8 +9,8 @@ namespace GoTool_2.Tests
 {
 	/// <summary>
 	/// The USB-disk object writers: each file is the packed 512-byte header (name at 0, mark at
-	/// 256, file size 268, real size 272, type 276, special id 278, data info 280..307, effect flag
-	/// 510) followed by the body.
+	/// 256, file size 268, real size 272, type 276, special id 278, data info 280..307 starting
+	/// with the total size, effect flag 510) followed by the body.
 	/// </summary>
 	public class UDiskTests : IDisposable
 	{
@@ -29,7 +29,7 @@ namespace GoTool_2.Tests
 		/// <summary>
 		/// Checks the header fields every writer sets and returns the body.
 		/// </summary>
-		private static byte[] Check(string file, string name, __FILETYPE type, int fileSize, int specialId, byte language)
+		private static byte[] Check(string file, string name, __FILETYPE type, int fileSize, int specialId, byte language, int totalSize = 0)
 		{
 			byte[] f = File.ReadAllBytes(file);
 			Assert.Equal(name, Encoding.ASCII.GetString(f, 0, 256).TrimEnd('\0'));
@@ -38,7 +38,8 @@ namespace GoTool_2.Tests
 			Assert.Equal(f.Length - 512, BitConverter.ToInt32(f, 272));
 			Assert.Equal((ushort)type, BitConverter.ToUInt16(f, 276));
 			Assert.Equal(specialId, BitConverter.ToUInt16(f, 278));
-			Assert.True(f.Skip(280).Take(24).All(b => b == 0), "data info sizes");
+			Assert.Equal(totalSize, BitConverter.ToInt32(f, 280));
+			Assert.True(f.Skip(284).Take(20).All(b => b == 0), "data info sizes");
 			Assert.Equal(new byte[] { 0, 0x80, 0x80, language }, f.Skip(304).Take(4));
 			Assert.True(f.Skip(308).Take(202).All(b => b == 0xFF), "gap");
 			Assert.Equal(0x55AA, BitConverter.ToUInt16(f, 510));
@@ -94,7 +95,7 @@ namespace GoTool_2.Tests
 			new UDisk_Font_Asia(DownloadTests.MakeFile(work, "AZ1_CT", source), file, ref saveName);
 
 			Assert.Equal("AAChinese_CT.AFNT", saveName);
-			byte[] body = Check(file, "AAChinese_CT", __FILETYPE.ASIA_FONT, 512 + 1508, 1, 1);
+			byte[] body = Check(file, "AAChinese_CT", __FILETYPE.ASIA_FONT, 512 + 1508, 1, 1, 1500);
 			Assert.Equal(new byte[] { 0, 1, 16, 16, 44, 1, 0, 0 }, body.Take(8));
 			Assert.Equal(data.Select((b, i) => (byte)(b ^ (i < 1000 ? x1 : x2))), body.Skip(8));
 		}
@@ -113,8 +114,28 @@ namespace GoTool_2.Tests
 
 			Assert.Equal(expected, type);
 			Assert.Equal(expectedName, saveName);
-			byte[] body = Check(file, expectedName.Split('.')[0], expected, 512 + 5, expectedName[0], 1);
+			byte[] body = Check(file, expectedName.Split('.')[0], expected, 512 + 5, expectedName[0], 1, 5);
 			Assert.Equal("ABCDE", Encoding.ASCII.GetString(body));
+		}
+
+		[Fact]
+		public void TtfFontWithALengthOfZeroIsWrittenWithAnEmptyBody()
+		{
+			string source = DownloadTests.MakeFile(work, "ttf", Encoding.ASCII.GetBytes("\r\n~H,TTF,MZero,0\rABCDE"));
+			string file = Path.Combine(work, "out");
+			string saveName = "";
+			__FILETYPE type = __FILETYPE.UNNKOW_FILETYPE;
+
+			Ui.Run(() =>
+			{
+				using (Ui.Boxes boxes = new Ui.Boxes())
+				{
+					new UDisk_Font_TTF(source, file, ref saveName, ref type);
+					Assert.Empty(boxes.Texts);
+				}
+			});
+
+			Assert.Empty(Check(file, "MZero", __FILETYPE.TTF, 512, 'M', 1));
 		}
 	}
 }
