@@ -814,7 +814,10 @@ namespace GoTool_2
             Thread.Sleep(100);
             // Replies that came in during the send are dropped, since this path does not read
             // them.
-            ReadByteList.Clear();
+            lock (ReadLock)
+            {
+                ReadByteList.Clear();
+            }
             bSendbyteSuccess = true;
 
         }
@@ -847,9 +850,9 @@ namespace GoTool_2
 
 
 
-            if ((printJob.CommunicationType == QLabelSDK.CommunicationType.COM) || (!checkHandShake))
+            if ((printJob.CommunicationType == QLabelSDK.CommunicationType.COM) || (printJob.CommunicationType == QLabelSDK.CommunicationType.COM1) || (!checkHandShake))
             {
-                if (printJob.CommunicationType == QLabelSDK.CommunicationType.COM)
+                if ((printJob.CommunicationType == QLabelSDK.CommunicationType.COM) || (printJob.CommunicationType == QLabelSDK.CommunicationType.COM1))
                 {
                     // The timeout travels as a string in the worker's argument list and is parsed
                     // back with double.Parse. Both steps use the current culture, so they match.
@@ -971,7 +974,7 @@ namespace GoTool_2
 
                         Console.WriteLine("[Send]{0}", temp_BytesList.Length);
                         iSendTimes++;
-                        if (iSendTimes > 5)
+                        if (!bSendResult && iSendTimes > 5)
                         {
                             Console.WriteLine("[Send Fail]5 Times");
                             return;
@@ -1208,7 +1211,7 @@ namespace GoTool_2
                         bSendResult = mPrinter.WriteByte(temp_BytesList, SendData_Max);
 
                         iSendTimes++;
-                        if (iSendTimes > 5)
+                        if (!bSendResult && iSendTimes > 5)
                         {
                             return;
                         }
@@ -1322,7 +1325,7 @@ namespace GoTool_2
 
 
                         iSendTimes++;
-                        if (iSendTimes > 3)
+                        if (!bSendResult && iSendTimes > 3)
                         {
                             return;
                         }

@@ -542,19 +542,23 @@ namespace GoTool_2
             var normalBarBrush = new SolidBrush(Color.FromArgb(230, 230, 230));
             var selectedBarBrush = new SolidBrush(Color.FromArgb(203, 203, 203));
 
-            // This is an exact comparison, so a state that combines Selected with other flags is
-            // drawn as unselected.
-            if (e.State == DrawItemState.Selected)
+            // A state that combines Selected with other flags (such as focus) is drawn as
+            // selected too.
+            if ((e.State & DrawItemState.Selected) != 0)
             {
                 e.Graphics.FillRectangle(selectedBarBrush, e.Bounds);
                 var font = new Font(Font.Name, Font.Size, FontStyle.Bold);
                 e.Graphics.DrawString(text, font, Brushes.Black, textBounds, sf_h);
+                font.Dispose();
             }
             else
             {
                 e.Graphics.FillRectangle(normalBarBrush, e.Bounds);
                 e.Graphics.DrawString(text, e.Font, Brushes.Black, textBounds, sf_h);
             }
+            normalBarBrush.Dispose();
+            selectedBarBrush.Dispose();
+            sf_h.Dispose();
         }
 
         private void InitialStatusValue()
@@ -758,6 +762,10 @@ namespace GoTool_2
                 // The list and the panel are rebuilt from the dialog's result so that the buttons
                 // and customButtonList stay in the same order.
                 customButtonList.Clear();
+                // The old custom buttons are disposed, which also takes them off the panel; the
+                // settings button is added back below.
+                for (int i = flowLayoutPanel2.Controls.Count - 1; i >= 0; i--)
+                    if (flowLayoutPanel2.Controls[i] != Btn_Status_Custom_Set) flowLayoutPanel2.Controls[i].Dispose();
                 flowLayoutPanel2.Controls.Clear();
                 foreach (CustomButton customButton in form.customButtonsList)
                 {

@@ -187,10 +187,10 @@ namespace GoTool_2
                 
                 if (!String.IsNullOrEmpty(CBO_Basic_PaperType.Text) && !String.IsNullOrEmpty(NUM_Basic_PaperHeight.Text)) {
                     // The media command carries the height followed by type-specific fields. Type
-                    // 1 gives "^Q<h>,0,0", type 2 gives "^Q<h>,3" and type 3 gives "^Q<h>,1,1+".
-                    // Any other type leaves a trailing comma.
+                    // 1 (combo index 0) gives "^Q<h>,0,0", type 2 gives "^Q<h>,3" and type 3
+                    // gives "^Q<h>,1,1+". Any other type leaves a trailing comma.
                     command.Append("^Q").Append(settingValue.basicSetting.PaperHeight).Append(",");
-                    switch (settingValue.basicSetting.PaperType) {
+                    switch (settingValue.basicSetting.PaperType + 1) {
                         case 1: command.Append("0,0"); break;   //Continuous
                         case 2: command.Append("3"); break;     //Punch
                         case 3: command.Append("1,1+"); break;  //Black Mark
@@ -404,9 +404,9 @@ namespace GoTool_2
             settingValue.basicSetting.PLSimulation = CBO_Basic_PLSimulation.SelectedIndex;
             settingValue.basicSetting.PaperWidth = (Int32)NUM_Basic_PaperWidth.Value;
             settingValue.basicSetting.PaperHeight = (Int32)NUM_Basic_PaperHeight.Value;
-            // The paper type is stored one higher than the combo index, so index 0 becomes type 1.
-            // This matches the 1 to 3 cases used when building the "^Q" command.
-            settingValue.basicSetting.PaperType = CBO_Basic_PaperType.SelectedIndex + 1;
+            // The paper type is stored as the combo index, as a Get stores it; the "^Q" command
+            // adds one for its 1 to 3 cases.
+            settingValue.basicSetting.PaperType = CBO_Basic_PaperType.SelectedIndex;
         }
 
         private void Basic_SettingValue2UI() {

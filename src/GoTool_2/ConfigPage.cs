@@ -631,7 +631,8 @@ namespace GoTool_2
                             {
                                 // The connected flag is set before any command is sent. Its setter
                                 // clears the bRead* flags, so every tab reads its data again from
-                                // the new printer.
+                                // the new printer; a printer connected before is let go first.
+                                bPrinterConnected = false;
                                 bPrinterConnected = true;
                                 printJob.CommunicationType = CommunicationType.USB;
                                 printJob.USBName = UsbStr;

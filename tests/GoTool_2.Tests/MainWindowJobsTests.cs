@@ -438,6 +438,11 @@ namespace GoTool_2.Tests
 			{ "NUM_Basic_PaperWidth", 80 }, { "NUM_Basic_PaperHeight", 50 }, { "CBO_Basic_PaperType", 2 },
 		};
 
+		private static void Call(ConfigPage page, string method)
+		{
+			typeof(ConfigPage).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, null);
+		}
+
 		private static int Value(ConfigPage page, string name)
 		{
 			object control = Ui.Field<object>(page, name);
@@ -526,6 +531,13 @@ namespace GoTool_2.Tests
 						Ui.Click(page, "Btn_Basic_Get");
 						Assert.Equal(90, Value(page, "NUM_Basic_PaperWidth"));
 						Assert.Single(boxes.Texts);
+
+						// Values taken from the tab and shown again with no paper type read in
+						// between keep their items, the last paper type too.
+						Ui.Field<ComboBox>(page, "CBO_Basic_PaperType").SelectedIndex = 2;
+						Call(page, "Basic_UI2SettingValue");
+						Call(page, "Basic_SettingValue2UI");
+						Assert.Equal(2, Value(page, "CBO_Basic_PaperType"));
 					}
 				}
 				finally
@@ -533,6 +545,34 @@ namespace GoTool_2.Tests
 					Done(page);
 				}
 			});
+		}
+
+		[Fact]
+		public void AnotherUsbPrinterInPlaceOfTheConnectedOneIsReadAfresh()
+		{
+			using (StandIn other = new StandIn("--model", "SIM-430", "--port", "9121", "--usb-port", "9221", "--serial-port", "9321", "--serial-link", "/dev/ttyS_COM621", "--reply", "127.0.0.1:6621"))
+			{
+				Ui.Run(() =>
+				{
+					ConfigPage page = Open();
+					try
+					{
+						Tab(page, "tabControl1", 1);
+						Tab(page, "tabControl1", 0);
+						Environment.SetEnvironmentVariable("STANDIN_USB_PORT", "9221");
+						// As a device change on the focused window does.
+						Call(page, "ConnectFirstUSBPrinter");
+						Assert.Contains("SIM-430", Ui.Field<ToolStripMenuItem>(page, "printerToolStripMenuItem").Text);
+						Tab(page, "tabControl1", 1);
+						Assert.True(other.WaitLog("^XSET,NETCONFIG", 2000));
+					}
+					finally
+					{
+						Done(page);
+						Environment.SetEnvironmentVariable("STANDIN_USB_PORT", "9220");
+					}
+				});
+			}
 		}
 
 		[Fact]
