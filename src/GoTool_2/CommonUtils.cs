@@ -133,7 +133,7 @@ namespace GoTool_2
 
 		/// <summary>
 		/// Never returns null. Values missing from the setup file take the panel's defaults (USB,
-		/// no port, 9600, no IP, port 9100); the port is kept inside Num_ManualPort's range 1..32767.
+		/// no port, 9600, no IP, port 9100); the port is kept inside Num_ManualPort's range 1..65535.
 		/// </summary>
 		public static ManualConnection LoadManualConnectFromFile()
 		{
@@ -149,7 +149,7 @@ namespace GoTool_2
 			if (value.Baud_Rate.Length == 0)
 				value.Baud_Rate = "9600";
 			value.IP = ini.ReadString(section, "IP", value.IP);
-			if (int.TryParse(ini.ReadString(section, "Port", ""), out number) && number >= 1 && number <= 32767)
+			if (int.TryParse(ini.ReadString(section, "Port", ""), out number) && number >= 1 && number <= 65535)
 				value.Port = number;
 			return value;
 		}

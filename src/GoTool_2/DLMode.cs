@@ -14,7 +14,7 @@ namespace GoTool_2
         delegate void TextChange_CallBack(Control mControl, string mData);
 
         Thread ReadThread;
-        bool bStop = false;
+        volatile bool bStop = false;
         IDev mPrinter { get; set; }
 
         object ReadLock = new object();
@@ -140,10 +140,14 @@ namespace GoTool_2
                 }
                 try
                 {
-                    // Bytes are decoded as ASCII, so values above 127 show as '?'.
-                    SetText(Tb_Receive, (Tb_Receive.Text + (System.Text.Encoding.ASCII.GetString(TmpReadData))));
-                    Tb_Receive.SelectionStart = Tb_Receive.Text.Length;
-                    Tb_Receive.ScrollToCaret();
+                    // The text box is read and scrolled on the UI thread.
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        // Bytes are decoded as ASCII, so values above 127 show as '?'.
+                        SetText(Tb_Receive, (Tb_Receive.Text + (System.Text.Encoding.ASCII.GetString(TmpReadData))));
+                        Tb_Receive.SelectionStart = Tb_Receive.Text.Length;
+                        Tb_Receive.ScrollToCaret();
+                    }));
                 }
                 catch (Exception) { }
             }
@@ -160,7 +164,11 @@ namespace GoTool_2
 
         private void Btn_Send_Click(object sender0, EventArgs e)
         {
-            UsePrinter_USB();
+            // Nothing is sent when the printer could not be opened.
+            if (!UsePrinter_USB())
+            {
+                return;
+            }
             string Send = Tb_Send.Text;
             // Every command is sent with CR LF appended.
             mPrinter.Write(Send + "\r\n");

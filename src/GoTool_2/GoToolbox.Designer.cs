@@ -263,7 +263,7 @@ namespace GoTool_2
             // 
             resources.ApplyResources(this.Num_ManualPort, "Num_ManualPort");
             this.Num_ManualPort.Maximum = new decimal(new int[] {
-            32767,
+            65535,
             0,
             0,
             0});

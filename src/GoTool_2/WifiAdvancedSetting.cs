@@ -1655,8 +1655,9 @@ namespace GoTool_2
                     {
                         // When the account box is enabled, both account and password are required.
                         // Either one empty aborts before anything from this group is sent.
+                        // The stored password is decoded, so the module gets the text as typed.
                         command.Append("^NW,WSETACCOUNT,").Append(configPage.settingValue.wifiSetting.EAPAccount);
-                        command.Append(",").Append(configPage.settingValue.wifiSetting.EAPPassword).Append("\r\n");
+                        command.Append(",").Append(CommonUtils.PasswordDecode(configPage.settingValue.wifiSetting.EAPPassword)).Append("\r\n");
                     }
                     else
                     {
@@ -1674,7 +1675,7 @@ namespace GoTool_2
                 {
                     if (configPage.settingValue.wifiSetting.PrivateKeyPassword.Length != 0)
                     {
-                        command.Append("^NW,WSETPSKPASSWORD,").Append(configPage.settingValue.wifiSetting.PrivateKeyPassword);
+                        command.Append("^NW,WSETPSKPASSWORD,").Append(CommonUtils.PasswordDecode(configPage.settingValue.wifiSetting.PrivateKeyPassword));
                         command.Append("\r\n");
                     }
                     else
