@@ -115,9 +115,9 @@ namespace GlobalInfo
                 m_UDisk.SetMark("LABEL");
                 //文件头部分填充完成，读取数据开始写入文件
                 m_ByteData = new byte[DataLen];
-                // Copies at most DataLen bytes after the header line (none for a length of zero); if
-                // the source is shorter, the rest of m_ByteData stays zero and is still written at
-                // full length.
+                // Copies at most DataLen bytes after the header line (none for a length of
+                // zero); if the source is shorter, the rest of m_ByteData stays zero and is still
+                // written at full length.
                 for(int i = headindex;i < data.Length && m_nDataLen < DataLen; i++)
                 {
                     m_ByteData[m_nDataLen++] = data[i];

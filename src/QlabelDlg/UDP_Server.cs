@@ -130,8 +130,8 @@ namespace QlabelDlg
                         // Receive replaces RemoteIpEndPoint with the sender's address and port.
                         Byte[] ReceiveData_Byte = Server.Receive(ref RemoteIpEndPoint);
 
-                        // Rechecked after each blocking or callback step so nothing is parsed or sent
-                        // once Stop has run.
+                        // Rechecked after each blocking or callback step so nothing is parsed or
+                        // sent once Stop has run.
                         if (true == bStop)
                         {
                             break;

@@ -866,8 +866,8 @@ namespace SocketSDK
                     Array.Copy(communicationBuffer, 0, byteData, 0, readSize);
                     ReadByteData.AddRange(byteData);
                     char[] delimiter = { '\0' };
-                    // The whole 512-byte buffer is decoded. The fresh array is zero past readSize, so
-                    // trailing NULs are dropped and only the text before the first NUL is kept.
+                    // The whole 512-byte buffer is decoded. The fresh array is zero past readSize,
+                    // so trailing NULs are dropped and only the text before the first NUL is kept.
                     string[] receivedData = Encoding.UTF8.GetString(communicationBuffer).Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
                     if (receivedData.Length > 0)
                     {
