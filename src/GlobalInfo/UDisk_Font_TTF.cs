@@ -118,7 +118,7 @@ namespace GlobalInfo
                 // Copies at most DataLen bytes after the header line (none for a length of
                 // zero); if the source is shorter, the rest of m_ByteData stays zero and is still
                 // written at full length.
-                for(int i = headindex;i < data.Length && m_nDataLen < DataLen; i++)
+                for(int i = headindex;i < data.Length && DataLen > 0; i++)
                 {
                     m_ByteData[m_nDataLen++] = data[i];
                     if (m_nDataLen >= DataLen)
