@@ -48,7 +48,7 @@ namespace GlobalInfo
         /// The flag argument is not read. Every field is filled with all bits set, except the short
         /// fields, which get 0x7FFF, to mark them as not yet assigned.
         /// </summary>
-        public __FILEDATA(bool InigFlag)
+        public __FILEDATA(bool InitFlag)
         {
             TotalSize = 0xFFFFFFFF;
             TotalRowBytes = 0xFFFFFFFF;
@@ -82,7 +82,7 @@ namespace GlobalInfo
         /// entries. All of them, and the scalar fields, are filled with all bits set; the nested
         /// __FILEDATA uses its own fill.
         /// </summary>
-        public stUDiskHeader(bool InigFlag)
+        public stUDiskHeader(bool InitFlag)
         {
             FileName = new byte[256];
             for (int i = 0; i < FileName.Length; i++)
