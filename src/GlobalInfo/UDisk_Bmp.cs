@@ -31,20 +31,20 @@ namespace GlobalInfo
                 // Is 1 when the row byte count is odd. The written width then grows by 8 dots and
                 // each row gets one extra zero byte, so output rows have an even length. For width
                 // 20 the header width is 28.
-                int color = nrow_byte % 2;
+                int padByte = nrow_byte % 2;
                 // Number of unused low bits in the last pixel byte. For width 20 the shift is 4,
                 // so the mask is 0xF0 and the padding dots are cleared.
                 int lastr_shift = (8 - bmp.Width % 8) % 8;
                 int lastr_mask = FFSL[lastr_shift];
                 // BMP rows are padded to a multiple of 4 bytes. For width 20 this adds 1 byte, so
                 // total_byte is 4.
-                int nPixel = (4 - nrow_byte % 4) % 4;
-                int total_byte = nrow_byte + nPixel;
+                int bmpPad = (4 - nrow_byte % 4) % 4;
+                int total_byte = nrow_byte + bmpPad;
                 // One more than the bytes actually written per row, plus 7.
                 m_UDisk.SetBodySize((total_byte + 1) * bmp.Height + 7);
                 m_UDisk.WriteBody(0);
-                m_UDisk.WriteBody((bmp.Width + color * 8) >> 8 & 0xff);
-                m_UDisk.WriteBody((bmp.Width + color * 8) & 0xff);
+                m_UDisk.WriteBody((bmp.Width + padByte * 8) >> 8 & 0xff);
+                m_UDisk.WriteBody((bmp.Width + padByte * 8) & 0xff);
                 m_UDisk.WriteBody((bmp.Height) >> 8 & 0xff);
                 m_UDisk.WriteBody((bmp.Height) & 0xff);
 
@@ -53,9 +53,9 @@ namespace GlobalInfo
                 // Offset 0xA of a BMP file holds the start offset of the pixel data.
                 f.Seek(0xA, SeekOrigin.Begin);
                 f.Read(data, 0, data.Length);
-                int biat = BitConverter.ToInt32(data, 0);
-                f.Seek(biat, SeekOrigin.Begin);
-                ByteData = new byte[f.Length - biat];
+                int pixelOffset = BitConverter.ToInt32(data, 0);
+                f.Seek(pixelOffset, SeekOrigin.Begin);
+                ByteData = new byte[f.Length - pixelOffset];
                 f.Read(ByteData, 0, ByteData.Length);
                 f.Close();
 
@@ -79,7 +79,7 @@ namespace GlobalInfo
                     }
                     if (col == total_byte)
                     {
-                        if (color != 0)
+                        if (padByte != 0)
                         {
                             m_UDisk.WriteBody(0);
                         }
@@ -97,9 +97,9 @@ namespace GlobalInfo
                 
 
                 // The file size is the real size plus 510.
-                uint fs = (uint)((nrow_byte + color) * bmp.Height + 5 + 512);
+                uint fs = (uint)((nrow_byte + padByte) * bmp.Height + 5 + 512);
                 m_UDisk.SetFileSize(fs);
-                uint rs = (uint)((nrow_byte + color) * bmp.Height + 5 + 2);
+                uint rs = (uint)((nrow_byte + padByte) * bmp.Height + 5 + 2);
                 m_UDisk.SetRealSize(rs);
 
                 m_UDisk.SetFileType(__FILETYPE.GRAPHIC);
