@@ -69,13 +69,11 @@ namespace GlobalInfo
                     col++;
                     if (col < nrow_byte)
                     {
-                        int wr_num = b ^ 255;
-                        m_UDisk.WriteBody(wr_num);
+                        m_UDisk.WriteBody(b ^ 255);
                     }
                     else if (col == nrow_byte)
                     {
-                        int wr_num = (b ^ 255) & lastr_mask;
-                        m_UDisk.WriteBody(wr_num);
+                        m_UDisk.WriteBody((b ^ 255) & lastr_mask);
                     }
                     if (col == total_byte)
                     {
@@ -97,10 +95,8 @@ namespace GlobalInfo
                 
 
                 // The file size is the real size plus 510.
-                uint fs = (uint)((nrow_byte + padByte) * bmp.Height + 5 + 512);
-                m_UDisk.SetFileSize(fs);
-                uint rs = (uint)((nrow_byte + padByte) * bmp.Height + 5 + 2);
-                m_UDisk.SetRealSize(rs);
+                m_UDisk.SetFileSize((uint)((nrow_byte + padByte) * bmp.Height + 5 + 512));
+                m_UDisk.SetRealSize((uint)((nrow_byte + padByte) * bmp.Height + 5 + 2));
 
                 m_UDisk.SetFileType(__FILETYPE.GRAPHIC);
                 m_UDisk.SetDataInfo_TotalSize(0);
