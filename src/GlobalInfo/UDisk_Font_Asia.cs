@@ -117,24 +117,24 @@ namespace GlobalInfo
                 m_ByteData[m_nDataLen++] = (Byte)((m_AsiaFontPara.SingleByteOffset >> 16) & 255);
                 m_ByteData[m_nDataLen++] = (Byte)((m_AsiaFontPara.SingleByteOffset >> 24) & 255);
 
-                uint num = 0;
+                uint copied = 0;
                 m_cCheckSum = 0;
                 for (int i = index; i < source.Length; i++)
                 {
                     m_ByteData[m_nDataLen++] = source[i];
                     m_cCheckSum ^= source[i];
-                    num++;
+                    copied++;
                     // Each full 1000-byte block, and the last partial block, is XORed with the XOR
                     // of its own bytes. For example, TotalSize 2500 gives blocks of 1000, 1000 and
                     // 500.
-                    if ((num % CHECKSUMCNT == 0) || (num == m_AsiaFontPara.TotalSize))
+                    if ((copied % CHECKSUMCNT == 0) || (copied == m_AsiaFontPara.TotalSize))
                     {
-                        int d = (int)num % CHECKSUMCNT;
-                        if (d == 0)
+                        int blockLen = (int)copied % CHECKSUMCNT;
+                        if (blockLen == 0)
                         {
-                            d = CHECKSUMCNT;
+                            blockLen = CHECKSUMCNT;
                         }
-                        for (int j = m_nDataLen - d; j < m_nDataLen; j++)
+                        for (int j = m_nDataLen - blockLen; j < m_nDataLen; j++)
                         {
                             m_ByteData[j] ^= m_cCheckSum;
                         }
@@ -143,7 +143,7 @@ namespace GlobalInfo
                     }
                     // Copying stops at TotalSize. If the source is shorter, the rest of the buffer
                     // stays zero.
-                    if (num >= m_AsiaFontPara.TotalSize)
+                    if (copied >= m_AsiaFontPara.TotalSize)
                     {
                         break;
                     }
