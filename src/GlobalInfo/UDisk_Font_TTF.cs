@@ -57,25 +57,25 @@ namespace GlobalInfo
                     {
                         byte[] b = new byte[i - headindex + 1];
                         Array.Copy(data, headindex, b, 0, b.Length);
-                        string[] szTemp = System.Text.Encoding.Default.GetString(b).Split(',');
+                        string[] szFields = System.Text.Encoding.Default.GetString(b).Split(',');
                         // A header that does not split into exactly name and length is rebuilt by
                         // scanning back from the carriage return for trailing digits; any other
                         // byte before a comma abandons the whole file.
-                        if (szTemp.Length != 2)
+                        if (szFields.Length != 2)
                         {
-                            bool bFind = false;
-                            string sztemp = "";
+                            bool bFound = false;
+                            string szDigits = "";
                             for (int j = b.Length - 1; j > -1; j--)
                             {
-                                if (sztemp.Length > 0 && b[j] == ',')
+                                if (szDigits.Length > 0 && b[j] == ',')
                                 {
-                                    szTemp = new string[2];
+                                    szFields = new string[2];
                                     // The rebuilt name keeps only the first header byte plus a
                                     // fixed suffix; for a header starting "A" it becomes
                                     // "ATTF_Font".
-                                    szTemp[0] = ((char)b[0]).ToString() + "TTF_Font";
-                                    szTemp[1] = sztemp;
-                                    bFind = true;
+                                    szFields[0] = ((char)b[0]).ToString() + "TTF_Font";
+                                    szFields[1] = szDigits;
+                                    bFound = true;
                                     break;
                                 }
                                 if (b[j] == 0x0D || b[j] == 0x0A)
@@ -84,15 +84,15 @@ namespace GlobalInfo
                                 {
                                     return;
                                 }
-                                sztemp = ((char)b[j]).ToString()+sztemp;
+                                szDigits = ((char)b[j]).ToString()+szDigits;
                             }
-                            if (!bFind)
+                            if (!bFound)
                                 return;
                         }
-                        FileName =  szTemp[0];
+                        FileName =  szFields[0];
                         // Throws on a non-numeric or negative length, which the catch reports;
                         // this value sizes the data buffer below.
-                        DataLen = UInt32.Parse(szTemp[1]);
+                        DataLen = UInt32.Parse(szFields[1]);
                         headindex = i + 1;
                         break;
                     }
