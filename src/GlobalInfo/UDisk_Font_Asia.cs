@@ -180,7 +180,7 @@ namespace GlobalInfo
                 m_UDisk.SetDataInfo_Orientation(0);
                 m_UDisk.SetDataInfo_DataType(0x80);
                 m_UDisk.SetDataInfo_FileKind(0x80);
-                m_UDisk.SetDataInfo_ProgramLanguage(0x01);
+                m_UDisk.SetDataInfo_ProgramLanguage(__FILEDATA.EZPL);
                 m_UDisk.SetEffectFlag(21930);
                 m_UDisk.Close();
             }

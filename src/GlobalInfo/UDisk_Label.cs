@@ -112,7 +112,7 @@ namespace GlobalInfo
                 m_UDisk.SetDataInfo_Orientation(0);        //横向打印
                 m_UDisk.SetDataInfo_DataType(0x80);
                 m_UDisk.SetDataInfo_FileKind(0x80);
-                m_UDisk.SetDataInfo_ProgramLanguage(1);    //默认值GOPRG
+                m_UDisk.SetDataInfo_ProgramLanguage(__FILEDATA.EZPL);    //默认值GOPRG
                 m_UDisk.SetEffectFlag(21930);
             }
             catch (Exception ee)
