@@ -709,7 +709,7 @@ namespace SocketSDK
             }
         }
 
-        // Synchronous Sed Data
+        // Synchronous Send Data
         private static bool SendData_Sync(byte[] byteSendData)
         {
             int nSentSize = 0;
@@ -741,7 +741,7 @@ namespace SocketSDK
                         Thread.Sleep(4000);
                     }
                     byte[] newData = new byte[byteSendData.Length - nSentSize];
-                    Array.Copy(byteSendData, (int)nSentSize, newData, 0, newData.Length);
+                    Array.Copy(byteSendData, nSentSize, newData, 0, newData.Length);
                     byteSendData = newData.ToList().ToArray();
                     if (!SendData_Sync(byteSendData))
                     {
@@ -797,7 +797,7 @@ namespace SocketSDK
                     if (MessageBox.Show("Network Timeout Reach.\r\nDo you want to continue to wait for the data to be sent ?", "ERROR_IO_PENDING", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         byte[] newData = new byte[byteData.Length - nSentSize];
-                        Array.Copy((Array)byteData, (int)nSentSize, (Array)newData, 0, newData.Length);
+                        Array.Copy(byteData, nSentSize, newData, 0, newData.Length);
                         byteData = newData.ToList().ToArray();
                         clientSocket.BeginSend(byteData, 0, byteData.Length, SocketFlags.None
                                                 , new AsyncCallback(SendData_Callback), clientSocket);
@@ -1020,7 +1020,7 @@ namespace SocketSDK
             {
                 
 
-                // Check how many data had be recived
+                // Check how many data had been received
                 int readSize = clientSocket.EndReceive(result);
                 if (readSize > 0)
                 {
