@@ -742,7 +742,7 @@ namespace SocketSDK
                     }
                     byte[] newData = new byte[byteSendData.Length - nSentSize];
                     Array.Copy(byteSendData, nSentSize, newData, 0, newData.Length);
-                    byteSendData = newData.ToList().ToArray();
+                    byteSendData = newData;
                     if (!SendData_Sync(byteSendData))
                     {
                         return false;
@@ -798,7 +798,7 @@ namespace SocketSDK
                     {
                         byte[] newData = new byte[byteData.Length - nSentSize];
                         Array.Copy(byteData, nSentSize, newData, 0, newData.Length);
-                        byteData = newData.ToList().ToArray();
+                        byteData = newData;
                         clientSocket.BeginSend(byteData, 0, byteData.Length, SocketFlags.None
                                                 , new AsyncCallback(SendData_Callback), clientSocket);
                         return;
