@@ -833,7 +833,7 @@ namespace SocketSDK
         /// </summary>
         public static bool BlockReadString()
         {
-            bool flag = false;
+            bool bRetVal = false;
 
             LastError = SocketErrorDefine.CommNotComplete;
             bActionEnd = false;
@@ -861,10 +861,10 @@ namespace SocketSDK
                 int readSize = clientSocket.Receive(communicationBuffer);
                 if (readSize > 0)
                 {
-                    flag = true;
-                    Byte[] byteData = new byte[readSize];
-                    Array.Copy(communicationBuffer, 0, byteData, 0, readSize);
-                    ReadByteData.AddRange(byteData);
+                    bRetVal = true;
+                    Byte[] readBytes = new byte[readSize];
+                    Array.Copy(communicationBuffer, 0, readBytes, 0, readSize);
+                    ReadByteData.AddRange(readBytes);
                     char[] delimiter = { '\0' };
                     // The whole 512-byte buffer is decoded. The fresh array is zero past readSize,
                     // so trailing NULs are dropped and only the text before the first NUL is kept.
@@ -879,7 +879,7 @@ namespace SocketSDK
             {
                 gate.Release();
             }
-            return flag;
+            return bRetVal;
         }
         /// <summary>
         /// Start To Read String From Printer
@@ -1024,9 +1024,9 @@ namespace SocketSDK
                 int readSize = clientSocket.EndReceive(result);
                 if (readSize > 0)
                 {
-                    Byte[] byteData = new byte[readSize];
-                    Array.Copy(packetBuffer, 0, byteData, 0, readSize);
-                    ReadByteData.AddRange(byteData);
+                    Byte[] readBytes = new byte[readSize];
+                    Array.Copy(packetBuffer, 0, readBytes, 0, readSize);
+                    ReadByteData.AddRange(readBytes);
                 }
 
                 // Copy Received Data To Reception Buffer
@@ -1116,7 +1116,7 @@ namespace SocketSDK
         /// </summary>
         public static int GetNetConfig(out bool bDNSc_enable, out bool bsmtpURL_enable)
         {
-            string[] delimiter2 = { ",", "\r\n" };
+            string[] delimiters = { ",", "\r\n" };
 
             bDNSc_enable = bsmtpURL_enable = false;
             if (!SendStringToPrinter("^XSET,NETSPEED\r\n"))
@@ -1124,7 +1124,7 @@ namespace SocketSDK
             if (!ReadString())
                 return -1;
             string recvStr = GetReceiveString();
-            string[] sets = recvStr.Split(delimiter2, StringSplitOptions.RemoveEmptyEntries);
+            string[] sets = recvStr.Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
             if (sets.Length == 1)
                 return 1;
             if ((sets.Length >= 2) && (sets[1] == "1"))
