@@ -368,7 +368,7 @@ namespace SocketSDK
                 }
                 catch (SocketException e)
                 {
-                    if (e.ErrorCode != 10035)
+                    if (e.ErrorCode != (int)SocketError.WouldBlock)
                     {
                         clientSocket.Close();
                         LastError = SocketErrorDefine.SocketNewFail;
