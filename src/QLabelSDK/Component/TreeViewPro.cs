@@ -38,43 +38,43 @@ namespace QLabelSDK.Component
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
-            TreeNode toggelNode = this.GetNodeAt(e.X, e.Y);
+            TreeNode toggleNode = this.GetNodeAt(e.X, e.Y);
 
-            if (toggelNode != null)
+            if (toggleNode != null)
             {
-                this.SelectedNode = toggelNode;
+                this.SelectedNode = toggleNode;
 
                 if (this.CheckBoxes)
                 {
                     // The toggle happens in mouse down for any click on the node's row, not only
                     // on its checkbox glyph.
-                    toggelNode.Checked = !toggelNode.Checked;
+                    toggleNode.Checked = !toggleNode.Checked;
 
                     // Only direct children follow the new state; grandchildren are not changed
                     // here.
-                    foreach (TreeNode node in toggelNode.Nodes)
+                    foreach (TreeNode node in toggleNode.Nodes)
                     {
-                        node.Checked = toggelNode.Checked;
+                        node.Checked = toggleNode.Checked;
                     }
 
-                    if (toggelNode.Parent != null)
+                    if (toggleNode.Parent != null)
                     {
-                        if (toggelNode.Checked == false)
+                        if (toggleNode.Checked == false)
                         {
                             // Unchecking a child always unchecks its parent, while a parent is
                             // checked only once none of its children remain unchecked.
-                            toggelNode.Parent.Checked = false;
+                            toggleNode.Parent.Checked = false;
                         }
                         else
                         {
-                            if (toggelNode.Parent != null)
+                            if (toggleNode.Parent != null)
                             {
-                                var nodes = toggelNode.Parent.Nodes.Cast<TreeNode>().Where(mNode => mNode.Checked == false);
+                                var nodes = toggleNode.Parent.Nodes.Cast<TreeNode>().Where(mNode => mNode.Checked == false);
                                 // Where() never returns null, so only the count matters; a parent
                                 // with its children all checked becomes checked.
                                 if (nodes == null || nodes.Count() == 0)
                                 {
-                                    toggelNode.Parent.Checked = true;
+                                    toggleNode.Parent.Checked = true;
                                 }
                             }
                         }
