@@ -166,8 +166,8 @@ namespace QLabelSDK.Component
 
             if ((e.State & TreeNodeStates.Selected) != 0)
             {
-                using (System.Drawing.Drawing2D.LinearGradientBrush nLinearGra = new System.Drawing.Drawing2D.LinearGradientBrush(nodeBounds, System.Drawing.Color.White, System.Drawing.Color.LightSkyBlue, System.Drawing.Drawing2D.LinearGradientMode.Vertical))
-                    e.Graphics.FillRectangle(nLinearGra, nodeBounds);
+                using (System.Drawing.Drawing2D.LinearGradientBrush gradientBrush = new System.Drawing.Drawing2D.LinearGradientBrush(nodeBounds, System.Drawing.Color.White, System.Drawing.Color.LightSkyBlue, System.Drawing.Drawing2D.LinearGradientMode.Vertical))
+                    e.Graphics.FillRectangle(gradientBrush, nodeBounds);
             }
 
             if ((e.State & TreeNodeStates.Focused) != 0)
