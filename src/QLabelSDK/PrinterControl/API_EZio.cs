@@ -18,7 +18,7 @@ namespace QLabelSDK.PrinterControl
         public static extern void CloseCom();
 
         [DllImport(@"\SDK\Trace.dll", EntryPoint = "setbaudrate")]
-        public static extern bool setbaudrate(int portid);
+        public static extern bool setbaudrate(int baudrate);
 
         [DllImport(@"\SDK\Trace.dll", EntryPoint = "OpenUSB")]
         public static extern bool OpenUSB([MarshalAs(UnmanagedType.LPStr)] string szPrinter);
@@ -40,7 +40,7 @@ namespace QLabelSDK.PrinterControl
         /// dwCount should not exceed the length of the buffer passed in.
         /// </summary>
         [DllImport(@"\SDK\Trace.dll", EntryPoint = "RcvBuf")]
-        public static extern int RcvBuf([MarshalAs(UnmanagedType.LPArray)] byte[] szPrinter, int dwCount);    
+        public static extern int RcvBuf([MarshalAs(UnmanagedType.LPArray)] byte[] pBytes, int dwCount);    
 
         [DllImport(@"\SDK\Trace.dll", EntryPoint = "SetLogPath")]
         public static extern void SetLogPath([MarshalAs(UnmanagedType.LPStr)] string LogPath);

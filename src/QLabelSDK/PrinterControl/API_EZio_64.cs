@@ -19,7 +19,7 @@ namespace QLabelSDK.PrinterControl
         public static extern void CloseCom();
 
         [DllImport(@"\SDK\Trace64.dll", EntryPoint = "setbaudrate")]
-        public static extern bool setbaudrate(int portid);
+        public static extern bool setbaudrate(int baudrate);
 
         [DllImport(@"\SDK\Trace64.dll", EntryPoint = "OpenUSB")]
         public static extern bool OpenUSB([MarshalAs(UnmanagedType.LPStr)] string szPrinter);
@@ -37,7 +37,7 @@ namespace QLabelSDK.PrinterControl
         public static extern int SendBuf([MarshalAs(UnmanagedType.LPArray)] byte[] pBytes, int dwCount);
 
         [DllImport(@"\SDK\Trace64.dll", EntryPoint = "RcvBuf")]
-        public static extern int RcvBuf([MarshalAs(UnmanagedType.LPArray)] byte[] szPrinter, int dwCount);
+        public static extern int RcvBuf([MarshalAs(UnmanagedType.LPArray)] byte[] pBytes, int dwCount);
 
         [DllImport(@"\SDK\Trace64.dll", EntryPoint = "SetLogPath")]
         public static extern void SetLogPath([MarshalAs(UnmanagedType.LPStr)] string LogPath);
