@@ -1444,14 +1444,14 @@ namespace GoTool_2
                         {
                             string tempWEPKEY = "";
                             string strTemp = Tb_Wifi_WepKey1.Text;
-                            for (int num = 0; num < strTemp.Length; num++)
+                            for (int i = 0; i < strTemp.Length; i++)
                             {
                                 // The GS module is given ASCII keys as hex, each character's code
                                 // becoming two uppercase hex digits, so "abcde" is sent as
                                 // "6162636465". Other modules, and hex input on GS, get the text
                                 // unchanged. X2 is a minimum width, so a character above 0xFF
                                 // yields more than two digits.
-                                tempWEPKEY += ((int)strTemp[num]).ToString("X2");
+                                tempWEPKEY += ((int)strTemp[i]).ToString("X2");
                             }
                             command.Append("^NW,WSETWEPK,1,").Append(tempWEPKEY).Append("\r\n");
                         }
@@ -1485,9 +1485,9 @@ namespace GoTool_2
                         {
                             string tempWEPKEY = "";
                             string strTemp = Tb_Wifi_WepKey2.Text;
-                            for (int num = 0; num < strTemp.Length; num++)
+                            for (int i = 0; i < strTemp.Length; i++)
                             {
-                                tempWEPKEY += ((int)strTemp[num]).ToString("X2");
+                                tempWEPKEY += ((int)strTemp[i]).ToString("X2");
                             }
                             command.Append("^NW,WSETWEPK,2,").Append(tempWEPKEY).Append("\r\n");
                         }
@@ -1520,9 +1520,9 @@ namespace GoTool_2
                         {
                             string tempWEPKEY = "";
                             string strTemp = Tb_Wifi_WepKey3.Text;
-                            for (int num = 0; num < strTemp.Length; num++)
+                            for (int i = 0; i < strTemp.Length; i++)
                             {
-                                tempWEPKEY += ((int)strTemp[num]).ToString("X2");
+                                tempWEPKEY += ((int)strTemp[i]).ToString("X2");
                             }
                             command.Append("^NW,WSETWEPK,3,").Append(tempWEPKEY).Append("\r\n");
                         }
@@ -1555,9 +1555,9 @@ namespace GoTool_2
                         {
                             string tempWEPKEY = "";
                             string strTemp = Tb_Wifi_WepKey4.Text;
-                            for (int num = 0; num < strTemp.Length; num++)
+                            for (int i = 0; i < strTemp.Length; i++)
                             {
-                                tempWEPKEY += ((int)strTemp[num]).ToString("X2");
+                                tempWEPKEY += ((int)strTemp[i]).ToString("X2");
                             }
                             command.Append("^NW,WSETWEPK,4,").Append(tempWEPKEY).Append("\r\n");
                         }
