@@ -218,7 +218,7 @@ namespace GoTool_2
             {
                 // Applied once here for the current combos. Setting the security item below can
                 // raise it again through Cbo_Wifi_Security_SelectedIndexChanged.
-                SetUIAccrodingToModule();
+                SetUIAccordingToModule();
                 // Basic must run before Security. Selecting the operating mode fires
                 // Cbo_Wifi_Type_SelectedIndexChanged, which fills the security, authentication,
                 // encryption and EAP lists that the next call selects from.
@@ -861,7 +861,7 @@ namespace GoTool_2
         #region Tab Wifi Security
         private void Cbo_Wifi_Security_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SetUIAccrodingToModule();
+            SetUIAccordingToModule();
         }
         /// <summary>
         /// Enables panels by their Name. It matches "Pnl_Wifi_Security" exactly, or a name
@@ -869,7 +869,7 @@ namespace GoTool_2
         /// "Wifi_PSK". The last one matches both Pnl_Wifi_PSK and Pnl_Wifi_PSKEncryption. Renaming
         /// a panel changes what gets enabled, and with it what Wifi_Set_Security sends.
         /// </summary>
-        private void SetUIAccrodingToModule()
+        private void SetUIAccordingToModule()
         {
             if (configPage.WifiModule == WifiModuleType.AXM)
             {
@@ -1360,7 +1360,7 @@ namespace GoTool_2
         {
             // Builds every security command into one string and sends it once. Each validation
             // failure returns before that send, so a rejected form sends nothing from this group.
-            // Which commands are included follows the Enabled state left by SetUIAccrodingToModule
+            // Which commands are included follows the Enabled state left by SetUIAccordingToModule
             // and the EAP method handler.
             bool result = false;
             try
@@ -1641,7 +1641,7 @@ namespace GoTool_2
                     configPage.settingValue.wifiSetting.Security == Item_Wifi_Security_WPA || configPage.settingValue.wifiSetting.Security == Item_Wifi_Security_WPA2 ||
                     configPage.settingValue.wifiSetting.Security == Item_Wifi_Security_MIX)
                 {
-                    // For the plain security modes SetUIAccrodingToModule forces Disable and turns
+                    // For the plain security modes SetUIAccordingToModule forces Disable and turns
                     // the EAP group off. The condition still lets code 0 be sent in that case.
                     command.Append("^NW,WSETEAPM,").Append(EAPMethod_).Append("\r\n");
                 }
