@@ -1325,7 +1325,7 @@ namespace GoTool_2
         {
             try
             {
-                int orginalSelectionStart = mTextBox.SelectionStart;
+                int originalSelectionStart = mTextBox.SelectionStart;
                 string stateText = mTextBox.Text;
                 // Scans from the end so that removing a character never shifts the positions still
                 // to be checked. The caret ends at the lowest removed position: "1G2" becomes "12"
@@ -1337,15 +1337,15 @@ namespace GoTool_2
                         !System.Text.RegularExpressions.Regex.IsMatch(stateText.Substring(i, 1), "^[A-F]+$"))
                     {
                         stateText = stateText.Remove(i, 1);
-                        orginalSelectionStart = i;
+                        originalSelectionStart = i;
                     }
                 }
                 if (stateText.Length != mTextBox.Text.Length)
                 {
                     mTextBox.Text = stateText;
-                    mTextBox.SelectionStart = orginalSelectionStart;
+                    mTextBox.SelectionStart = originalSelectionStart;
                 }
-                mTextBox.SelectionStart = orginalSelectionStart;
+                mTextBox.SelectionStart = originalSelectionStart;
             }
             catch (Exception exp)
             {
