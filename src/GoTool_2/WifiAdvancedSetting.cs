@@ -1285,7 +1285,7 @@ namespace GoTool_2
                     {
                         mTextBox.MaxLength = 10;
                     }
-                    else//ASSIC
+                    else//ASCII
                     {
                         mTextBox.MaxLength = 5;
                     }
@@ -1296,7 +1296,7 @@ namespace GoTool_2
                     {
                         mTextBox.MaxLength = 26;
                     }
-                    else//ASSIC
+                    else//ASCII
                     {
                         mTextBox.MaxLength = 13;
                     }
@@ -1710,7 +1710,7 @@ namespace GoTool_2
         }
 
         /// <summary>
-        /// Send UserCerfiticate
+        /// Send UserCertificate
         /// </summary>
         private void SendClientCertificate()
         {
