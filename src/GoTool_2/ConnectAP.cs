@@ -9,34 +9,34 @@ namespace GoTool_2
         private ConfigPage configPage;
         private int Number;
         private String SSID;
-        private String Sercuity;
+        private String Security;
 
         /// <summary>
-        /// i holds the network number, name and security type. int.Parse throws if the first entry
-        /// isn't numeric.
+        /// apInfo holds the network number, name and security type. int.Parse throws if the first
+        /// entry isn't numeric.
         /// </summary>
-        public ConnectAP(ConfigPage c, String[] i)
+        public ConnectAP(ConfigPage c, String[] apInfo)
         {
             InitializeComponent();
             configPage = c;
-            Number = int.Parse(i[0]);
-            SSID = i[1];
+            Number = int.Parse(apInfo[0]);
+            SSID = apInfo[1];
             Tb_APName.Text = SSID;
-            Sercuity = i[2];
+            Security = apInfo[2];
             // NONE must match exactly, while WPA and WEP are substring tests checked in that
             // order. Btn_Connect_Click repeats this chain to pick the command fields.
-            if (Sercuity.ToUpper().Equals("NONE"))
+            if (Security.ToUpper().Equals("NONE"))
             {
                 Pnl_Password.Visible = false;
                 Pnl_Authentication.Visible = false;
                 Pnl_Index.Visible = false;
             }
-            else if (Sercuity.ToUpper().Contains("WPA"))
+            else if (Security.ToUpper().Contains("WPA"))
             {
                 Pnl_Authentication.Visible = false;
                 Pnl_Index.Visible = false;
             }
-            else if (Sercuity.ToUpper().Contains("WEP"))
+            else if (Security.ToUpper().Contains("WEP"))
             {
                 Pnl_Authentication.Visible = true;
                 Pnl_Index.Visible = true;
@@ -49,15 +49,15 @@ namespace GoTool_2
         private void Btn_Connect_Click(object sender, EventArgs e)
         {
             StringBuilder sb = new StringBuilder("^NW,WSETJBSS,");
-            if (Sercuity.ToUpper().Equals("NONE"))
+            if (Security.ToUpper().Equals("NONE"))
             {
-                sb.Append(Number); ;
+                sb.Append(Number);
             }
-            else if (Sercuity.ToUpper().Contains("WPA"))
+            else if (Security.ToUpper().Contains("WPA"))
             {
                 sb.Append(Number).Append(",").Append(Tb_Password.Text);
             }
-            else if (Sercuity.ToUpper().Contains("WEP"))
+            else if (Security.ToUpper().Contains("WEP"))
             {
                 // Key index is sent 1-based (list position 0..3 becomes 1..4), but authentication
                 // is sent as its 0-based list position.
