@@ -33,8 +33,7 @@ namespace GoTool_2
         private void FindPrinter_USB()
         {
             Cbo_USBPrinter.Items.Clear();
-            List<string> mlsVidPid = new List<string>();
-            mlsVidPid = PrinterControl.GetUsbPrinter();
+            List<string> mlsVidPid = PrinterControl.GetUsbPrinter();
             if ((mlsVidPid == null) || (mlsVidPid.Count < 1))
             {
                 return;
@@ -47,7 +46,7 @@ namespace GoTool_2
                     {
                         // The display name is looked up by the raw id. UsePrinter_USB maps it back
                         // through UsbStrHash_To_Ori.
-                        Cbo_USBPrinter.Items.Add(PrinterControl.UsbStrHash_To_Disp[mlsVidPid[i].ToString()].ToString());
+                        Cbo_USBPrinter.Items.Add(PrinterControl.UsbStrHash_To_Disp[mlsVidPid[i]].ToString());
                     }
                 }
             }
@@ -162,7 +161,7 @@ namespace GoTool_2
             }
         }
 
-        private void Btn_Send_Click(object sender0, EventArgs e)
+        private void Btn_Send_Click(object sender, EventArgs e)
         {
             // Nothing is sent when the printer could not be opened.
             if (!UsePrinter_USB())
