@@ -73,15 +73,15 @@ namespace GoTool_2
             mPrinter.DataReceiveCallback += DataReceiveCallback;
 
             string strTmp = "";
-            int TS = 0;
+            int tries = 0;
             // Retries Open every 10 ms while pumping messages, and gives up after 201 failures
             // (about 2 s). With nothing selected, an empty name is passed.
             while (mPrinter.Open(Cbo_USBPrinter.SelectedItem == null ? "" : PrinterControl.UsbStrHash_To_Ori[Cbo_USBPrinter.SelectedItem.ToString()].ToString(), out strTmp) == false)
             {
                 Application.DoEvents();
-                TS++;
+                tries++;
                 Thread.Sleep(10);
-                if (TS > 200) return false;
+                if (tries > 200) return false;
             }
             return true;
         }
