@@ -154,7 +154,7 @@ namespace QlabelDlg
                             IP = RemoteIpEndPoint.Address.ToString();
                         }
 
-                        Analysis_UupReply(ReceiveData_Byte, IP);
+                        Analysis_UdpReply(ReceiveData_Byte, IP);
 
                         if ((null != ReplyData_Byte) && (ReplyData_Byte.Length != 0))
                         {
@@ -180,7 +180,7 @@ namespace QlabelDlg
         /// uses the fixed-width parser; a leading "P" uses the line parser; anything else goes to
         /// the empty computer handler.
         /// </summary>
-        private void Analysis_UupReply(Byte[] ReceiveData_Byte, string IP = "")
+        private void Analysis_UdpReply(Byte[] ReceiveData_Byte, string IP = "")
         {
             #region # 解析反應 #
 
@@ -191,7 +191,7 @@ namespace QlabelDlg
 
             if (System.Text.Encoding.UTF8.GetString(ReceiveData_Byte).Trim().ToUpper().StartsWith("THIS IS KC300"))
             {
-                Analysis_UupReply_Printer_Kcodes(ReceiveData_Byte, IP);
+                Analysis_UdpReply_Printer_Kcodes(ReceiveData_Byte, IP);
                 return;
             }
 
@@ -200,11 +200,11 @@ namespace QlabelDlg
             string sFirstChar = GetStr(ref ReceiveData_Byte, 1);
             if (sFirstChar == "P") //Printer
             {
-                Analysis_UupReply_Printer(ReceiveData_Byte);
+                Analysis_UdpReply_Printer(ReceiveData_Byte);
             }
             else //Computer
             {
-                Analysis_UupReply_Computer(ReceiveData_Byte);
+                Analysis_UdpReply_Computer(ReceiveData_Byte);
             }
             #endregion
         }
@@ -214,7 +214,7 @@ namespace QlabelDlg
         /// bytes, port text, and status lines. Any index error is caught and the whole reply is
         /// dropped without calling ReplyPrinter.
         /// </summary>
-        private void Analysis_UupReply_Printer(Byte[] ReceiveData_Byte)
+        private void Analysis_UdpReply_Printer(Byte[] ReceiveData_Byte)
         {
             try
             {
@@ -336,7 +336,7 @@ namespace QlabelDlg
         /// stay in wire order. Offsets are: header 0–12, MAC 13–18, alias 19–34, SSID 35–54, then
         /// 32 and 34 bytes, and version text from 121 to the end.
         /// </summary>
-        private void Analysis_UupReply_Printer_Kcodes(Byte[] OriByteData, string IP)
+        private void Analysis_UdpReply_Printer_Kcodes(Byte[] OriByteData, string IP)
         {
             try
             {
@@ -386,7 +386,7 @@ namespace QlabelDlg
             return fromPos;
         }
 
-        private void Analysis_UupReply_Computer(Byte[] ReceiveData_Byte)
+        private void Analysis_UdpReply_Computer(Byte[] ReceiveData_Byte)
         {
         }
 
