@@ -253,8 +253,8 @@ namespace QlabelDlg
                 pi.IP = String.Format("{0}", ReceiveData_Byte[Offset]) + "." + String.Format("{0}", ReceiveData_Byte[Offset + 1]) + "." + String.Format("{0}", ReceiveData_Byte[Offset + 2]) + "." + String.Format("{0}", ReceiveData_Byte[Offset + 3]);
 
                 Offset += 6; // object port + " "
-                String[] CareateByLine = new String[] { "\r\n" };
-                StringSplit = Encoding.ASCII.GetString(ReceiveData_Byte, Offset, ReceiveData_Byte.Length - Offset).Split(CareateByLine, StringSplitOptions.RemoveEmptyEntries);//Port + "/"
+                String[] LineSeparator = new String[] { "\r\n" };
+                StringSplit = Encoding.ASCII.GetString(ReceiveData_Byte, Offset, ReceiveData_Byte.Length - Offset).Split(LineSeparator, StringSplitOptions.RemoveEmptyEntries);//Port + "/"
                 pi.Port = StringSplit[0];
 
                 // Defaults kept when an older reply carries no STATUS or F/W line.
@@ -267,7 +267,7 @@ namespace QlabelDlg
                 Offset = GetNextLinePos(Offset, ReceiveData_Byte);
                 // The first line after the port is the boot code version; later lines are matched
                 // by their STATUS or F/W prefix.
-                StringSplit = Encoding.ASCII.GetString(ReceiveData_Byte, Offset, ReceiveData_Byte.Length - Offset).Split(CareateByLine, StringSplitOptions.RemoveEmptyEntries);//Bootcode Version + "\r\n" + ... // 舊起始版本的 Status 不回報
+                StringSplit = Encoding.ASCII.GetString(ReceiveData_Byte, Offset, ReceiveData_Byte.Length - Offset).Split(LineSeparator, StringSplitOptions.RemoveEmptyEntries);//Bootcode Version + "\r\n" + ... // 舊起始版本的 Status 不回報
                 if (StringSplit.Length != 0)
                 {
                     pi.BootCodeVersion = StringSplit[0];
@@ -348,8 +348,8 @@ namespace QlabelDlg
                 string SSID = GetStr(ref OriByteData, 20);
                 string Resv = GetStr(ref OriByteData, 32);
                 string Readme = GetStr(ref OriByteData, 34);
-                string vesrion = GetStr(ref OriByteData, 0);
-                string[] Ary_Info = vesrion.Split(new Char[] { ' ' });
+                string version = GetStr(ref OriByteData, 0);
+                string[] Ary_Info = version.Split(new Char[] { ' ' });
                 pi.ModelName = Ary_Info[0];
                 // The version text is split on spaces: the first word is the model and the second,
                 // if present, the firmware version.
