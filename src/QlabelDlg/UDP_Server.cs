@@ -372,7 +372,7 @@ namespace QlabelDlg
         /// </summary>
         private int GetNextLinePos(int fromPos, Byte[] testData)
         {
-            while (!(false == (fromPos < testData.Length) || (char)testData[fromPos] == '\r'))
+            while ((fromPos < testData.Length) && (testData[fromPos] != '\r'))
             {
                 fromPos++;
             }
