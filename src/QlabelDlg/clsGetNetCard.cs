@@ -75,8 +75,7 @@ namespace QlabelDlg
                 s.IsReceiveOnly = Device.IsReceiveOnly;
 
                 IPInterfaceProperties Properties = Device.GetIPProperties();
-                UnicastIPAddressInformationCollection UnicastIPAddressInformationTmp = Properties.UnicastAddresses;
-                foreach (UnicastIPAddressInformation UnicastIPAddressInformation in UnicastIPAddressInformationTmp)
+                foreach (UnicastIPAddressInformation UnicastIPAddressInformation in Properties.UnicastAddresses)
                 {
                     // When an adapter has several IPv4 addresses, the last one wins.
                     if (UnicastIPAddressInformation.Address.AddressFamily.ToString() == ProtocolFamily.InterNetwork.ToString())
