@@ -152,7 +152,7 @@ namespace QlabelDlg
         public static extern string GetMFontFullName(int index);
 
         //***************************************************
-        // Check if the selected font of the device is True
+        // Check if the selected font of the device is TrueType
         //***************************************************
         [DllImport(@"\SDK\FontFile.dll", EntryPoint = "IsTrueTypeFont")]
         public static extern int IsTrueTypeFont();

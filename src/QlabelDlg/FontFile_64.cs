@@ -123,7 +123,7 @@ namespace QlabelDlg
         public static extern string GetMFontFullName(int index);
 
         //***************************************************
-        // Check if the selected font of the device is True
+        // Check if the selected font of the device is TrueType
         //***************************************************
         [DllImport(@"\SDK\FontFile64.dll", EntryPoint = "IsTrueTypeFont")]
         public static extern int IsTrueTypeFont();
