@@ -390,23 +390,23 @@ namespace TPH_Tool
                     bTPH = false;
                     // Every reply line containing "=" counts as one dot reading, and the value is
                     // whatever follows the last "=".
-                    var list = Rich_Reply.Lines.ToList().Where(c => c.Contains("=")).ToList();
-                    var list2 = list.Select(s => s.Split('=').Last().Trim()).ToList(); //取電阻值
-                    var avserlist = Rich_Reply.Lines.ToList().Where(s => s.Contains("Average Resistance:")).Select(s => s.Split(':').Last().Trim()).ToList();
-                    StringBuilder Append = new StringBuilder();
-                    for(int i=0;i<list2.Count;i++)
+                    var dotLines = Rich_Reply.Lines.ToList().Where(c => c.Contains("=")).ToList();
+                    var dotValues = dotLines.Select(s => s.Split('=').Last().Trim()).ToList(); //取電阻值
+                    var averageValues = Rich_Reply.Lines.ToList().Where(s => s.Contains("Average Resistance:")).Select(s => s.Split(':').Last().Trim()).ToList();
+                    StringBuilder infoText = new StringBuilder();
+                    for(int i=0;i<dotValues.Count;i++)
                     {
-                        Append.AppendLine(list2[i]);
+                        infoText.AppendLine(dotValues[i]);
                     }
 
-                    AddText(Txt_Info, Append.ToString());
+                    AddText(Txt_Info, infoText.ToString());
 
-                    var list4 = list.Select(s => decimal.Parse((s.Split('=').Last()).Trim())).ToList();//轉為數值
+                    var dotResistances = dotLines.Select(s => decimal.Parse((s.Split('=').Last()).Trim())).ToList();//轉為數值
                     // The average comes from the printer's own "Average Resistance:" line, not
                     // from the readings, and must parse as an integer.
-                    long avg = int.Parse(avserlist[0]);
-                    long max = (long)list4.Max();
-                    long min = (long)list4.Min();
+                    long avg = int.Parse(averageValues[0]);
+                    long max = (long)dotResistances.Max();
+                    long min = (long)dotResistances.Min();
 
                     // The series indexes follow the designer order: 0 resistance, 1 upper limit, 2
                     // lower limit, 3 over-limit flags, 4 hover marker.
@@ -417,7 +417,7 @@ namespace TPH_Tool
                     chart1.Series[4].Points.Clear();
 
                     chart1.ChartAreas[0].AxisX.Minimum = 0;
-                    chart1.ChartAreas[0].AxisX.Maximum = list4.Count + 10;
+                    chart1.ChartAreas[0].AxisX.Maximum = dotResistances.Count + 10;
                     chart1.ChartAreas[0].AxisY.Minimum = 0;
                     // The Y axis reaches 500 above the average in steps of 200, and the X axis
                     // leaves 10 spare slots past the last dot.
@@ -431,28 +431,28 @@ namespace TPH_Tool
                     // Non-numeric text throws and ends up in the message box below.
                     int upper = (int)(avg * (100 + int.Parse(textBox1.Text)) / 100.0); //得到最大值
                     int lower = (int)(avg * (100 - int.Parse(textBox2.Text)) / 100.0); //得到最小值 
-                    label_max.Text = list4.Max().ToString();
-                    label_min.Text = list4.Min().ToString();
+                    label_max.Text = dotResistances.Max().ToString();
+                    label_min.Text = dotResistances.Min().ToString();
                     label_avg.Text = avg.ToString();
-                    label_num.Text = list4.Count().ToString();
+                    label_num.Text = dotResistances.Count().ToString();
                     chart1.Series[0].Color = System.Drawing.Color.Blue;
                     chart1.Series[1].Color = System.Drawing.Color.Red;
                     chart1.Series[2].Color = System.Drawing.Color.ForestGreen;
                     chart1.Series[3].Color = System.Drawing.Color.Red;
                     chart1.Series[4].Color = System.Drawing.Color.Black;
-                    int num = 0;
+                    int badDotCount = 0;
 
-                    for (int i = 0; i < list2.Count; i++)
+                    for (int i = 0; i < dotValues.Count; i++)
                     {
-                        chart1.Series[0].Points.AddXY(i, list2[i]);
+                        chart1.Series[0].Points.AddXY(i, dotValues[i]);
                         chart1.Series[1].Points.AddXY(i, upper);
                         chart1.Series[2].Points.AddXY(i, lower);
-                        if (int.Parse(list2[i]) > upper || int.Parse(list2[i]) < lower)
+                        if (int.Parse(dotValues[i]) > upper || int.Parse(dotValues[i]) < lower)
                         {
                             // An out-of-limit dot is drawn as a spike to 100 on the over-limit
-                            // series, and an in-limit dot as 0. num counts the spikes.
+                            // series, and an in-limit dot as 0. badDotCount counts the spikes.
                             chart1.Series[3].Points.AddXY(i, 100);
-                            num++;
+                            badDotCount++;
                         }
                         else
                             chart1.Series[3].Points.AddXY(i, 0);
@@ -461,7 +461,7 @@ namespace TPH_Tool
                     label_upper.Text = upper.ToString();
                     label_lower.Text = lower.ToString();
 
-                    label_baddot.Text = num.ToString();
+                    label_baddot.Text = badDotCount.ToString();
                     // This stamp is taken once per test, so all four saved files share the same
                     // name suffix.
                     label_datetime.Text = DateTime.Now.ToString("yyyyMMdd_HHmmss");
@@ -506,21 +506,21 @@ namespace TPH_Tool
             {
                 timer1.Stop();
                 Btn_TPH.Text = "Counting Bad Dot...";
-                var num = Txt_Info.Lines.Count();
+                var lineCount = Txt_Info.Lines.Count();
                 var upper = int.Parse(label_upper.Text);
                 var lower = int.Parse(label_lower.Text);
 
                 // Txt_Info was filled with AppendLine, so its last line is empty and is skipped.
                 // Line i holds the reading of dot i+1.
-                for (int i = 0; i < num - 1; i++)
+                for (int i = 0; i < lineCount - 1; i++)
                 {
                     if (int.Parse(Txt_Info.Lines[i]) > upper || int.Parse(Txt_Info.Lines[i]) < lower)
                     {
                         // Looks up the full reply line for the dot: i = 0 searches "R0001", i = 41
                         // searches "R0042". The lookup depends on the reply naming each dot this
                         // way.
-                        var site2 = Rich_Reply.Find("R" + (i + 1).ToString("0000"));
-                        var lineIndex = Rich_Reply.GetLineFromCharIndex(site2);
+                        var dotPos = Rich_Reply.Find("R" + (i + 1).ToString("0000"));
+                        var lineIndex = Rich_Reply.GetLineFromCharIndex(dotPos);
                         textBox_baddot.AppendText(Rich_Reply.Lines[lineIndex] + "\r\n");
                     }
 
