@@ -66,9 +66,9 @@ namespace TPH_Tool
             }
             FindPrinter_USB();
 
-            int i;
+            int defaultDpi;
             if (Cbo_USBPrinter.SelectedItem != null)
-                text_tph.Text = "TPH_" + CommonUtils.FindPrinterModel(Cbo_USBPrinter.SelectedItem.ToString(),out i);
+                text_tph.Text = "TPH_" + CommonUtils.FindPrinterModel(Cbo_USBPrinter.SelectedItem.ToString(),out defaultDpi);
 
             LastReadTime = DateTime.Now.AddMinutes(-3);
             Timer_ReadData.Enabled = true;
@@ -605,8 +605,8 @@ namespace TPH_Tool
 
         private void Cbo_USBPrinter_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int i;
-            text_tph.Text = "TPH_" + CommonUtils.FindPrinterModel(Cbo_USBPrinter.SelectedItem.ToString(), out i);
+            int defaultDpi;
+            text_tph.Text = "TPH_" + CommonUtils.FindPrinterModel(Cbo_USBPrinter.SelectedItem.ToString(), out defaultDpi);
         }
 
     }
