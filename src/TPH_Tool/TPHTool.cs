@@ -482,15 +482,14 @@ namespace TPH_Tool
         /// </summary>
         private void chart1_MouseMove(object sender, MouseEventArgs e)
         {
-            HitTestResult test = new HitTestResult();
-            test = chart1.HitTest(e.X, e.Y); //取得滑鼠座標位置點
+            HitTestResult hit = chart1.HitTest(e.X, e.Y); //取得滑鼠座標位置點
 
-            if (test.PointIndex >= 0)//取得該座標點于控件上的資訊
+            if (hit.PointIndex >= 0)//取得該座標點于控件上的資訊
             {
                 chart1.Series[4].Points.Clear();
 
-                label_X.Text = test.PointIndex.ToString();
-                label_Y.Text = test.Series.Points[test.PointIndex].YValues[0].ToString();
+                label_X.Text = hit.PointIndex.ToString();
+                label_Y.Text = hit.Series.Points[hit.PointIndex].YValues[0].ToString();
                 chart1.Series[4].Points.AddXY(int.Parse(label_X.Text), int.Parse(label_Y.Text));
 
             }
