@@ -109,7 +109,7 @@ namespace TPH_Tool
                 // display names, and UsbStrHash_To_Ori maps them back to paths.
                 if (lstUSBDevPath[i].Contains("VID_195F"))
                 {
-                    Cbo_USBPrinter.Items.Add(PrinterControl.UsbStrHash_To_Disp[lstUSBDevPath[i].ToString()].ToString());
+                    Cbo_USBPrinter.Items.Add(PrinterControl.UsbStrHash_To_Disp[lstUSBDevPath[i]].ToString());
                 }
             }
             if (Cbo_USBPrinter.Items.Count > 0)
@@ -572,7 +572,7 @@ namespace TPH_Tool
 
 
                 Bitmap printscreen = new Bitmap(this.Width, this.Height);
-                System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(printscreen as System.Drawing.Image);
+                System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(printscreen);
                 // CopyFromScreen copies whatever is on screen at the form's position, so windows
                 // overlapping the form end up in the image. Refresh runs first so the chart is
                 // painted before the copy.
