@@ -327,7 +327,7 @@ namespace TPH_Tool
             // 
             resources.ApplyResources(this.Rich_Reply, "Rich_Reply");
             this.Rich_Reply.Name = "Rich_Reply";
-            this.Rich_Reply.TextChanged += new System.EventHandler(this.Txt_Reply_TextChanged);
+            this.Rich_Reply.TextChanged += new System.EventHandler(this.Rich_Reply_TextChanged);
             // 
             // Txt_Info
             // 
@@ -370,8 +370,8 @@ namespace TPH_Tool
             this.Name = "TPHTool";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMain_FormClosing);
-            this.Load += new System.EventHandler(this.FrmMain_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TPHTool_FormClosing);
+            this.Load += new System.EventHandler(this.TPHTool_Load);
             this.Grp_UsbStr.ResumeLayout(false);
             this.Grp_UsbStr.PerformLayout();
             this.Grp_Send.ResumeLayout(false);

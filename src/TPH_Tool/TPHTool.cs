@@ -51,7 +51,7 @@ namespace TPH_Tool
             ReadThread.Start();
         }
 
-        private void FrmMain_Load(object sender, EventArgs e)
+        private void TPHTool_Load(object sender, EventArgs e)
         {
             // Only a connected USB printer is supported. Otherwise every control is disabled and
             // the read timer never starts.
@@ -80,7 +80,7 @@ namespace TPH_Tool
         /// Closes the printer on a separate thread while pumping messages for about 300 ms (30 × 10
         /// ms). bStop then ends the read loop.
         /// </summary>
-        private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
+        private void TPHTool_FormClosing(object sender, FormClosingEventArgs e)
         {
             System.Threading.Thread threadClosePorts =
                     new System.Threading.Thread(PrinterClose);
@@ -379,7 +379,7 @@ namespace TPH_Tool
         /// makes the parse run once per test, on the first change after the line holding
         /// "Average" has arrived whole, up to its line end.
         /// </summary>
-        private void Txt_Reply_TextChanged(object sender, EventArgs e)
+        private void Rich_Reply_TextChanged(object sender, EventArgs e)
         {
             LastReadTime = DateTime.Now;
             try
