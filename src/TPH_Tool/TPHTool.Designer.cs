@@ -339,7 +339,7 @@ namespace TPH_Tool
             resources.ApplyResources(this.Btn_Copy, "Btn_Copy");
             this.Btn_Copy.Name = "Btn_Copy";
             this.Btn_Copy.UseVisualStyleBackColor = true;
-            this.Btn_Copy.Click += new System.EventHandler(this.Btn_Copy_Click_1);
+            this.Btn_Copy.Click += new System.EventHandler(this.Btn_Copy_Click);
             // 
             // textBox_baddot
             // 

@@ -594,7 +594,7 @@ namespace TPH_Tool
 
         }
 
-        private void Btn_Copy_Click_1(object sender, EventArgs e)
+        private void Btn_Copy_Click(object sender, EventArgs e)
         {
             if (!((Txt_Info.Text == null) || (Txt_Info.Text == "")))
             {
