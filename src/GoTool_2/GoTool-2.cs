@@ -181,37 +181,37 @@ namespace GoTool_2
 		/// </summary>
 		internal static Bitmap AnyBitmapTo1Bits(Bitmap Bitmap_Ori)
 		{
-			int num = (Bitmap_Ori.Width + 7) / 8 * 8;
+			int paddedWidth = (Bitmap_Ori.Width + 7) / 8 * 8;
 			int height = Bitmap_Ori.Height;
-			Bitmap bitmap = new Bitmap(num, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-			Graphics graphics = Graphics.FromImage(bitmap);
+			Bitmap rgbBitmap = new Bitmap(paddedWidth, height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+			Graphics graphics = Graphics.FromImage(rgbBitmap);
 			// Clearing to white first means transparent areas and the padding columns end up as
 			// set (white) bits instead of black.
 			graphics.Clear(Color.White);
 			graphics.DrawImage(Bitmap_Ori, 0, 0, Bitmap_Ori.Width, Bitmap_Ori.Height);
 			graphics.Dispose();
-			Bitmap bitmap2 = new Bitmap(num, height, System.Drawing.Imaging.PixelFormat.Format1bppIndexed);
-			Rectangle rect = new Rectangle(0, 0, num, height);
-			System.Drawing.Imaging.BitmapData bitmapData = bitmap.LockBits(rect, System.Drawing.Imaging.ImageLockMode.ReadOnly, bitmap.PixelFormat);
-			System.Drawing.Imaging.BitmapData bitmapData2 = bitmap2.LockBits(rect, System.Drawing.Imaging.ImageLockMode.ReadWrite, bitmap2.PixelFormat);
-			IntPtr scan = bitmapData.Scan0;
-			IntPtr scan2 = bitmapData2.Scan0;
-			int num2 = bitmapData.Stride * bitmap.Height;
-			int num3 = bitmapData2.Stride * bitmap.Height;
+			Bitmap monoBitmap = new Bitmap(paddedWidth, height, System.Drawing.Imaging.PixelFormat.Format1bppIndexed);
+			Rectangle rect = new Rectangle(0, 0, paddedWidth, height);
+			System.Drawing.Imaging.BitmapData rgbData = rgbBitmap.LockBits(rect, System.Drawing.Imaging.ImageLockMode.ReadOnly, rgbBitmap.PixelFormat);
+			System.Drawing.Imaging.BitmapData monoData = monoBitmap.LockBits(rect, System.Drawing.Imaging.ImageLockMode.ReadWrite, monoBitmap.PixelFormat);
+			IntPtr rgbScan0 = rgbData.Scan0;
+			IntPtr monoScan0 = monoData.Scan0;
+			int rgbByteCount = rgbData.Stride * rgbBitmap.Height;
+			int monoByteCount = monoData.Stride * rgbBitmap.Height;
 			// This is the count of used bytes per 24bpp row. The source stride may be larger, and
-			// line 243 skips that trailing padding.
-			int num4 = bitmap.Width * 3;
-			int stride = bitmapData2.Stride;
-			byte[] array = new byte[num2];
-			System.Runtime.InteropServices.Marshal.Copy(scan, array, 0, num2);
-			byte[] array2 = new byte[num3];
-			System.Runtime.InteropServices.Marshal.Copy(scan2, array2, 0, num3);
+			// the end of each row below skips that trailing padding.
+			int rgbRowBytes = rgbBitmap.Width * 3;
+			int monoStride = monoData.Stride;
+			byte[] rgbBytes = new byte[rgbByteCount];
+			System.Runtime.InteropServices.Marshal.Copy(rgbScan0, rgbBytes, 0, rgbByteCount);
+			byte[] monoBytes = new byte[monoByteCount];
+			System.Runtime.InteropServices.Marshal.Copy(monoScan0, monoBytes, 0, monoByteCount);
 			// A pixel counts as black only when all three channels are at or below 192. Any
 			// brighter channel makes it white.
-			byte b = 192;
+			byte blackThreshold = 192;
 			// These are single-bit masks, most significant bit first, so pixel 0 of each byte is
 			// bit 7, as 1bpp GDI+ bitmaps expect.
-			byte[] array3 = new byte[]
+			byte[] bitMasks = new byte[]
 			{
 				128,
 				64,
@@ -224,7 +224,7 @@ namespace GoTool_2
 			};
 			// These are the complements of the masks above. ANDing with one clears exactly that
 			// pixel's bit.
-			byte[] array4 = new byte[]
+			byte[] clearMasks = new byte[]
 			{
 				127,
 				191,
@@ -235,55 +235,55 @@ namespace GoTool_2
 				253,
 				254
 			};
-			int num5 = 0;
-			int num6 = 0;
-			int num7 = 0;
-			while (num5 < bitmap.Height)
+			int y = 0;
+			int outIndex = 0;
+			int inIndex = 0;
+			while (y < rgbBitmap.Height)
 			{
 				// The output position restarts at each row's stride, so padding bytes in the 1bpp
 				// rows are never written.
-				num6 = num5 * stride;
-				int num8 = 0;
-				int num9 = 0;
-				while (num8 < bitmap.Width)
+				outIndex = y * monoStride;
+				int x = 0;
+				int bit = 0;
+				while (x < rgbBitmap.Width)
 				{
 					// After 8 pixels the code moves to the next output byte. The check sits before
 					// the write, so the last partial byte of a row is still the current byte.
-					if (num9 == 8)
+					if (bit == 8)
 					{
-						num9 = 0;
-						num6++;
+						bit = 0;
+						outIndex++;
 					}
-					if (num9 == 0)
+					if (bit == 0)
 					{
 						// A fresh byte starts all white, and black pixels then clear their bit.
 						// Without this reset, stale bits from the copied buffer would survive.
-						array2[num6] = 255;
+						monoBytes[outIndex] = 255;
 					}
-					if (array[num7] <= b && array[num7 + 1] <= b && array[num7 + 2] <= b)
+					if (rgbBytes[inIndex] <= blackThreshold && rgbBytes[inIndex + 1] <= blackThreshold && rgbBytes[inIndex + 2] <= blackThreshold)
 					{
-						array2[num6] = (byte)(array2[num6] & array4[num9]);
+						monoBytes[outIndex] = (byte)(monoBytes[outIndex] & clearMasks[bit]);
 					}
 					else
 					{
-						array2[num6] = (byte)(array2[num6] | array3[num9]);
+						monoBytes[outIndex] = (byte)(monoBytes[outIndex] | bitMasks[bit]);
 					}
-					num8++;
-					num9++;
-					num7 += 3;
+					x++;
+					bit++;
+					inIndex += 3;
 				}
 				// This moves the source index past the row padding so that it lands at the start
 				// of the next row.
-				num7 += bitmapData.Stride - num4;
-				num5++;
+				inIndex += rgbData.Stride - rgbRowBytes;
+				y++;
 			}
-			System.Runtime.InteropServices.Marshal.Copy(array2, 0, scan2, num3);
-			bitmap.UnlockBits(bitmapData);
-			bitmap2.UnlockBits(bitmapData2);
+			System.Runtime.InteropServices.Marshal.Copy(monoBytes, 0, monoScan0, monoByteCount);
+			rgbBitmap.UnlockBits(rgbData);
+			monoBitmap.UnlockBits(monoData);
 			// Only the intermediate 24bpp bitmap is disposed here. The caller owns the returned
 			// 1bpp bitmap, and the original is left untouched.
-			bitmap.Dispose();
-			return bitmap2;
+			rgbBitmap.Dispose();
+			return monoBitmap;
 		}
 	}
 
