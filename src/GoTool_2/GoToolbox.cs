@@ -347,19 +347,19 @@ namespace GoTool_2
 
         private long IP2Long(string ip)
         {
-            double num = 0.0;
+            double address = 0.0;
             try
             {
                 if (!string.IsNullOrEmpty(ip))
                 {
-                    string[] array = ip.Split(new char[]
+                    string[] octets = ip.Split(new char[]
                     {
                         '.'
                     });
 
-                    for (int i = array.Length - 1; i >= 0; i--)
+                    for (int i = octets.Length - 1; i >= 0; i--)
                     {
-                        num += (int.Parse(array[i]) % 256 * Math.Pow(256.0, (double)(3 - i)));
+                        address += (int.Parse(octets[i]) % 256 * Math.Pow(256.0, 3 - i));
                     }
                 }
             }
@@ -367,7 +367,7 @@ namespace GoTool_2
             {
                 MessageBox.Show("Error Occur in IP2Long(). ErrMsg = " + ex.ToString());
             }
-            return (long)num;
+            return (long)address;
         }
 
         private void timer1_Tick(object sender, EventArgs e)
