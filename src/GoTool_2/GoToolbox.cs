@@ -204,7 +204,7 @@ namespace GoTool_2
             }
         }
 
-        private void AddPrint_USB()
+        private void AddPrinter_USB()
         {
             try
             {
@@ -467,7 +467,7 @@ namespace GoTool_2
                 m_ResetEvent.Reset();
 
                 Thread queryPrinterThread;
-                queryPrinterThread = new Thread(new ThreadStart(this.GetGetModelCommandHandshakeThread));
+                queryPrinterThread = new Thread(new ThreadStart(this.GetModelCommandHandshakeThread));
                 queryPrinterThread.Start();
 
                 // The wait pumps messages with DoEvents so the UI stays live and Invoke calls from
@@ -493,7 +493,7 @@ namespace GoTool_2
             }
         }
 
-        private void GetGetModelCommandHandshakeThread()
+        private void GetModelCommandHandshakeThread()
         {
             // While this is true, timer ticks that re-enter through DoEvents return without
             // starting a second probe.
@@ -770,7 +770,7 @@ namespace GoTool_2
             else if (Cbo_SearchType.SelectedIndex == 2)
             {
                 FindPrinter_Network();
-                TimerCallback StatusUpdate = (object eventA) => {
+                TimerCallback StatusUpdate = (object state) => {
                     string ScanningPort = Msg_ScanComplete.Text;
                     if (string.IsNullOrEmpty(ScanningPort))
                     {
