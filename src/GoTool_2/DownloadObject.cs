@@ -82,15 +82,15 @@ namespace GoTool_2
         }
 
         /// <summary>
-        /// u selects USB mode and usbPath pre-fills the drive path. The temp folder is created here
-        /// because the font and database handlers write into it.
+        /// usbMode selects USB mode and usbPath pre-fills the drive path. The temp folder is created
+        /// here because the font and database handlers write into it.
         /// </summary>
-        public DownloadObject(ConfigPage c, bool u = false, string usbPath = "")
+        public DownloadObject(ConfigPage c, bool usbMode = false, string usbPath = "")
         {
             InitializeComponent();
 
             configPage = c;
-            USBDriveMode = u;
+            USBDriveMode = usbMode;
             USBDrivePath = usbPath;
 
             Pnl_USBDrive.Visible = USBDriveMode;
@@ -103,7 +103,7 @@ namespace GoTool_2
                 Directory.CreateDirectory(CommonUtils.TempFolderpath);
             }
 
-            rm = new ResourceManager((typeof(DownloadObject)));
+            rm = new ResourceManager(typeof(DownloadObject));
 
             usedFontID.AddRange(new List<List<string>>() { usedSoftFNTID, usedAsianID, usedTTFID, usedTTFTableID });
         }
