@@ -355,16 +355,16 @@ namespace GoTool_2
                         {
                             byte[] i_pData = new byte[1024];
 
-                            int temp1, temp2;
+                            int slashIndex, dotIndex;
 
-                            // For "C:\x\TTF_Table\big5.bin", strTemp is "big5", the name between
+                            // For "C:\x\TTF_Table\big5.bin", tableName is "big5", the name between
                             // the last path separator and the last dot.
-                            temp1 = dlg.FileName.LastIndexOf(Path.DirectorySeparatorChar);
-                            temp2 = dlg.FileName.LastIndexOf('.');
+                            slashIndex = dlg.FileName.LastIndexOf(Path.DirectorySeparatorChar);
+                            dotIndex = dlg.FileName.LastIndexOf('.');
 
-                            string strTemp = dlg.FileName.Substring(temp1 + 1, temp2 - 1 - temp1);
+                            string tableName = dlg.FileName.Substring(slashIndex + 1, dotIndex - 1 - slashIndex);
 
-                            fontID = "T" + select.fontID + "_" + strTemp;
+                            fontID = "T" + select.fontID + "_" + tableName;
                             path = CommonUtils.TempFolderpath + fontID + "_DownloadTTFFontTable";
 
                             // StreamWriter(path) writes UTF-8 without a BOM, so the ASCII header
@@ -372,13 +372,13 @@ namespace GoTool_2
                             StreamWriter swFile = new StreamWriter(path);
                             StreamReader srFile = new StreamReader(dlg.FileName);
 
-                            FileInfo FileInfo = new FileInfo(dlg.FileName);
-                            long len = FileInfo.Length;
+                            FileInfo tableFile = new FileInfo(dlg.FileName);
+                            long len = tableFile.Length;
 
                             swFile.Write("\r\n~MDELB," + select.fontID[0] + "\r\n");
                             // len is the .bin file's byte length and the body is copied unchanged,
                             // so the declared count matches the bytes that follow the '\r'.
-                            swFile.Write("\r\n~H,TTF_TABLE," + select.fontID[0] + strTemp + "," + len + '\r');
+                            swFile.Write("\r\n~H,TTF_TABLE," + select.fontID[0] + tableName + "," + len + '\r');
 
                             // The header goes through the StreamWriter and the body through its
                             // BaseStream. This Flush puts the header in the file first; without it
