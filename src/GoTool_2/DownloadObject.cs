@@ -699,8 +699,7 @@ namespace GoTool_2
 
             if (folderBrowserDialog.ShowDialog(this) == DialogResult.OK)
             {
-                var fbd = folderBrowserDialog as FolderBrowserDialog;
-                Tb_USBPath.Text = fbd.SelectedPath;
+                Tb_USBPath.Text = folderBrowserDialog.SelectedPath;
                 USBDrivePath = Tb_USBPath.Text;
             }
         }
@@ -717,10 +716,10 @@ namespace GoTool_2
 
             if (USBDriveMode)
             {
-                string olduDiskPath = Tb_USBPath.Text;
+                string uDiskPath = Tb_USBPath.Text;
                 try
                 {
-                    if (!Directory.Exists(olduDiskPath))
+                    if (!Directory.Exists(uDiskPath))
                     {
                         System.Windows.Forms.MessageBox.Show("Invalid UDisk path.");
                         return;
@@ -752,11 +751,11 @@ namespace GoTool_2
                             case FileType.IMG:
                                 // Every graphic is reduced to 1 bit and saved as PNG bytes under
                                 // the .IMG name, whatever its source format.
-                                using (var bitfc = new Bitmap(file))
+                                using (var sourceBitmap = new Bitmap(file))
                                 using (MemoryStream mstore = new MemoryStream())
-                                using (var bitto = ImgProc.AnyBitmapTo1Bits(bitfc))
+                                using (var monoBitmap = ImgProc.AnyBitmapTo1Bits(sourceBitmap))
                                 {
-                                    bitto.Save(mstore, ImageFormat.Png);
+                                    monoBitmap.Save(mstore, ImageFormat.Png);
                                     byte[] p = mstore.ToArray();
                                     File.WriteAllBytes(path + "IMG\\" + name + ".IMG", p);
                                 }
@@ -831,11 +830,11 @@ namespace GoTool_2
                     switch (type)
                     {
                         case FileType.IMG:
-                            using (var bitfc = new Bitmap(file))
+                            using (var sourceBitmap = new Bitmap(file))
                             using (MemoryStream mstore = new MemoryStream())
-                            using (var bitto = ImgProc.AnyBitmapTo1Bits(bitfc))
+                            using (var monoBitmap = ImgProc.AnyBitmapTo1Bits(sourceBitmap))
                             {
-                                bitto.Save(mstore, ImageFormat.Png);
+                                monoBitmap.Save(mstore, ImageFormat.Png);
                                 byte[] png = mstore.ToArray();
                                 Console.WriteLine(png.Length);
                                 // The packet is "~EN,<name>,<png length>\r", then the PNG, then
