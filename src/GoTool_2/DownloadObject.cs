@@ -925,9 +925,9 @@ namespace GoTool_2
             if (USBDriveMode)
                 return;
 
-            string[] split = { "\r\n" };
-            string[] split2 = { " " };
-            string[] msgs = configPage.sendCmdAndGetResult("~MDIR", 3d, true).Split(split, StringSplitOptions.RemoveEmptyEntries);
+            string[] lineSeparator = { "\r\n" };
+            string[] fieldSeparator = { " " };
+            string[] msgs = configPage.sendCmdAndGetResult("~MDIR", 3d, true).Split(lineSeparator, StringSplitOptions.RemoveEmptyEntries);
             if (msgs.Length == 0) return;
             for (int i = 0; i < msgs.Length; i++)
             {
@@ -935,38 +935,38 @@ namespace GoTool_2
                 // line has a first character.
                 if (msgs[i][0] == '\0') continue;
 
-                String[] tempstr = msgs[i].Split(split2, StringSplitOptions.RemoveEmptyEntries);
+                String[] fields = msgs[i].Split(fieldSeparator, StringSplitOptions.RemoveEmptyEntries);
 
-                if (tempstr.Length > 2)
+                if (fields.Length > 2)
                 {
-                    int tLen = tempstr.Length;
+                    int fieldCount = fields.Length;
                     string id = "";
                     // Joins every field before the last three. With three or fewer fields nothing
                     // is joined and id stays empty.
-                    for (int j = tLen - 4; j >= 0; j--)
+                    for (int j = fieldCount - 4; j >= 0; j--)
                     {
                         if (id != "")
-                            id = tempstr[j] + " " + id;
+                            id = fields[j] + " " + id;
                         else
-                            id = tempstr[j];
+                            id = fields[j];
                     }
                     // The name is everything before the last occurrence of the type field, so
                     // names with spaces, or names holding the type word, survive. "MY LOGO IMG 10
                     // 20" gives type "IMG" and name "MY LOGO".
-                    if (tempstr.Length > 3)
+                    if (fields.Length > 3)
                     {
-                        var left = tempstr[tempstr.Length - 3];
-                        int index = msgs[i].IndexOf(left);
-                        while (msgs[i].IndexOf(left, index + 1) > -1)
+                        var typeField = fields[fields.Length - 3];
+                        int index = msgs[i].IndexOf(typeField);
+                        while (msgs[i].IndexOf(typeField, index + 1) > -1)
                         {
-                            index = msgs[i].IndexOf(left, index + 1);
+                            index = msgs[i].IndexOf(typeField, index + 1);
                         }
                         id = msgs[i].Substring(0, index).Trim();
                     }
 
                     // FNT names starting with B–Z followed by 0 or 1 are cut to those two
                     // characters plus " (EPL)".
-                    if (id.Length > 2 && tLen > 2 && tempstr[tLen - 3] == "FNT")
+                    if (id.Length > 2 && fieldCount > 2 && fields[fieldCount - 3] == "FNT")
                     {
                         if (((id[0] >= 'B') && (id[0] <= 'Z')) && ((id[1] >= '0') && (id[1] <= '1')))
                         {
@@ -978,7 +978,7 @@ namespace GoTool_2
                     // to take.
                     if (id == "")
                         id = " ";
-                    switch (tempstr[tLen - 3])
+                    switch (fields[fieldCount - 3])
                     {
                         case "LBL":
                             break;
@@ -1005,10 +1005,10 @@ namespace GoTool_2
                             // An unknown type counts as an Asian font only with more than five
                             // fields and a 16x16 or 24x24 size field. Its ID is the first
                             // character of the first field.
-                            if (tLen > 5)
+                            if (fieldCount > 5)
                             {
-                                if (tempstr[tLen - 4] == "16x16" || tempstr[tLen - 4] == "24x24")
-                                    usedAsianID.Add(tempstr[0].Substring(0, 1));
+                                if (fields[fieldCount - 4] == "16x16" || fields[fieldCount - 4] == "24x24")
+                                    usedAsianID.Add(fields[0].Substring(0, 1));
                             }
                             break;
                     }
