@@ -481,16 +481,16 @@ namespace GoTool_2
                 }
                 else if (ext == ".CSV")
                 {
-                    var csv = "";
-                    var sch = new clsIniFile(Path.GetDirectoryName(filename[i]) + "\\schema.ini");
-                    var delimiter = sch.ReadString(Path.GetFileName(filename[i]), "Format", csv);
+                    var delimiter = "";
+                    var schema = new clsIniFile(Path.GetDirectoryName(filename[i]) + "\\schema.ini");
+                    var format = schema.ReadString(Path.GetFileName(filename[i]), "Format", delimiter);
                     // The Format key is read from schema.ini in the CSV's own folder, in the
                     // section named after the file. "Delimited(;)" has ';' at index 10, which is
                     // the character taken below.
-                    if (delimiter == "TabDelimited")
-                        csv = "\t";
-                    else if (string.IsNullOrEmpty(delimiter) == false && delimiter.Length > 10)
-                        csv = delimiter[10] + "";
+                    if (format == "TabDelimited")
+                        delimiter = "\t";
+                    else if (string.IsNullOrEmpty(format) == false && format.Length > 10)
+                        delimiter = format[10] + "";
                     else
                     {
                         AskCsvDelimiter ask = new AskCsvDelimiter();
@@ -503,18 +503,18 @@ namespace GoTool_2
                             return;
                         }
                         if (ask.Cbo_Delimiter.SelectedIndex == 0)//,
-                            csv = ",";
+                            delimiter = ",";
                         else if (ask.Cbo_Delimiter.SelectedIndex == 1)//;
-                            csv = ";";
+                            delimiter = ";";
                         else if (ask.Cbo_Delimiter.SelectedIndex == 2)//" "
-                            csv = " ";
+                            delimiter = " ";
                         else if (ask.Cbo_Delimiter.SelectedIndex == 3)//Tab
-                            csv = "\t";
+                            delimiter = "\t";
                         else
                         {
-                            csv = ask.Cbo_Delimiter.Text;
-                            if (string.IsNullOrEmpty(csv))
-                                csv = ",";
+                            delimiter = ask.Cbo_Delimiter.Text;
+                            if (string.IsNullOrEmpty(delimiter))
+                                delimiter = ",";
                         }
                     }
 
@@ -538,7 +538,7 @@ namespace GoTool_2
                     swFile.Write("~MDELD," + namenoext + "\r\n");
                     // The delimiter setting is written before the load command that carries the
                     // data.
-                    swFile.Write("^XSET,CSV,DELIMITER," + csv + "\r\n");
+                    swFile.Write("^XSET,CSV,DELIMITER," + delimiter + "\r\n");
                     swFile.Write("~L,DBASECSV," + namenoext + "," + len + "\r\n");
 
                     swFile.Flush();
