@@ -166,13 +166,12 @@ namespace GoTool_2
 
                     // Only the last extension is dropped: "logo.v2.png" becomes "logo.v2", and a
                     // name without a dot is kept whole.
-                    string[] arr = dlg.SafeFileNames[i].Split('.');
-                    string arrJoin = arr[0];
-                    for (int j = 1; j < arr.Length - 1; j++)
+                    string[] parts = dlg.SafeFileNames[i].Split('.');
+                    string name = parts[0];
+                    for (int j = 1; j < parts.Length - 1; j++)
                     {
-                        arrJoin += "." + arr[j];
+                        name += "." + parts[j];
                     }
-                    string name = arrJoin;
 
                     // The row size and the running total use the same value, because removing a
                     // row subtracts its Size cell.
