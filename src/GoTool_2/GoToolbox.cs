@@ -407,12 +407,12 @@ namespace GoTool_2
                                 break;
                             }
                         }
-                        string ScanningPort = Msg_ScanComplete.Text;
-                        if (string.IsNullOrEmpty(ScanningPort))
+                        string completeText = Msg_ScanComplete.Text;
+                        if (string.IsNullOrEmpty(completeText))
                         {
-                            ScanningPort = "Scan Complete";
+                            completeText = "Scan Complete";
                         }
-                        statusLabel.Text = ScanningPort;
+                        statusLabel.Text = completeText;
                         timer1.Enabled = false;
                         return;
                     }
@@ -771,13 +771,13 @@ namespace GoTool_2
             {
                 FindPrinter_Network();
                 TimerCallback StatusUpdate = (object state) => {
-                    string ScanningPort = Msg_ScanComplete.Text;
-                    if (string.IsNullOrEmpty(ScanningPort))
+                    string completeText = Msg_ScanComplete.Text;
+                    if (string.IsNullOrEmpty(completeText))
                     {
-                        ScanningPort = "Scan Complete";
+                        completeText = "Scan Complete";
                     }
                     // Runs on a pool thread: the label is set on the UI thread.
-                    this.BeginInvoke(new MethodInvoker(() => statusLabel.Text = ScanningPort));
+                    this.BeginInvoke(new MethodInvoker(() => statusLabel.Text = completeText));
                 };
                 // One-shot: the status changes after 5000 ms, and period -1 disables repeats. The
                 // field keeps the timer from being collected before it fires.
