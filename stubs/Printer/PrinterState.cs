@@ -91,7 +91,7 @@ namespace StandInPrinter
 
         public string BootInfo() { return Boot + "\r\nF/W : " + Model + " " + Version; }
 
-        /// <summary>The basic settings as ^XSET,NETCONFIG reports them (ConfigPage.4.cs Basic_Get_Click).</summary>
+        /// <summary>The basic settings as ^XSET,NETCONFIG reports them (ConfigPage.BasicAndPortSettings.cs Basic_Get_Click).</summary>
         public string NetConfig()
         {
             return "^S" + Speed + ";^H" + Darkness + ";^O" + Stripper + ";^D" + LabelPerCut + ";^A" + PrintMode + ";^E" + TearOff
@@ -150,7 +150,7 @@ namespace StandInPrinter
             return "SENSOR: GAP=" + (Paper == "gap" ? 182 : 41) + " BLINE=" + (Paper == "mark" ? 205 : 33) + " PAPER=" + found.ToUpper();
         }
 
-        /// <summary>^Q&lt;length&gt;,&lt;gap&gt;[,&lt;offset&gt;] as ConfigPage.4.cs sends it.</summary>
+        /// <summary>^Q&lt;length&gt;,&lt;gap&gt;[,&lt;offset&gt;] as ConfigPage.BasicAndPortSettings.cs sends it.</summary>
         public void SetMedia(string v)
         {
             string[] f = v.Split(',');

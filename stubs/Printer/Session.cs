@@ -362,7 +362,7 @@ namespace StandInPrinter
         }
 
         /// <summary>
-        /// The firmware wrapper of ConfigPage.5.cs: "~O", the mark line, "D0,&lt;size&gt;", 2 CR, the image, its
+        /// The firmware wrapper of ConfigPage.DownloadsAndUpdate.cs: "~O", the mark line, "D0,&lt;size&gt;", 2 CR, the image, its
         /// Modbus CRC-16 (low byte first) and the bytes 0..127. A right one gives the version it
         /// carries (the first "V&lt;digits&gt;.&lt;digits&gt;" in the image), a wrong one is rejected.
         /// </summary>
