@@ -709,7 +709,7 @@ namespace GoTool_2
         /// </summary>
         private void DataReceiveCallback(Byte[] ReadData)
         {
-            if (_bDubugLogMode)
+            if (_bDebugLogMode)
             {
                 Log.RawByte(ReadData);
             }

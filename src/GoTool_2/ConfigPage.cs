@@ -76,16 +76,16 @@ namespace GoTool_2
         {
             get
             {
-                return _bDubugLogMode;
+                return _bDebugLogMode;
             }
             set
             {
                 // A real change is required. Otherwise a repeated false would send ~S,DUMP0 and
                 // rotate the log file again.
-                if (_bDubugLogMode != value)
+                if (_bDebugLogMode != value)
                 {
-                    _bDubugLogMode = value;
-                    if (_bDubugLogMode)
+                    _bDebugLogMode = value;
+                    if (_bDebugLogMode)
                     {
                         LogCtrl.Log.Init();
                         debugLogModeToolStripMenuItem.BackColor = Color.Yellow;
@@ -153,7 +153,7 @@ namespace GoTool_2
         public static ResourceManager rm;
 
         #region Advance function
-        private bool _bDubugLogMode;
+        private bool _bDebugLogMode;
         public static int printerVersion = 0;
         #endregion
 
