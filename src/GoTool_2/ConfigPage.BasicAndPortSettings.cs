@@ -7,19 +7,19 @@ namespace GoTool_2
     public partial class ConfigPage : Form
     {
         /// <summary>
-        /// Runs media sensing in mode G and writes a text report of the detected media to the
+        /// Runs media sensing in the given mode and writes a text report of the detected media to the
         /// status terminal. If no "^W" line with a Q field comes back, it reports failure instead.
         /// </summary>
-        private void DoAutoSensing(int G) {
+        private void DoAutoSensing(int mode) {
             // The flag is set for the whole exchange and cleared only after the report has been
             // written. An exception in between leaves it set.
             bAutoSensing = true;
             // The "^G" prefix picks the sensing mode before the sensor is triggered. The config
             // dump that follows is what carries the detected "^W…^Q…" line that is parsed below.
-            String result = sendCmdAndGetResult("^G" + G + "\r\n~S,SENSOR\r\n^XGET,CONFIG",15, false);
+            String result = sendCmdAndGetResult("^G" + mode + "\r\n~S,SENSOR\r\n^XGET,CONFIG",15, false);
             String[] ar = result.Split(new String[] { "\r\n" }, StringSplitOptions.None);
             String ret = "";
-            bool AutoSensing = false;
+            bool bSensed = false;
             foreach (String s in ar) {
                 if (s.StartsWith("^W")) {
                     foreach (String ss in s.Split(new Char[]{'^'})) {
@@ -34,7 +34,7 @@ namespace GoTool_2
                                 ret += " Label Length = " + w[0] + " mm\r\n";
                                 ret += " Gap Length = " + w[1] + " mm\r\n";
                                 ret += "======================\r\n";
-                                AutoSensing = true;
+                                bSensed = true;
                             }
                             else if (w.Length == 3) {
                                 
@@ -68,7 +68,7 @@ namespace GoTool_2
                                 }
                                 // Marks the run as successful for every three-field result,
                                 // whichever of the three layouts was printed.
-                                AutoSensing = true;
+                                bSensed = true;
                             }
                         }
                     }
@@ -76,14 +76,14 @@ namespace GoTool_2
             }
             // Mode 0 takes its mode text from the printer's own reply. Modes 1 and 2 are labelled
             // directly from the requested mode, and any other value adds only a line break.
-            if (AutoSensing) {
-                switch (G) {
-                    case 0:
+            if (bSensed) {
+                switch (mode) {
+                    case (int)AutoSensing.Calibration:
                         if (result.Contains("See")) ret += "See-Through Sensing Mode";
                         else ret += "Reflective Sensing Mode";
                         break;
-                    case 1: ret += "See-Through Sensing Mode"; break;
-                    case 2: ret += "Reflective Sensing Mode"; break;
+                    case (int)AutoSensing.Throughout: ret += "See-Through Sensing Mode"; break;
+                    case (int)AutoSensing.Reflective: ret += "Reflective Sensing Mode"; break;
                 }
                 ret += "\r\n";
             }
