@@ -206,7 +206,7 @@ namespace GoTool_2
                         // "~D03,05,24,14,07,09".
                         String nowTime = DateTime.Now.ToString("yyyyMMddHHmmss");
                         sy = nowTime.Substring(2,2);
-                        sM = nowTime.Substring(4, 2); ;
+                        sM = nowTime.Substring(4, 2);
                         sd = nowTime.Substring(6, 2);
                         sh = nowTime.Substring(8, 2);
                         sm = nowTime.Substring(10,2);
@@ -473,7 +473,7 @@ namespace GoTool_2
                     // bytes, as two separate writes.
                     String commandString = Command_802_1X_Config();
                     byte[] commandByte = Command_802_1X_CertiFile();
-                    sendCmdWithoutResult(commandString.ToString());
+                    sendCmdWithoutResult(commandString);
                     sendBytesWithoutResult(commandByte);
 
                 }
@@ -497,10 +497,9 @@ namespace GoTool_2
                         command.Append("^NW,BNICKNAME,").Append(String.IsNullOrEmpty(sName) ? " " : sName).Append("\r\n");
                     }
 
-                    Int32 use = 0;
                     // The printer's flag is the inverse of the checkbox: 0 means the PIN is used
                     // and 1 means it is not. This matches the read side, where 1 maps to false.
-                    use = settingValue.portSetting.BTUsePinCode ? 0 : 1;
+                    Int32 use = settingValue.portSetting.BTUsePinCode ? 0 : 1;
                     command.Append("^NW,BSSP,").Append(use).Append("\r\n");
 
                     if (!String.IsNullOrEmpty(Tb_Port_BTPinCode.Text)) {
@@ -543,7 +542,7 @@ namespace GoTool_2
                 }
             }
             else if (tabPage.Contains("Tab_Lan8021X")) {
-                int setResult = 0;
+                int authMethod = 0;
                 try {
                     StringBuilder command = new StringBuilder();
                     command.AppendLine("~L,METHOD");
@@ -577,7 +576,7 @@ namespace GoTool_2
                             // decides which panels SetPnlVisible shows.
                             if (!Int32.TryParse(ret[i], out method)) method = 0;
                             settingValue.portSetting.XAuthenticationMethod = method;
-                            setResult = method;
+                            authMethod = method;
                         }
                         else if (i == 1) {  //VERSION
                             if (ret[i].Contains("v1.0")) settingValue.portSetting.XTLSVersion = 0;
@@ -612,7 +611,7 @@ namespace GoTool_2
                             settingValue.portSetting.XPrivateKeyPwd = CommonUtils.PasswordEncode(ret[i]);
                         }
                     }
-                    SetPnlVisible(setResult);
+                    SetPnlVisible(authMethod);
                 } catch (Exception ex) {
                     MessageBox.Show(ex.Message, this.Text);
                 }
@@ -670,7 +669,7 @@ namespace GoTool_2
                     Int32 col;
                     // An unparsable BSSP value is treated as 1, which means no PIN.
                     if (!Int32.TryParse(ret[1], out col)) col = 1;
-                    settingValue.portSetting.BTUsePinCode = (col == 1 ? false : true);
+                    settingValue.portSetting.BTUsePinCode = (col != 1);
                     settingValue.portSetting.BTPinCode = ret[2];
                 }
             }
