@@ -17,13 +17,12 @@ using Microsoft.Win32;
 
 using QLabelSDK;
 using QLabelSDK.Component;
-using System.Text.RegularExpressions;
 
 namespace GoTool_2
 {
     public partial class ConfigPage : Form
     {
-        #region TreeVeiw
+        #region TreeView
         /// <summary>
         /// Owner-draws three columns per node, in the order type, name, size. GetDrawRectangle
         /// advances x1 and x2 by ref, so the order of the calls sets the order of the columns.
@@ -360,12 +359,12 @@ namespace GoTool_2
             // Free space comes from the drive (or mount point) holding the folder, the longest one
             // its full path starts with, and is shown in whole MB, rounded down.
             System.IO.DriveInfo driveInfo = System.IO.DriveInfo.GetDrives().Where(d => Path.GetFullPath(rootDir).StartsWith(d.Name, StringComparison.OrdinalIgnoreCase)).OrderBy(d => d.Name.Length).Last();
-            long tempSize = driveInfo.AvailableFreeSpace / 1024 / 1024;
+            long freeMB = driveInfo.AvailableFreeSpace / 1024 / 1024;
 
             // The node at index type_Num comes after the category nodes and carries the drive's
             // label and free space.
             Hash_USBFileName[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.type_Num].Name] = "USB Disk";
-            Hash_USBFileSize[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.type_Num].Name] = tempSize.ToString() + " MB";
+            Hash_USBFileSize[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.type_Num].Name] = freeMB.ToString() + " MB";
             int index = 0;
             string[] type = { "LBL", "IMG", "FNT", "ASIAFONT", "TTF", "TTABLE", "DBF", "TEXT" };
             for (int i = 0; i < 8; i++)
@@ -400,12 +399,12 @@ namespace GoTool_2
                             case "LBL":
                                 newNode.ImageIndex = (int)DownloadObject.FolderOrImage.File;
                                 newNode.SelectedImageIndex = (int)DownloadObject.FolderOrImage.File;
-                                NodeAdd(TreeView_Download_FileList.Nodes[0].Nodes, newNode);
+                                NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.LBL_FILE].Nodes, newNode);
                                 break;
                             case "IMG":
                                 newNode.ImageIndex = (int)DownloadObject.FolderOrImage.Image;
                                 newNode.SelectedImageIndex = (int)DownloadObject.FolderOrImage.Image;
-                                NodeAdd(TreeView_Download_FileList.Nodes[1].Nodes, newNode);
+                                NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.IMG_FILE].Nodes, newNode);
                                 break;
                             case "TTABLE":
                             case "TTF_TABLE":
@@ -414,40 +413,39 @@ namespace GoTool_2
                                 // The prefix is for display only; Tag still holds the path.
                                 Hash_USBFileName[newNode.Name] = "T" + fileName;
                                 newNode.Text = "TTF Table"; 
-                                NodeAdd(TreeView_Download_FileList.Nodes[2].Nodes, newNode);
+                                NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes, newNode);
                                 break;
                             case "TTF":
                                 newNode.ImageIndex = (int)DownloadObject.FolderOrImage.Font;
                                 newNode.SelectedImageIndex = (int)DownloadObject.FolderOrImage.Font;
                                 Hash_USBFileName[newNode.Name] = "T" + fileName;
                                 newNode.Text = "True Type Font";
-                                NodeAdd(TreeView_Download_FileList.Nodes[2].Nodes, newNode);
+                                NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes, newNode);
                                 break;
                             case "ASIAFONT":
                                 Hash_USBFileName[newNode.Name] = fileName;
-                                String name = "Asian Font";
-                                newNode.Text = name;
+                                newNode.Text = "Asian Font";
                                 newNode.ImageIndex = (int)DownloadObject.FolderOrImage.Font;
                                 newNode.SelectedImageIndex = (int)DownloadObject.FolderOrImage.Font;
-                                NodeAdd(TreeView_Download_FileList.Nodes[2].Nodes, newNode);
+                                NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes, newNode);
                                 break;
                             case "FNT":
                                 newNode.ImageIndex = (int)DownloadObject.FolderOrImage.Font;
                                 newNode.SelectedImageIndex = (int)DownloadObject.FolderOrImage.Font;
                                 Hash_USBFileName[newNode.Name] = "V" + fileName;
                                 newNode.Text = "Soft Font";
-                                NodeAdd(TreeView_Download_FileList.Nodes[2].Nodes, newNode);
+                                NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes, newNode);
                                 break;
                             case "DBF":
                                 newNode.ImageIndex = 3;
                                 newNode.SelectedImageIndex = 3;
-                                NodeAdd(TreeView_Download_FileList.Nodes[3].Nodes, newNode);
+                                NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.DBF_FILE].Nodes, newNode);
                                 break;
                             case "TEXT":
                             case "TXT":
                                 newNode.ImageIndex = 4;
                                 newNode.SelectedImageIndex = 4;
-                                NodeAdd(TreeView_Download_FileList.Nodes[4].Nodes, newNode);
+                                NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.TXT_FILE].Nodes, newNode);
                                 break;
                             default:
                                 break;
@@ -549,12 +547,12 @@ namespace GoTool_2
                                 case "LBL":
                                     newNode.ImageIndex = (int)DownloadObject.FolderOrImage.File;
                                     newNode.SelectedImageIndex = (int)DownloadObject.FolderOrImage.File;
-                                    NodeAdd(TreeView_Download_FileList.Nodes[0].Nodes, newNode);
+                                    NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.LBL_FILE].Nodes, newNode);
                                     break;
                                 case "IMG":
                                     newNode.ImageIndex = (int)DownloadObject.FolderOrImage.Image;
                                     newNode.SelectedImageIndex = (int)DownloadObject.FolderOrImage.Image;
-                                    NodeAdd(TreeView_Download_FileList.Nodes[1].Nodes, newNode);
+                                    NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.IMG_FILE].Nodes, newNode);
                                     break;
                                 case "TTF_TABLE":
                                     newNode.ImageIndex = (int)DownloadObject.FolderOrImage.Font;
@@ -566,7 +564,7 @@ namespace GoTool_2
                                     // "V" prefix in Hash_FileName affects display only.
                                     newNode.Tag = "B," + FileName.Substring(0, 1);
                                     newNode.Text = "TTF Table";
-                                    NodeAdd(TreeView_Download_FileList.Nodes[2].Nodes, newNode);
+                                    NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes, newNode);
                                     break;
                                 case "TTF":
                                     newNode.ImageIndex = (int)DownloadObject.FolderOrImage.Font;
@@ -574,7 +572,7 @@ namespace GoTool_2
                                     Hash_FileName[newNode.Name] = "T" + FileName;
                                     newNode.Tag = "C," + FileName.Substring(0, 1);
                                     newNode.Text = "True Type Font";
-                                    NodeAdd(TreeView_Download_FileList.Nodes[2].Nodes, newNode);
+                                    NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes, newNode);
                                     break;
                                 case "FNT":
                                     newNode.ImageIndex = (int)DownloadObject.FolderOrImage.Font;
@@ -584,17 +582,17 @@ namespace GoTool_2
                                     // "~MDELE,C".
                                     newNode.Tag = "E," + FileName.Substring(0, 1);
                                     newNode.Text = "Soft Font";
-                                    NodeAdd(TreeView_Download_FileList.Nodes[2].Nodes, newNode);
+                                    NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes, newNode);
                                     break;
                                 case "DBF":
                                     newNode.ImageIndex = 3;
                                     newNode.SelectedImageIndex = 3;
-                                    NodeAdd(TreeView_Download_FileList.Nodes[3].Nodes, newNode);
+                                    NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.DBF_FILE].Nodes, newNode);
                                     break;
                                 case "TXT":
                                     newNode.ImageIndex = 4;
                                     newNode.SelectedImageIndex = 4;
-                                    NodeAdd(TreeView_Download_FileList.Nodes[4].Nodes, newNode);
+                                    NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.TXT_FILE].Nodes, newNode);
                                     break;
                                 default:
                                     // Once any unmatched line has FLASH in its third token,
@@ -609,11 +607,10 @@ namespace GoTool_2
                                         FileName = "AZ" + temp[0] + " " + temp[1] + " " + temp[2] + " " + temp[3];
                                         Hash_FileName[newNode.Name] = FileName;
                                         newNode.Tag = "A," + temp[0].Substring(0, 1);
-                                        String name = "Asian Font";
-                                        newNode.Text = name;
+                                        newNode.Text = "Asian Font";
                                         newNode.ImageIndex = (int)DownloadObject.FolderOrImage.Font;
                                         newNode.SelectedImageIndex = (int)DownloadObject.FolderOrImage.Font;
-                                        NodeAdd(TreeView_Download_FileList.Nodes[2].Nodes, newNode);
+                                        NodeAdd(TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes, newNode);
                                     }
                                     else
                                     {
@@ -624,7 +621,7 @@ namespace GoTool_2
                                         {
                                             newNode.Text = isFlash ? "Flash" : "Extended";
                                             FileName = temp[0] + " " + temp[1];
-                                            Hash_FileSize[TreeView_Download_FileList.Nodes[5].Name] = FileName;
+                                            Hash_FileSize[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.type_Num].Name] = FileName;
                                         }
                                     }
                                     break;
@@ -679,11 +676,11 @@ namespace GoTool_2
             {
                 if (String.IsNullOrEmpty(Tb_Update_FirmwarePath.Text)) return;
 
-                String state = Path.GetFileName(Tb_Update_FirmwarePath.Text);
+                String fileName = Path.GetFileName(Tb_Update_FirmwarePath.Text);
                 Boolean IsComplete = false;
                 // Any file name containing "V5." is sent byte for byte with no header or CRC, for
                 // example "AB_V5.2.bin".
-                if (state.Contains("V5."))
+                if (fileName.Contains("V5."))
                 {
                     IsComplete = sendBytesWithoutResult(File.ReadAllBytes(Tb_Update_FirmwarePath.Text));
                 }
@@ -693,13 +690,13 @@ namespace GoTool_2
                     // The CRC is seeded with 0xFFFF and folded over every image byte in file
                     // order. The padding and header are not included.
                     ushort crc = 0xFFFF;
-                    long hasWrite = 0;
+                    long bytesWritten = 0;
                     long firmWareSize = 0;
                     BinaryReader br = new BinaryReader(File.Open(Tb_Update_FirmwarePath.Text, FileMode.Open));
                     // File.Create truncates any earlier file of the same name, so each send
                     // rebuilds the wrapped image. The send below reopens it under the same source
                     // file name.
-                    BinaryWriter bw = new BinaryWriter(File.Create(CommonUtils.TempFolderpath + state));
+                    BinaryWriter bw = new BinaryWriter(File.Create(CommonUtils.TempFolderpath + fileName));
 
                     // The wrapped file is laid out as 20 CR bytes, the header, 2 CR bytes, the raw
                     // image, two CRC bytes, and then 128 bytes counting 0x00 to 0x7F. For a
@@ -720,7 +717,7 @@ namespace GoTool_2
                         bw.BaseStream.WriteByte(0x0D);
 
 
-                    while (hasWrite < firmWareSize)
+                    while (bytesWritten < firmWareSize)
                     {
                         byte[] readData = br.ReadBytes(4096);
                         // A zero-length read ends the loop if the file proves shorter than the
@@ -730,7 +727,7 @@ namespace GoTool_2
                         {
                             crc = CalculateCRC(crc, readData[i]);
                         }
-                        hasWrite += readData.Length;
+                        bytesWritten += readData.Length;
                         bw.BaseStream.Write(readData, 0, readData.Length);
                     }
 
