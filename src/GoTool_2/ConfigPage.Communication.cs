@@ -753,21 +753,20 @@ namespace GoTool_2
             }
             SavedByteDataList.Clear();
             byte[] b = (byte[])e.Argument;
-            int tolSize = b.Length;
+            int totalSize = b.Length;
 
             int Size = SendData_Max;
 
             byte[] temp_data = new byte[Size];
 
-            int length = temp_data.Length;
             int j = 0;
 
-            while (j < tolSize)
+            while (j < totalSize)
             {
-                if (length > tolSize - j)
+                if (Size > totalSize - j)
                 {
                     // Only the last, shorter chunk gets a smaller array, sized to the bytes left.
-                    temp_data = new byte[tolSize - j];
+                    temp_data = new byte[totalSize - j];
                 }
                 Array.Copy(b, j, temp_data, 0, temp_data.Length);
 
@@ -803,12 +802,12 @@ namespace GoTool_2
                 // Progress is the percentage sent. For example, 2500 bytes gives a step of 25, so
                 // after 1024 bytes the bar shows 40. The step is at least 1, so buffers under 100
                 // bytes do not divide by zero.
-                int progress = tolSize / 100;
-                if (progress == 0)
+                int progressStep = totalSize / 100;
+                if (progressStep == 0)
                 {
-                    progress = 1;
+                    progressStep = 1;
                 }
-                loading.SetProgressBar(j / progress);
+                loading.SetProgressBar(j / progressStep);
                 j += Size;
             }
             Thread.Sleep(100);
@@ -891,9 +890,9 @@ namespace GoTool_2
 
             lock (ReadLock)
             {
-                foreach (string temp_c in SavedStringDataList)
+                foreach (string part in SavedStringDataList)
                 {
-                    sb.Append(temp_c);
+                    sb.Append(part);
 
                 }
                 SavedStringDataList.Clear();
@@ -954,11 +953,11 @@ namespace GoTool_2
                         Thread.Sleep(Delayms);
                         break;
                     }
-                    byte[] temp_BytesList;
+                    byte[] piece;
 
                     lock (SendLock)
                     {
-                        temp_BytesList = sendBytesList[0];
+                        piece = sendBytesList[0];
                         sendBytesList.RemoveAt(0);
                     }
                     bool bSendResult = false;
@@ -970,9 +969,9 @@ namespace GoTool_2
                             Thread.Sleep(Delayms);
                         }
 
-                        bSendResult = mPrinter.WriteByte(temp_BytesList, SendData_Max);
+                        bSendResult = mPrinter.WriteByte(piece, SendData_Max);
 
-                        Console.WriteLine("[Send]{0}", temp_BytesList.Length);
+                        Console.WriteLine("[Send]{0}", piece.Length);
                         iSendTimes++;
                         if (!bSendResult && iSendTimes > 5)
                         {
@@ -1118,9 +1117,9 @@ namespace GoTool_2
 
             lock (ReadLock)
             {
-                foreach (string temp_c in SavedStringDataList)
+                foreach (string part in SavedStringDataList)
                 {
-                    sb.Append(temp_c);
+                    sb.Append(part);
                 }
                 SavedStringDataList.Clear();
             }
@@ -1192,11 +1191,11 @@ namespace GoTool_2
                         Thread.Sleep(Delayms);
                         break;
                     }
-                    byte[] temp_BytesList;
+                    byte[] piece;
 
                     lock (SendLock)
                     {
-                        temp_BytesList = sendBytesList[0];
+                        piece = sendBytesList[0];
                         sendBytesList.RemoveAt(0);
                     }
                     bool bSendResult = false;
@@ -1208,7 +1207,7 @@ namespace GoTool_2
                             Thread.Sleep(Delayms);
                         }
 
-                        bSendResult = mPrinter.WriteByte(temp_BytesList, SendData_Max);
+                        bSendResult = mPrinter.WriteByte(piece, SendData_Max);
 
                         iSendTimes++;
                         if (!bSendResult && iSendTimes > 5)
@@ -1305,11 +1304,11 @@ namespace GoTool_2
                         Thread.Sleep(Delayms);
                         break;
                     }
-                    byte[] temp_BytesList;
+                    byte[] piece;
 
                     lock (SendLock)
                     {
-                        temp_BytesList = sendBytesList[0];
+                        piece = sendBytesList[0];
                         sendBytesList.RemoveAt(0);
                     }
                     bool bSendResult = false;
@@ -1321,7 +1320,7 @@ namespace GoTool_2
                             Thread.Sleep(Delayms);
                         }
 
-                        bSendResult = mPrinter.WriteByte(temp_BytesList, SendData_Max);
+                        bSendResult = mPrinter.WriteByte(piece, SendData_Max);
 
 
                         iSendTimes++;
@@ -1382,7 +1381,7 @@ namespace GoTool_2
             }
         }
 
-        #region basic setting
+        #region basic and port setting
         /////////////////////BASIC////////////////////////////
         private void Btn_Set_Click(object sender, EventArgs e)
         {
