@@ -9,7 +9,7 @@ namespace GoTool_2
 {
     public partial class ConfigPage : System.Windows.Forms.Form
     {
-        #region Event Handler Region 
+        #region Get button, settings file and thread-safe control updates
 
         private void Btn_Get_Click(object sender, EventArgs e)
         {
@@ -197,8 +197,8 @@ namespace GoTool_2
             {
                 if (this.InvokeRequired)
                 {
-                    EnableChange_CallBack enableChange = new EnableChange_CallBack(SetCheckBox);
-                    this.Invoke(enableChange, checkBox, b);
+                    EnableChange_CallBack checkChange = new EnableChange_CallBack(SetCheckBox);
+                    this.Invoke(checkChange, checkBox, b);
                 }
                 else
                 {
@@ -325,8 +325,8 @@ namespace GoTool_2
             {
                 if (this.InvokeRequired)
                 {
-                    ColorChange_CallBack setText = new ColorChange_CallBack(SetBkColor);
-                    this.Invoke(setText, mControl, mColor);
+                    ColorChange_CallBack setColor = new ColorChange_CallBack(SetBkColor);
+                    this.Invoke(setColor, mControl, mColor);
                 }
                 else
                 {
@@ -416,8 +416,8 @@ namespace GoTool_2
             {
                 if (this.InvokeRequired)
                 {
-                    MenuBColorChange_CallBack setText = new MenuBColorChange_CallBack(this.SetMenuBColor);
-                    this.Invoke(setText, mItem, mColor);
+                    MenuBColorChange_CallBack setColor = new MenuBColorChange_CallBack(this.SetMenuBColor);
+                    this.Invoke(setColor, mItem, mColor);
                 }
                 else
                 {
@@ -509,8 +509,8 @@ namespace GoTool_2
                             // last space. Text with no space gives index -1, which throws and ends
                             // up as not connected.
                             string FW = ss.Remove(0, 6);
-                            int l = FW.LastIndexOf(' ');
-                            printJob.PrinterModel = FW.Remove(l);
+                            int lastSpace = FW.LastIndexOf(' ');
+                            printJob.PrinterModel = FW.Remove(lastSpace);
                         }
                     }
 
@@ -730,7 +730,7 @@ namespace GoTool_2
                     maxtest = 5 + 1;
                     for (testnumber = 1; testnumber < maxtest; testnumber++)
                     {
-                        DateTime tmp = DateTime.Now;
+                        DateTime start = DateTime.Now;
                         result = sendCmdAndGetResult("~S,CHECK", 3, true);
                         if (result.Length != 0 && result.Contains("00"))
                         {
@@ -742,8 +742,8 @@ namespace GoTool_2
                         }
                         // The time measured is the whole round trip of the status query, including
                         // any wait inside the call.
-                        int a = (int)(DateTime.Now - tmp).TotalMilliseconds;
-                        AddText(Tb_Status_Terminal, a.ToString() + "(ms)\r\n");
+                        int elapsedMs = (int)(DateTime.Now - start).TotalMilliseconds;
+                        AddText(Tb_Status_Terminal, elapsedMs.ToString() + "(ms)\r\n");
                     }
                     AddText(Tb_Status_Terminal, "Test Finish" + "\r\n" + "===================\r\n");
                     Status_SetAllButtonEnable(true);
