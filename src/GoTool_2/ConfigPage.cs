@@ -20,7 +20,7 @@ namespace GoTool_2
 {
     public partial class ConfigPage : Form
     {
-        #region StringTable
+        #region Properties and device-change message codes
 
         public bool bPrinterConnected
         {
@@ -702,7 +702,7 @@ namespace GoTool_2
             {
                 // Device changes are handled only while the form has focus. A plug or unplug while
                 // it is in the background is picked up by the next call instead.
-                if (this.ContainsFocus == true)
+                if (this.ContainsFocus)
                     ConnectFirstUSBPrinter();
             }
         }
@@ -744,7 +744,7 @@ namespace GoTool_2
                 nTab = 0;
             // Setting SelectedIndex to the index it already has does not raise
             // SelectedIndexChanged, so starting on tab 0 does not start a read.
-            tabControl1.SelectedIndex = nTab; // this will trigger GetData() as well
+            tabControl1.SelectedIndex = nTab; // this will trigger GetDataFromPrinter() as well
             return nTab;
         }
         private void SaveCommandFileListToFile()
