@@ -97,7 +97,7 @@ namespace GoTool_2
         private void InitialBasicSettingValue() {
             try {
                 if (printJob != null && printJob.PrinterModel != null) {
-                    Tb_Basic_Model.Text = printJob.PrinterModel.ToString();
+                    Tb_Basic_Model.Text = printJob.PrinterModel;
                     Tb_Basic_DPI.Text = printJob.Dpi.ToString();
                 }
                 else {

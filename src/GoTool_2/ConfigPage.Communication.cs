@@ -254,7 +254,7 @@ namespace GoTool_2
                     // A failure on any file stops the loop, but the catch lets closing carry on.
                     foreach (string file in files)
                     {
-                        File.Delete(@file);
+                        File.Delete(file);
                     }
                 }
 
