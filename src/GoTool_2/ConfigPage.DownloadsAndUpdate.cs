@@ -476,21 +476,21 @@ namespace GoTool_2
                     NodeClear(tempNode);
                 }
 
-                String[] mdirResult = new string[] { "\r\n" };
-                String[] tempLineSplit = new string[] { " " };
+                String[] lineSeparator = new string[] { "\r\n" };
+                String[] tokenSeparator = new string[] { " " };
                 // Each line should end in three tokens: type, size number and size unit, as in "MY
                 // LABEL LBL 12 KB". Empty lines are dropped, so every line kept has at least one
                 // character.
-                String[] Str = sendCmdAndGetResult("~MDIR", 3, true).Split(mdirResult, StringSplitOptions.RemoveEmptyEntries);
-                if (Str.Length == 0)
+                String[] lines = sendCmdAndGetResult("~MDIR", 3, true).Split(lineSeparator, StringSplitOptions.RemoveEmptyEntries);
+                if (lines.Length == 0)
                     return;
                 bool isFlash = false;
-                for (int i = 0; i < Str.Length; i++)
+                for (int i = 0; i < lines.Length; i++)
                 {
                     // Lines that start with a NUL character are skipped.
-                    if (Str[i][0] != 0x0)
+                    if (lines[i][0] != 0x0)
                     {
-                        string[] temp = Str[i].Split(tempLineSplit, StringSplitOptions.RemoveEmptyEntries);
+                        string[] temp = lines[i].Split(tokenSeparator, StringSplitOptions.RemoveEmptyEntries);
 
                         if (temp.Length > 2)
                         {
@@ -513,10 +513,10 @@ namespace GoTool_2
                             if (temp.Length > 3)
                             {
                                 string tempLast = temp[temp.Length - 3];
-                                int tempIndex = Str[i].IndexOf(tempLast);
-                                while (Str[i].IndexOf(tempLast, tempIndex + 1) > -1)
-                                    tempIndex = Str[i].IndexOf(tempLast, tempIndex + 1);
-                                FileName = Str[i].Substring(0, tempIndex).Trim();
+                                int tempIndex = lines[i].IndexOf(tempLast);
+                                while (lines[i].IndexOf(tempLast, tempIndex + 1) > -1)
+                                    tempIndex = lines[i].IndexOf(tempLast, tempIndex + 1);
+                                FileName = lines[i].Substring(0, tempIndex).Trim();
                             }
 
 
