@@ -8,7 +8,7 @@ namespace GoTool_2
 {
     public partial class ConfigPage : Form
     {
-        #region Port Setting 802.1X
+        #region Port Setting values and 802.1X
 
         private void Port_UI2SettingValue()
         {
