@@ -25,7 +25,7 @@ namespace GoTool_2
         #region TreeView
         /// <summary>
         /// Owner-draws three columns per node, in the order type, name, size. GetDrawRectangle
-        /// advances x1 and x2 by ref, so the order of the calls sets the order of the columns.
+        /// advances posX and colIndex by ref, so the order of the calls sets the order of the columns.
         /// Which tables are read depends on the current mode, and every lookup is keyed by the
         /// node's Name.
         /// </summary>
@@ -34,14 +34,14 @@ namespace GoTool_2
             Font mFont = e.Node.NodeFont;
             if (mFont == null) mFont = Font;
 
-            int x1 = 0;
-            int x2 = 0;
+            int posX = 0;
+            int colIndex = 0;
             // Vertical offset that centres the text in the row. With bounds 20 px high and a 13 px
-            // font, x is 3.
-            int x = (e.Bounds.Height - (int)mFont.GetHeight(e.Graphics)) / 2;
+            // font, offsetY is 3.
+            int offsetY = (e.Bounds.Height - (int)mFont.GetHeight(e.Graphics)) / 2;
             if (bUSBDriveMode)
             {
-                Rectangle rect = TreeViewPro.GetDrawRectangle(ref e, ref x1, ref x2, Grid_Download_Column, x);
+                Rectangle rect = TreeViewPro.GetDrawRectangle(ref e, ref posX, ref colIndex, Grid_Download_Column, offsetY);
                 // A node with no type entry, such as a root node, shows its own Text in the first
                 // column.
                 if (!Hash_USBFileType.ContainsKey(e.Node.Name))
@@ -49,27 +49,27 @@ namespace GoTool_2
                 else
                     e.Graphics.DrawString(Hash_USBFileType[e.Node.Name], mFont, Brushes.Black, rect);
 
-                rect = TreeViewPro.GetDrawRectangle(ref e, ref x1, ref x2, Grid_Download_Column, x);
+                rect = TreeViewPro.GetDrawRectangle(ref e, ref posX, ref colIndex, Grid_Download_Column, offsetY);
                 if (Hash_USBFileName.ContainsKey(e.Node.Name))
                     e.Graphics.DrawString(Hash_USBFileName[e.Node.Name], mFont, Brushes.Black, rect);
 
-                rect = TreeViewPro.GetDrawRectangle(ref e, ref x1, ref x2, Grid_Download_Column, x);
+                rect = TreeViewPro.GetDrawRectangle(ref e, ref posX, ref colIndex, Grid_Download_Column, offsetY);
                 if (Hash_USBFileSize.ContainsKey(e.Node.Name))
                     e.Graphics.DrawString(Hash_USBFileSize[e.Node.Name], mFont, Brushes.Black, rect);
             }
             else
             {
-                Rectangle rect = TreeViewPro.GetDrawRectangle(ref e, ref x1, ref x2, Grid_Download_Column, x);
+                Rectangle rect = TreeViewPro.GetDrawRectangle(ref e, ref posX, ref colIndex, Grid_Download_Column, offsetY);
                 if (!Hash_FileType.ContainsKey(e.Node.Name))
                     e.Graphics.DrawString(e.Node.Text, mFont, Brushes.Black, rect);
                 else
                     e.Graphics.DrawString(Hash_FileType[e.Node.Name], mFont, Brushes.Black, rect);
 
-                rect = TreeViewPro.GetDrawRectangle(ref e, ref x1, ref x2, Grid_Download_Column, x);
+                rect = TreeViewPro.GetDrawRectangle(ref e, ref posX, ref colIndex, Grid_Download_Column, offsetY);
                 if (Hash_FileName.ContainsKey(e.Node.Name))
                     e.Graphics.DrawString(Hash_FileName[e.Node.Name], mFont, Brushes.Black, rect);
 
-                rect = TreeViewPro.GetDrawRectangle(ref e, ref x1, ref x2, Grid_Download_Column, x);
+                rect = TreeViewPro.GetDrawRectangle(ref e, ref posX, ref colIndex, Grid_Download_Column, offsetY);
                 if (Hash_FileSize.ContainsKey(e.Node.Name))
                     e.Graphics.DrawString(Hash_FileSize[e.Node.Name], mFont, Brushes.Black, rect);
             }
