@@ -627,32 +627,32 @@ namespace GoTool_2
                         if (tmp.Length == 4) {
                             switch (tmp[0]) {
                                 case "48":
-                                    settingValue.portSetting.COMBaudrate = (4800).ToString();
+                                    settingValue.portSetting.COMBaudrate = "4800";
                                     break;
                                 case "19":
-                                    settingValue.portSetting.COMBaudrate = (19200).ToString();
+                                    settingValue.portSetting.COMBaudrate = "19200";
                                     break;
                                 case "38":
-                                    settingValue.portSetting.COMBaudrate = (38400).ToString();
+                                    settingValue.portSetting.COMBaudrate = "38400";
                                     break;
                                 case "57":
-                                    settingValue.portSetting.COMBaudrate = (57600).ToString();
+                                    settingValue.portSetting.COMBaudrate = "57600";
                                     break;
                                 case "11":
-                                    settingValue.portSetting.COMBaudrate = (115200).ToString();
+                                    settingValue.portSetting.COMBaudrate = "115200";
                                     break;
                                 case "23":
-                                    settingValue.portSetting.COMBaudrate = (230400).ToString();
+                                    settingValue.portSetting.COMBaudrate = "230400";
                                     break;
                                 case "46":
-                                    settingValue.portSetting.COMBaudrate = (460800).ToString();
+                                    settingValue.portSetting.COMBaudrate = "460800";
                                     break;
                                 case "92":
-                                    settingValue.portSetting.COMBaudrate = (921600).ToString();
+                                    settingValue.portSetting.COMBaudrate = "921600";
                                     break;
                                 // Any baud code that is not listed is shown as 9600.
                                 default:
-                                    settingValue.portSetting.COMBaudrate = (9600).ToString();
+                                    settingValue.portSetting.COMBaudrate = "9600";
                                     break;
                             }
                             settingValue.portSetting.COMParity = tmp[1];
