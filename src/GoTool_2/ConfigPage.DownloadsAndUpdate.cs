@@ -196,11 +196,11 @@ namespace GoTool_2
                 for (int i = 0; i < (int)DownloadObject.FileType.type_Num; ++i)
                 {
                     // Only children of category nodes 0 to type_Num-1 are visited.
-                    for (int oo = 0; oo < TreeView_Download_FileList.Nodes[i].Nodes.Count; oo++)
+                    for (int j = 0; j < TreeView_Download_FileList.Nodes[i].Nodes.Count; j++)
                     {
-                        if (TreeView_Download_FileList.Nodes[i].Nodes[oo].Checked)
+                        if (TreeView_Download_FileList.Nodes[i].Nodes[j].Checked)
                         {
-                            string FilePath = (string)TreeView_Download_FileList.Nodes[i].Nodes[oo].Tag;
+                            string FilePath = (string)TreeView_Download_FileList.Nodes[i].Nodes[j].Tag;
                             if (System.IO.File.Exists(FilePath)) System.IO.File.Delete(FilePath);
                         }
                     }
@@ -211,22 +211,22 @@ namespace GoTool_2
             else
             {
                 String PrintValue = "";
-                for (int oo = 0; oo < TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.LBL_FILE].Nodes.Count; oo++)
+                for (int j = 0; j < TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.LBL_FILE].Nodes.Count; j++)
                 {
 
-                    if (TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.LBL_FILE].Nodes[oo].Checked)
+                    if (TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.LBL_FILE].Nodes[j].Checked)
                     {
-                        String target = Hash_FileName[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.LBL_FILE].Nodes[oo].Name];
+                        String target = Hash_FileName[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.LBL_FILE].Nodes[j].Name];
                         PrintValue += "~MDELF," + target + "\r\n";
 
-                        for (int iii = 0; iii < TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.IMG_FILE].Nodes.Count; iii++)
+                        for (int k = 0; k < TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.IMG_FILE].Nodes.Count; k++)
                         {
                             // Deleting a label also deletes images named after it plus a dash and
                             // a letter, ignoring case. For label "SHIP", "SHIP-A" and "ship-logo"
                             // go, while "SHIPPING" and "SHIP-1" stay. An image that is both
                             // matched here and checked gets two ~MDELG lines.
                             Regex r = new Regex(@"^" + Regex.Escape(target) + "-{1}[A-Za-z]", RegexOptions.IgnoreCase);
-                            String tep = Hash_FileName[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.IMG_FILE].Nodes[iii].Name];
+                            String tep = Hash_FileName[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.IMG_FILE].Nodes[k].Name];
                             if (r.IsMatch(tep))
                             {
                                 PrintValue += "~MDELG," + tep + "\r\n";
@@ -234,40 +234,40 @@ namespace GoTool_2
                         }
                     }
                 }
-                for (int iii = 0; iii < TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.IMG_FILE].Nodes.Count; iii++)
+                for (int k = 0; k < TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.IMG_FILE].Nodes.Count; k++)
                 {
-                    if (TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.IMG_FILE].Nodes[iii].Checked)
+                    if (TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.IMG_FILE].Nodes[k].Checked)
                     {
-                        String target = Hash_FileName[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.IMG_FILE].Nodes[iii].Name];
+                        String target = Hash_FileName[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.IMG_FILE].Nodes[k].Name];
                         PrintValue += "~MDELG," + target + "\r\n";
                     }
                 }
-                for (int oo = 0; oo < TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes.Count; oo++)
+                for (int j = 0; j < TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes.Count; j++)
                 {
-                    if (TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes[oo].Checked)
+                    if (TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes[j].Checked)
                     {
                         // Checked font nodes without a Tag are left out of the batch.
-                        if (TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes[oo].Tag != null)
+                        if (TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes[j].Tag != null)
                         {
-                            string target = TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes[oo].Tag.ToString();
+                            string target = TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.FONT_FILE].Nodes[j].Tag.ToString();
                             PrintValue += "~MDEL" + target + "\r\n";
                         }
                     }
                 }
-                for (int oo = 0; oo < TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.DBF_FILE].Nodes.Count; oo++)
+                for (int j = 0; j < TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.DBF_FILE].Nodes.Count; j++)
                 {
 
-                    if (TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.DBF_FILE].Nodes[oo].Checked)
+                    if (TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.DBF_FILE].Nodes[j].Checked)
                     {
-                        String target = Hash_FileName[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.DBF_FILE].Nodes[oo].Name];
+                        String target = Hash_FileName[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.DBF_FILE].Nodes[j].Name];
                         PrintValue += "~MDELD," + target + "\r\n";
                     }
                 }
-                for (int oo = 0; oo < TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.TXT_FILE].Nodes.Count; oo++)
+                for (int j = 0; j < TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.TXT_FILE].Nodes.Count; j++)
                 {
-                    if (TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.TXT_FILE].Nodes[oo].Checked)
+                    if (TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.TXT_FILE].Nodes[j].Checked)
                     {
-                        String target = Hash_FileName[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.TXT_FILE].Nodes[oo].Name];
+                        String target = Hash_FileName[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.TXT_FILE].Nodes[j].Name];
                         PrintValue += "~MDELT," + target + "\r\n";
                     }
                 }
@@ -295,9 +295,9 @@ namespace GoTool_2
                 {
                     for (int i = 0; i < (int)DownloadObject.FileType.type_Num; ++i)
                     {
-                        for (int oo = 0; oo < TreeView_Download_FileList.Nodes[i].Nodes.Count; oo++)
+                        for (int j = 0; j < TreeView_Download_FileList.Nodes[i].Nodes.Count; j++)
                         {
-                            string FilePath = (string)TreeView_Download_FileList.Nodes[i].Nodes[oo].Tag;
+                            string FilePath = (string)TreeView_Download_FileList.Nodes[i].Nodes[j].Tag;
                             if (System.IO.File.Exists(FilePath)) System.IO.File.Delete(FilePath);
                         }
                     }
