@@ -226,10 +226,10 @@ namespace GoTool_2
                             // go, while "SHIPPING" and "SHIP-1" stay. An image that is both
                             // matched here and checked gets two ~MDELG lines.
                             Regex r = new Regex(@"^" + Regex.Escape(target) + "-{1}[A-Za-z]", RegexOptions.IgnoreCase);
-                            String tep = Hash_FileName[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.IMG_FILE].Nodes[k].Name];
-                            if (r.IsMatch(tep))
+                            String imageName = Hash_FileName[TreeView_Download_FileList.Nodes[(int)DownloadObject.FileType.IMG_FILE].Nodes[k].Name];
+                            if (r.IsMatch(imageName))
                             {
-                                PrintValue += "~MDELG," + tep + "\r\n";
+                                PrintValue += "~MDELG," + imageName + "\r\n";
                             }
                         }
                     }
