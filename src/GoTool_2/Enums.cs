@@ -37,7 +37,7 @@ namespace GoTool_2
 
 	/// <summary>
 	/// Wi-Fi module fitted in the printer. The module values count up from KS = 50 in the order
-	/// the modules came out, so WifiAdvancedSetting's test "value > 51" is true for the modules
+	/// the modules came out, so WifiAdvancedSetting's test "WifiModule > GS" is true for the modules
 	/// after GS (AXM, esp32, Qbit) and false for KS and GS.
 	/// </summary>
 	public enum WifiModuleType

@@ -924,7 +924,7 @@ namespace GoTool_2
                 bool supportWPA2 = true;
                 try
                 {
-                    supportWPA2 = Convert.ToInt32(configPage.WifiModule) > 51;
+                    supportWPA2 = configPage.WifiModule > WifiModuleType.GS;
                     Tb_Wifi_PSK.MaxLength = supportWPA2 ? 64 : 63;
                 }
                 catch
